@@ -1,0 +1,9 @@
+using DRAVEVIO.DTM500.Library;
+using System.Resources;
+
+namespace ButterflyDiagnostics
+{
+    public sealed partial class ButterflyDiagnostics
+    {
+    }
+}
