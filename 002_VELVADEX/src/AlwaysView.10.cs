@@ -4,12 +4,12 @@ namespace VELVADEX
     using System.Drawing;
     using System.Text;
     using System.Windows.Forms;
-    using ABB.DTM500.Library;
+    using DRAVEVIO.DTM500.Library;
 
     /// <summary>
     /// This project implments StartAlways Applet
     /// </summary>
-    public sealed partial class AlwaysView : ABB.DTM500.Library.IView, ABB.DTM500.Library.IDTMStartAlwaysCallback, IAlwaysView, ABB.DTM500.Library.IResource, IDisposable
+    public sealed partial class AlwaysView : DRAVEVIO.DTM500.Library.IView, DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback, IAlwaysView, DRAVEVIO.DTM500.Library.IResource, IDisposable
     {
         #region IDTMStartAlwaysCallback Members
         /// <summary>
@@ -22,7 +22,7 @@ namespace VELVADEX
             // the dataset is accepted unverified.
             if (null == _objSvItems)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "dtgItems is null in IDTMStartAlwaysCallback.VerifyDataset");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "dtgItems is null in IDTMStartAlwaysCallback.VerifyDataset");
                 return true;              
             }
             
@@ -251,7 +251,7 @@ namespace VELVADEX
 
                 }
                 //Parameter valveCycleCounterLimit
-                if (null != _objSvItems.Register(DataTypeId.INT, "valveCycleCounterLimit"))
+                if (null != _objSvItems.Register(DataTypeId.INTEGER16, "valveCycleCounterLimit"))
                 {
                     // This is registered as INT but still converted to double with the current
                     // culture, so the same inclusive comparison applies. 100000 passes and 100001
@@ -265,7 +265,7 @@ namespace VELVADEX
 
                 }
                 //Parameter valveTravelCounterLimit
-                if (null != _objSvItems.Register(DataTypeId.INT, "valveTravelCounterLimit"))
+                if (null != _objSvItems.Register(DataTypeId.INTEGER16, "valveTravelCounterLimit"))
                 {
                     itemValue = Convert.ToDouble(_objSvItems.GetItemCurrentValue("valveTravelCounterLimit"), _objCurrentCultureInfo);
                     _objSvItems.UnRegister(_objSvItems.GetItemByName("valveTravelCounterLimit"));
@@ -425,7 +425,7 @@ namespace VELVADEX
             }
             catch (NullReferenceException ex)
             {
-                _objDebugHelper.DTGTraceMessage("Verify Dataset", Severity.ERROR, "   " + ex);
+                _objDebugHelper.DTGTraceMessage("Verify Dataset", Severity.Error, "   " + ex);
                 // The server may have become null during the check. In that case the method gives
                 // the same true as the guard at the top; any other null failure counts as a failed
                 // check.
@@ -451,7 +451,7 @@ namespace VELVADEX
             if (null == _objSvItems)
             {
               
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "dtgItems is null in IDTMStartAlwaysCallback.GetOnlineDeviceStatus");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "dtgItems is null in IDTMStartAlwaysCallback.GetOnlineDeviceStatus");
                 return true;       
             }
             try
@@ -836,7 +836,7 @@ namespace VELVADEX
 
                 // A null failure here reports false, unless the server itself is now null, which
                 // again reports true.
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Exception Occured in IDTMStartAlwaysCallback.VerifyDataset :");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Exception Occured in IDTMStartAlwaysCallback.VerifyDataset :");
 
                 if (null == _objSvItems)
                 {
@@ -860,7 +860,7 @@ namespace VELVADEX
         {
             // All three loaders use the same resource file name. Icons and images come back as
             // object, and callers cast them.
-            return (_objResourseServer.GetIconFromFile(resourceId, "ABB DTM EDP300-HART Resources"));
+            return (_objResourseServer.GetIconFromFile(resourceId, Constants.ResourceNameSpace));
         }
         /// <summary>
         /// This method loads an Image based on ResourceID
@@ -869,7 +869,7 @@ namespace VELVADEX
         /// <return>Returns the Image</return>
         public object LoadResImage(string resourceId)
         {
-            return (_objResourseServer.GetImageFromFile(resourceId, "ABB DTM EDP300-HART Resources"));
+            return (_objResourseServer.GetImageFromFile(resourceId, Constants.ResourceNameSpace));
         }
         /// <summary>
         /// This method loads an String based on ResourceID
@@ -878,7 +878,7 @@ namespace VELVADEX
         /// <return>Returns the String</return>
         public string LoadResString(string strResourceName)
         {
-            return (_objResourseServer.GetStringFromFile(strResourceName, "ABB DTM EDP300-HART Resources"));
+            return (_objResourseServer.GetStringFromFile(strResourceName, Constants.ResourceNameSpace));
          }
 
         #endregion
@@ -917,7 +917,7 @@ namespace VELVADEX
         /// <summary>
         /// This method gets the AppletItemManger from the IAlwaysView.
         /// </summary>
-        ABB.DTM500.Library.IAppletItemManager IAlwaysView.GetIAppletItemManager
+        DRAVEVIO.DTM500.Library.IAppletItemManager IAlwaysView.GetIAppletItemManager
         {
             get { return _objAppItemManager; }
         }
@@ -929,7 +929,7 @@ namespace VELVADEX
         /// </summary>
         /// <param name="resourceId">input parameter as unique resource id</param>
         /// <return>Returns the Icon</return>
-        Icon ABB.DTM500.Library.IResource.GetIconFromResource(string resourceId)
+        Icon DRAVEVIO.DTM500.Library.IResource.GetIconFromResource(string resourceId)
         {
             Icon icon;
             // The in-memory resource server is tried first. The file is read only when it returns
@@ -943,7 +943,7 @@ namespace VELVADEX
         /// </summary>
         /// <param name="resourceId">input parameter as unique resource id</param>
         /// <return>Returns the image</return>
-        Image ABB.DTM500.Library.IResource.GetImageFromResource(string resourceId)
+        Image DRAVEVIO.DTM500.Library.IResource.GetImageFromResource(string resourceId)
         {
             // Unlike icons, images always come from the file, with no in-memory lookup first.
             return ((Image)this.LoadResImage(resourceId));
@@ -954,7 +954,7 @@ namespace VELVADEX
         /// </summary>
         /// <param name="resourceId">input parameter as unique resource id</param>
         /// <return>Returns the text</return>
-        string ABB.DTM500.Library.IResource.GetTextFromResource(string resourceId)
+        string DRAVEVIO.DTM500.Library.IResource.GetTextFromResource(string resourceId)
         {
             string strText;
             strText = _objResourseServer.GetString(resourceId);
@@ -971,7 +971,7 @@ namespace VELVADEX
         /// <summary>
         /// To know whether the form is lauched from MDI or not.
         /// </summary>
-        bool ABB.DTM500.Library.IResource.IsLaunchedfromMDI
+        bool DRAVEVIO.DTM500.Library.IResource.IsLaunchedfromMDI
         {
             // The setter is empty, so the value assigned is discarded.
             set
@@ -984,7 +984,7 @@ namespace VELVADEX
         /// <param name="parameterName">input parameter as parameter name to log the info</param>
         /// <param name="changedFrom">Old value before modification</param>
         /// <param name="changedTo">New value after modification</param>
-        void ABB.DTM500.Library.IResource.PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
+        void DRAVEVIO.DTM500.Library.IResource.PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
         {
         }
 
@@ -993,14 +993,14 @@ namespace VELVADEX
         /// </summary>
         /// <param name="objectName">Object name as input parameter</param>
         /// <param name="parameterState">Parameter state as input paramter</param>
-        void ABB.DTM500.Library.IResource.UpdateParameterDataState(string objectName, DataState parameterState)
+        void DRAVEVIO.DTM500.Library.IResource.UpdateParameterDataState(string objectName, DataState parameterState)
         {
         }
 
         /// <summary>
         /// This method check to check whether it is launched from easy Setup or not
         /// </summary>
-        void ABB.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
+        void DRAVEVIO.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
         {
           //<--- empty by intention
         }
@@ -1011,7 +1011,7 @@ namespace VELVADEX
         /// <param name="nextControlIndex">index of current tab control</param>
         /// <param name="isLastControl">is last control</param>
         /// <param name="isError">error on next button click</param>
-        void ABB.DTM500.Library.IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError)
+        void DRAVEVIO.DTM500.Library.IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError)
         {
          // <--- empty by intention
         }
@@ -1030,9 +1030,9 @@ namespace VELVADEX
         private void OnUserLevelChanged(SV4USER userLevel)
         {
             // The handler is raised only when at least one subscriber is attached.
-            if (c != null)
+            if (UserLevelUpdate != null)
             {
-                c(this, new UserLevelArgs(userLevel));
+                UserLevelUpdate(this, new UserLevelArgs(userLevel));
             }
         }
         #region IDTMStartAlwaysCallback Members

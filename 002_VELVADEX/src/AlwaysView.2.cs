@@ -33,7 +33,7 @@ namespace VELVADEX
                 // Notifications that carry the application state flag are acknowledged at once. No
                 // mirroring, rounding or sequence dispatch runs for them.
                 if ((lStateInfo & DTGStateFlag.dtgStateApplication) > 0)
-                    return ViewResult.velVIEW_RESULT_SUCCESS;
+                    return ViewResult.OK;
 
                 // Only an item-list broadcast that did not come from timer communication or from
                 // the application triggers FDTItemListChanged. Processing then continues, so the
@@ -49,13 +49,13 @@ namespace VELVADEX
 
                 // svitems not initiated, no point in trying to find
                 // if the item name is in the svitem list.
-                if (_objSvItems == null) return ViewResult.velVIEW_RESULT_FAIL;
+                if (_objSvItems == null) return ViewResult.ERROR;
 
                 // this svitem object is later used to copy shadow values.
                 DTGSVItem objSvItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
 
                 // A handle with no matching svitem gets FAIL. Every later step needs an item name.
-                if (objSvItem == null) return ViewResult.velVIEW_RESULT_FAIL;
+                if (objSvItem == null) return ViewResult.ERROR;
 
                 // The current value is read once here and reused by the cases below. Some cases
                 // read their own value again, for example the shadow-value read for
@@ -242,11 +242,11 @@ namespace VELVADEX
                             _intCountrycode = countryVal;
                               _objResourseServer.SetCulture(_intCountrycode);
                             _objCurrentCultureInfo = new CultureInfo(_intCountrycode);
-                            // b is raised only after the culture field has been replaced.
-                            if (b != null)
+                            // FrameCultureChanged is raised only after the culture field has been replaced.
+                            if (FrameCultureChanged != null)
                             {
                                 //Sets Culture on FrameType changed
-                                b(this, new FrameCultureArgs(_intCountrycode));
+                                FrameCultureChanged(this, new FrameCultureArgs(_intCountrycode));
                             }
                         }
                         break;
@@ -269,23 +269,23 @@ namespace VELVADEX
                     case "&&private_Fdt&&Locked":
 
                         bool blnFDTLock = Convert.ToBoolean(objValue, _objCurrentCultureInfo);
-                        // d is raised only on an actual change of the lock state. It reports
+                        // FDTLockStatus is raised only on an actual change of the lock state. It reports
                         // FDTLock when the lock is set and Service when it is cleared.
                         if (_blnFDTLock != blnFDTLock)
                         {
                             _blnFDTLock = blnFDTLock;
                             if (_blnFDTLock)
                             {
-                                if (d != null)
+                                if (FDTLockStatus != null)
                                 {
-                                    d(this, new CustomEventArgs((int)ConnectState.FDTLock));
+                                    FDTLockStatus(this, new CustomEventArgs((int)ConnectState.FDTLock));
                                 }
                             }
                             else
                             {
-                                if (d != null)
+                                if (FDTLockStatus != null)
                                 {
-                                    d(this, new CustomEventArgs((int)ConnectState.Service));
+                                    FDTLockStatus(this, new CustomEventArgs((int)ConnectState.Service));
                                 }
                             }
                         }
@@ -664,7 +664,7 @@ namespace VELVADEX
                         break;
                 }
            
-                return ViewResult.velVIEW_RESULT_SUCCESS;
+                return ViewResult.OK;
             }
             
             catch (NullReferenceException ex)
@@ -673,7 +673,7 @@ namespace VELVADEX
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Exception Occured in IView.NotifyChanged : " 
                     + ex.Message + " StackTrace : " + ex.StackTrace);
 
-                return ViewResult.velVIEW_RESULT_FAIL;
+                return ViewResult.ERROR;
             }
             catch (Exception ex)
             {
@@ -681,7 +681,7 @@ namespace VELVADEX
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Exception Occured in IView.NotifyChanged : "
                     + ex.Message + " StackTrace : " + ex.StackTrace);
 
-                return ViewResult.velVIEW_RESULT_SUCCESS;
+                return ViewResult.OK;
             }
 
         }

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.DLG;
-using StateManagement;
 using System.Globalization;
 
 namespace VELVADEX
@@ -29,7 +27,7 @@ namespace VELVADEX
         {
             // This starts as an error so the method reports an error unless the full registration
             // path completes.
-            ViewResult viewResult = ViewResult.RESULT_ERROR;
+            ViewResult viewResult = ViewResult.ERROR;
             // This flag collects registration failures. It starts true, and each failing Register
             // call sets it false without returning early. Only the final result at the end of the
             // block reads it.
@@ -54,7 +52,7 @@ namespace VELVADEX
                     // If the item collection is missing, nothing can be registered, so the method
                     // returns at once. Menus, managers and Helper.AlwaysView are then left unset.
                     _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to retrieve any items using DTGSVItems");
-                    return ViewResult.RESULT_ERROR;
+                    return ViewResult.ERROR;
                 }
                 else //Else continue processing
                 {
@@ -510,7 +508,7 @@ namespace VELVADEX
                     // The overall result is an error if any single registration failed, but
                     // registration does not stop at the first failure. Every item is still
                     // attempted and logged, so one bad name never hides the others.
-                    viewResult = (blnResult ? ViewResult.RESULT_OK : ViewResult.RESULT_ERROR);
+                    viewResult = (blnResult ? ViewResult.OK : ViewResult.ERROR);
                 }
                 // This is reached only when the item collection was created. The value is
                 // RESULT_OK exactly when every registration above succeeded.
@@ -522,7 +520,7 @@ namespace VELVADEX
                 // and reported as an error, while any other exception type reaches the host.
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Exception Occured in IView.SetAppletItemManagRef :" + ex.Message);
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Stack Trace :" + ex.StackTrace);
-                return ViewResult.RESULT_ERROR;
+                return ViewResult.ERROR;
             }
         }
         #endregion
@@ -534,7 +532,7 @@ namespace VELVADEX
         /// </summary>
         ViewResult IView.Show()
         {
-            return ViewResult.RESULT_OK;
+            return ViewResult.OK;
         }
         #endregion
 

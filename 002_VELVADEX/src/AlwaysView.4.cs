@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Text;
 using System.Diagnostics;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace VELVADEX
 {
-    public sealed partial class AlwaysView : IView, IDTMStartAlwaysCallback, IAlwaysView, ABB.DTM500.Library.IResource, IDisposable
+    public sealed partial class AlwaysView : IView, IDTMStartAlwaysCallback, IAlwaysView, DRAVEVIO.DTM500.Library.IResource, IDisposable
     {
         /// <summary>
         /// To Unregister Record
@@ -156,7 +156,7 @@ namespace VELVADEX
         /// Called when [record state changed].
         /// </summary>
         /// <param name="sender">The sender.</param>
-        /// <param name="e">The <see cref="ABB.DTM500.Library.RecordStateEventArgs"/> instance containing the event data.</param>
+        /// <param name="e">The <see cref="DRAVEVIO.DTM500.Library.RecordStateEventArgs"/> instance containing the event data.</param>
         private void RecordRecordStateChanged(object sender, RecordStateEventArgs e)
         {
             DTGRecord currentRecord = sender as DTGRecord;
@@ -272,7 +272,7 @@ namespace VELVADEX
                 DTGSequence sequenceToUse = _objSequenceManager.GetSequenceByIdentifier(currentSequenceName);
                 if (sequenceToUse != null)
                 {
-                    sequenceToUse.DOAction(ABB.DTM500.Library.Sequence.Aborting);
+                    sequenceToUse.DOAction(DRAVEVIO.DTM500.Library.Sequence.Aborting);
                 }
             }
         }
@@ -537,7 +537,7 @@ namespace VELVADEX
             {
                 string options = string.Empty; //databit string
                 StringBuilder strbuildOptions = new StringBuilder(options); //databit label string
-                ABB.DTM500.Library.Enum_struct[] enumDataResult = _objSvItems.GetEnumerationData("ENM_ACTIVATEDOPTIONSDISPLAYVALUE");
+                DRAVEVIO.DTM500.Library.Enum_struct[] enumDataResult = _objSvItems.GetEnumerationData("ENM_ACTIVATEDOPTIONSDISPLAYVALUE");
                 // bytOptions is a bit mask tested against each enumeration value. For example,
                 // 0x05 against values 1, 2 and 4 sets the items for 1 and 4 to 1 and the one for 2
                 // to 0, and the result joins their texts with ", ".
@@ -637,7 +637,7 @@ namespace VELVADEX
         /// <param name="sequenceName">Sequence Name.</param>
         private GeneralCodes StartSequence(string sequenceName)
         {
-            GeneralCodes rc = GeneralCodes.Fail;
+            GeneralCodes rc = GeneralCodes.ERROR;
             // Returns Fail without trying to start when the device is not connected.
             if (!_blnIsConnected)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace VELVADEX
 {
@@ -390,13 +390,13 @@ namespace VELVADEX
                                 // If exception occurred disable write
                                 if (_blnWriteActive && _blnIsExpectionOccured)
                                 {
-                                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.SEVERITY_ERROR,
+                                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error,
                                                                     "Sequence State REady Bug 3172");
                                     // When the exception flag is set, write access is disabled
                                     // before the per-sequence follow-up runs. The switch below
                                     // still executes afterward; it is not skipped.
                                     StartSequence("DisableWriteAccess");
-                                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.SEVERITY_ERROR,
+                                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error,
                                                                     "Sequence State REady started DiableWriteAccessSequence Bug 3172");
                                 }
                                 // The follow-up action depends on the helper's current sequence
@@ -407,14 +407,14 @@ namespace VELVADEX
                                 {
                                     case "ValveSeatTest_Start":
                                     case "LeakageTestStart":
-                                        if (i != null)
-                                            i(this, new LoadArchiveArgs());
+                                        if (UpdateNamurConfig != null)
+                                            UpdateNamurConfig(this, new LoadArchiveArgs());
                                         break;
                                     case "NamurConfiguration_DownLoad":
                                     case "WriteDiagnosisMasking":
-                                    if (i != null)
+                                    if (UpdateNamurConfig != null)
                                     {
-                                        i(this, new LoadArchiveArgs());
+                                        UpdateNamurConfig(this, new LoadArchiveArgs());
                                     }
                                     // The value 2 is written as an unsigned integer item. These
                                     // sequences and the two download cases below all end by
@@ -436,8 +436,8 @@ namespace VELVADEX
                                         StartSequence("Upload_EasySetup");
                                         break;
                                     case "Ventilate_PressureY1Y2":
-                                    if (k != null)
-                                        k(this, new LoadArchiveArgs());
+                                    if (AdjustPressureSensors != null)
+                                        AdjustPressureSensors(this, new LoadArchiveArgs());
                                     break;
                                     case "WriteProtection_Download":
                                     // The Adjust call is made only when a current sequence object
@@ -447,8 +447,8 @@ namespace VELVADEX
                                     break;
                                     case "ValveHealthConfig_Download":
                                     //Express the desire to present Valve Health View
-                                    if (l != null)
-                                        l(this, new EventArgs());
+                                    if (ValveHealthSettingsSaved != null)
+                                        ValveHealthSettingsSaved(this, new EventArgs());
                                     break;
 
                             }
@@ -486,7 +486,7 @@ namespace VELVADEX
                            _objSequenceManager.GetSequenceByIdentifier(Helper.CurrentSequenceName);
                         if (objSeq != null)
                         {
-                            objSeq.DOAction(Action.ToReady);
+                            objSeq.DOAction(DRAVEVIO.DTM500.Library.Action.ToReady);
                         }
                     }
             }
@@ -501,7 +501,7 @@ namespace VELVADEX
                        _objSequenceManager.GetSequenceByIdentifier(Helper.CurrentSequenceName);
                     if (objSeq != null)
                     {
-                        objSeq.DOAction(Action.ToReady);
+                        objSeq.DOAction(DRAVEVIO.DTM500.Library.Action.ToReady);
                     }
                 }
             }

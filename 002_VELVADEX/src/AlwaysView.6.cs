@@ -1,7 +1,7 @@
 using System;
 using System.Resources;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace VELVADEX
 {
@@ -15,15 +15,15 @@ namespace VELVADEX
 		/// Check Identifier Sequence status event
 		/// </summary>
 		private void SeqUploadSequenceStateChanged(object sender,
-			ABB.DTM500.Library.SequenceStateEventArgs e) {
+			DRAVEVIO.DTM500.Library.SequenceStateEventArgs e) {
 			// Any exception raised below is caught and swallowed; the catch block repeats the
 			// SQ_WRITE_IDENT step so that it still runs on failure.
 			try {
-				_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, ABB.DTM500.Library.Severity.INFO, "Sequence name " + Helper.CurrentSequenceName);
-				_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, ABB.DTM500.Library.Severity.INFO, "Sequence state" + e.SeqState.ToString());
+				_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Information, "Sequence name " + Helper.CurrentSequenceName);
+				_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Information, "Sequence state" + e.SeqState.ToString());
 
 				switch (e.SeqState) {
-					case ABB.DTM500.Library.Sequence.SQ_READY: {
+					case DRAVEVIO.DTM500.Library.Sequence.Ready: {
 							// The first SQ_READY after SQ_ACT starts Adjust, and only if no Adjust
 							// call is in progress. The next SQ_READY, once Adjust is done, takes
 							// the notification branch.
@@ -33,16 +33,16 @@ namespace VELVADEX
 								// the next SQ_READY still notifies the views.
 								_seqAdjustDone = true;
 								_blnReadAdjustActive = true;
-								ABB.DTM500.Library.GeneralCodes generalCodes = _objCurrentSequence.Adjust();
+								DRAVEVIO.DTM500.Library.GeneralCodes generalCodes = _objCurrentSequence.Adjust();
 								// This flag is true only while Adjust() runs synchronously. It
 								// blocks a re-entrant SQ_READY from starting a second Adjust.
 								_blnReadAdjustActive = false;
-								if (generalCodes != ABB.DTM500.Library.GeneralCodes.OK) {
-									_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, ABB.DTM500.Library.Severity.INFO, "Failed to start Adjust for" +
+								if (generalCodes != DRAVEVIO.DTM500.Library.GeneralCodes.OK) {
+									_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Information, "Failed to start Adjust for" +
 										_objCurrentSequence.Identifier + generalCodes.ToString());
 								}
 								else {
-									_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, ABB.DTM500.Library.Severity.INFO, "Started Adjust for " +
+									_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Information, "Started Adjust for " +
 										Helper.CurrentSequenceName);
 								}
 							}
@@ -57,8 +57,8 @@ namespace VELVADEX
 								switch (Helper.CurrentSequenceName) {
 									case "Upload":
 									case "Parameterize_Upload":
-										if (j != null) {
-											j(this,
+										if (UpdateChangesAfterUpload != null) {
+											UpdateChangesAfterUpload(this,
 													new SequenceOverArgs(_objCurrentSequence.Identifier));
 										}
 										break;
@@ -84,37 +84,37 @@ namespace VELVADEX
 										break;
 									//Event READs
 									case "ReadEventBuffer":
-										if (m != null) {
-											m(this, null);
+										if (EventHistoryReadCompleted != null) {
+											EventHistoryReadCompleted(this, null);
 										}
 										break;
 									case "ReadFrictionStiction":
-										if (f != null) {
-											f(this,
+										if (UpdateTrendValues != null) {
+											UpdateTrendValues(this,
 													new SequenceOverArgs(_objCurrentSequence.Identifier));
 										}
 										break;
 									//READ History
 									case "READ_HISTORY":
-										if (n != null) {
-											n(this, null);
+										if (DiagnosticHistoryReadCompleted != null) {
+											DiagnosticHistoryReadCompleted(this, null);
 										}
 										break;
 									case "READ_EVENTHISTORY_DIAGHISTORY":
 										// This sequence reads both buffers, so the event-history
 										// handlers and the diagnosis-history handlers are both
 										// raised.
-										if (m != null) {
-											m(this, null);
+										if (EventHistoryReadCompleted != null) {
+											EventHistoryReadCompleted(this, null);
 										}
-										if (n != null) {
-											n(this, null);
+										if (DiagnosticHistoryReadCompleted != null) {
+											DiagnosticHistoryReadCompleted(this, null);
 										}
 										break;
 									case "ReadDiagnosisSettings":
 										Helper.PutItemValue("dummyDataCounter", 1, DataType.UInt);
-										if (i != null) {
-											i(this, new LoadArchiveArgs());
+										if (UpdateNamurConfig != null) {
+											UpdateNamurConfig(this, new LoadArchiveArgs());
 										}
 										break;
 									//Data Counters
@@ -126,29 +126,29 @@ namespace VELVADEX
 									case "Stepresponse_UploadData":
 									case "ValveSignature_UploadData":
 									case "FrictionStiction_UploadData":
-										if (h != null) {
-											h(this, new LoadArchiveArgs());
+										if (OnAdjustDrawGraph != null) {
+											OnAdjustDrawGraph(this, new LoadArchiveArgs());
 										}
 										break;
 									//Archives
 									case "SpeedOverPosition_ReadArchive":
-										if (g != null) {
-											g (this, new LoadArchiveArgs());
+										if (OnNextArchive != null) {
+											OnNextArchive (this, new LoadArchiveArgs());
 										}
 										break;
 									case "LoadControlParamArchive":
 										// The item is written before the handlers run, so they see
 										// the updated item.
 										Helper.PutItemValue("dummyLoadControlParam", 1, DataType.UInt);
-										if (j != null) {
-											j(this,
+										if (UpdateChangesAfterUpload != null) {
+											UpdateChangesAfterUpload(this,
 													new SequenceOverArgs(_objCurrentSequence.Identifier));
 										}
 										break;
 									//Simulation
 									case "ReadSimulation":
-										if (j != null) {
-											j(this,
+										if (UpdateChangesAfterUpload != null) {
+											UpdateChangesAfterUpload(this,
 													new SequenceOverArgs(_objCurrentSequence.Identifier));
 										}
 										break;
@@ -160,7 +160,7 @@ namespace VELVADEX
 
 					// SQ_ACT arms the Adjust step for the next SQ_READY and clears any stale
 					// re-entrancy flag.
-					case ABB.DTM500.Library.Sequence.SQ_ACT: {
+					case DRAVEVIO.DTM500.Library.Sequence.PreRunning: {
 							_sequenceReadActive = true;
 							_blnReadAdjustActive = false;
 						}
@@ -170,9 +170,9 @@ namespace VELVADEX
 				// Every state except SQ_READY, including SQ_ACT, sends SQ_WRITE_IDENT to the
 				// sequence named by Helper.CurrentSequenceName. If that sequence is not found,
 				// nothing is sent.
-				if (e.SeqState != ABB.DTM500.Library.Sequence.SQ_READY) {
+				if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Ready) {
 					if (_objSequenceManager != null) {
-						ABB.DTM500.Library.DTGSequence objCurrentSequence = _objSequenceManager.GetSequenceByIdentifier(Helper.CurrentSequenceName);
+						DRAVEVIO.DTM500.Library.DTGSequence objCurrentSequence = _objSequenceManager.GetSequenceByIdentifier(Helper.CurrentSequenceName);
 						if (objCurrentSequence != null) {
 							objCurrentSequence.DOAction(Sequence.SQ_WRITE_IDENT);
 						}
@@ -180,9 +180,9 @@ namespace VELVADEX
 				}
 			}
 			catch(Exception) {
-				if (e.SeqState != ABB.DTM500.Library.Sequence.SQ_READY) {
+				if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Ready) {
 					if (_objSequenceManager != null) {
-						ABB.DTM500.Library.DTGSequence objCurrentSequence = _objSequenceManager.GetSequenceByIdentifier(Helper.CurrentSequenceName);
+						DRAVEVIO.DTM500.Library.DTGSequence objCurrentSequence = _objSequenceManager.GetSequenceByIdentifier(Helper.CurrentSequenceName);
 						if (objCurrentSequence != null) {
 							objCurrentSequence.DOAction(Sequence.SQ_WRITE_IDENT);
 						}

@@ -21,7 +21,7 @@ namespace VELVADEX
             {
                 // The trace text names dtgItems while the field checked is _objSvItems; search for
                 // both when tracing this path in logs.
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.SevError, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison");
                 return true;
             }
 
@@ -796,7 +796,7 @@ namespace VELVADEX
             {
                 // The exception message and stack trace are joined with no separator, so the trace
                 // line shows them run together.
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.SevError, ex.Message + ex.StackTrace);
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);
                 // _objSvItems was non-null at entry, so this returns false unless the field became
                 // null while the method was running. The dataset keeps the entries written before
                 // the exception, with i marking how far filling got.

@@ -57,48 +57,48 @@ namespace VELVADEX
                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("softwareRevisionStr", DataTypeId.DS_ASCII, 36, index, ref dataset, blnRet));
                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("hwWriteProtection", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceInstallDate", DataTypeId.DS_TIME, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("tag", DataTypeId.DS_PACKED_ASCII, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("descriptor", DataTypeId.DS_PACKED_ASCII, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceMessage", DataTypeId.DS_PACKED_ASCII, 36, index, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("tag", DataTypeId.PACKEDASCII, 36, index, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("descriptor", DataTypeId.PACKEDASCII, 36, index, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceMessage", DataTypeId.PACKEDASCII, 36, index, ref dataset, blnRet));
                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("finalAssyNumber", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
 
                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("ipType", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("activatedOptions", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_0", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_1", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampOpen", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampClose", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("t1", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampOpen", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampClose", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("t1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputFunction", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputActiveLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputSetpoint", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputSetpoint", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveTravelCounterLimit", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveCycleCounterLimit", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveCycleCounterHysteresis", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputCurrent", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_0", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_1", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputDamping", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveCycleCounterHysteresis", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputCurrent", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputDamping", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_characteristics", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("engineeringUnit", DataTypeId.DS_ASCII, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_0", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_1", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_scaledOutValue", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_scaledOutValue", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
 
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("limitPositionBehaviourSwitchDn", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("limitPositionBehaviourSwitchUp", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("lowCutOff", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("highCutOff", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleOpen", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleClose", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("lowCutOff", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("highCutOff", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleOpen", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleClose", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
 
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_lolim", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_hilim", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_lolim", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_hilim", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoActing", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("readbackCharacteristic", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoConnectionLostAlarm", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint1", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint2", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint2", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1Trigger", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2Trigger", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1Function", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
@@ -106,14 +106,14 @@ namespace VELVADEX
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1ActiveLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2ActiveLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
 
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPup", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPdown", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVup", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVdown", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadband", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPup", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPdown", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVup", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVdown", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadband", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("adaptionSwitch", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("out1ExhaustPosition", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
@@ -121,10 +121,10 @@ namespace VELVADEX
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("effectiveDirection", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
 
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_characteristics", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_0", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_1", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_0", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_1", DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
 
                                 // The point count is listed before the points themselves.
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Linearizationpoint_Count", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
@@ -136,7 +136,7 @@ namespace VELVADEX
                                     StringBuilder sb = new StringBuilder("Linearizationpoint_login_");
                                     if (i < 10) { sb.Append("0" + i); }else{sb.Append(i);};
                                     String sID = sb.ToString();
-                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 }
                                 // This adds the 22 matching output points with the same two-digit
                                 // numbering, after all the input points.
@@ -146,7 +146,7 @@ namespace VELVADEX
                                     StringBuilder sb = new StringBuilder(sID);
                                     if (i < 10) { sb.Append("0" + i); } else { sb.Append(i); };
                                     sID = sb.ToString();
-                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.DS_FLOAT, 36, index++, ref dataset, blnRet));
+                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 }
                                 
 
@@ -200,7 +200,7 @@ namespace VELVADEX
                 // If the device is not yet connected, this waits once for 20 seconds and then
                 // reads the state a second time. It does not poll in between, so the host thread
                 // is blocked for the whole wait.
-                if (cnntstate != ConnectState.Connect)
+                if (cnntstate != ConnectState.Connected)
                 {
                     System.Threading.Thread.Sleep(20000);
                 }
@@ -208,7 +208,7 @@ namespace VELVADEX
                 // If the device is still not connected after the wait, only the first slot is
                 // filled, the status is NotStarted, and the method still returns true. Callers
                 // must check the status flag, not the return value, to see the failure.
-                if (cnntstate != ConnectState.Connect)
+                if (cnntstate != ConnectState.Connected)
                 {
                     statusInfo[diagCounter].description = "Error in Establishing Connection";
                     statusInfo[diagCounter].name = "Connection";

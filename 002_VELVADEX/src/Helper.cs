@@ -99,10 +99,10 @@ namespace VELVADEX
                 hItemHandle = -1;
                 //get ItemHandle from DDSLSupport using ItemName
                 objAppletItemManger = objAlwaysView.GetIAppletItemManager;
-                retVal = GeneralCodes.GC_GENERAL_ERROR;
+                retVal = GeneralCodes.ERROR;
 
                 retVal = objAppletItemManger.GetItemHandle(strObjectName, out hItemHandle);
-                if (GeneralCodes.GC_SUCCESS == retVal)
+                if (GeneralCodes.OK == retVal)
                 {
                     // A data type with no case here leaves retVal as the success code from the
                     // handle lookup, so nothing is written but success is still reported.
@@ -135,7 +135,7 @@ namespace VELVADEX
             {
                 DebugTrace.LogError("EDPHelper", "Exception Occured in PutItemValue :" + ex.Message);
                 DebugTrace.LogError("EDPHelper", "Stack Trace :" + ex.StackTrace);
-                retVal = GeneralCodes.GC_ERROR;
+                retVal = GeneralCodes.ERROR;
             }
 
             return retVal;
@@ -157,16 +157,16 @@ namespace VELVADEX
             // The out value must be set on every path, so false is the result whenever any step
             // fails.
             blnResult = false;
-            GeneralCodes retVal = GeneralCodes.GC_GENERAL_ERROR;            
+            GeneralCodes retVal = GeneralCodes.ERROR;            
 
             retVal = objAppletItemManger.GetItemHandle(strObjectName, out hItemHandle);
-            if (GeneralCodes.GC_SUCCESS == retVal)
+            if (GeneralCodes.OK == retVal)
             {
                 bool actualResult = false;
                 retVal = objAppletItemManger.fncGetBoolean(hItemHandle, ref actualResult, shadow);
                 // blnResult is copied only on success, so a failed read never returns a partly
                 // read value.
-                if (GeneralCodes.GC_SUCCESS == retVal)
+                if (GeneralCodes.OK == retVal)
                 {
                     blnResult = actualResult;
                 }
@@ -191,7 +191,7 @@ namespace VELVADEX
             // AppletItemManger to have been set, or an earlier PutItemValue or GetItemBooleanValue
             // call to have stored it.
             GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
-            if (gCode == GeneralCodes.GC_SUCCESS)
+            if (gCode == GeneralCodes.OK)
             {
                 gCode = objAppletItemManger.GetFloat(objHandle, ref result, shadow);                
             }
@@ -213,7 +213,7 @@ namespace VELVADEX
             UInt32 result = 0;
 
             GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
-            if (gCode == GeneralCodes.GC_SUCCESS)
+            if (gCode == GeneralCodes.OK)
             {
                 gCode = objAppletItemManger.GetUIntEx(objHandle, ref result, shadow);               
             }
@@ -235,7 +235,7 @@ namespace VELVADEX
             string result = string.Empty;
 
             GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
-            if (gCode == GeneralCodes.GC_SUCCESS)
+            if (gCode == GeneralCodes.OK)
             {
                 gCode = objAppletItemManger.fncGetString(objHandle, ref result, shadow);                
             }
@@ -258,7 +258,7 @@ namespace VELVADEX
             // This uses the stored item manager without refreshing it, the same as the other value
             // getters.
             GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
-            if (gCode == GeneralCodes.GC_SUCCESS)
+            if (gCode == GeneralCodes.OK)
             {
                 gCode = objAppletItemManger.fncGetPCA(objHandle, ref result, shadow);
             }
