@@ -92,4 +92,15 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
     }
+
+    /// <summary>A control bound to items: registered with the item manager, committing or discarding its edits.</summary>
+    public interface IRegUnregister
+    {
+        GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent);
+        GeneralCodes UnRegister();
+        bool CommitParameterChange();
+        bool DiscardParameterChange();
+        DataState ControlDataChanged();
+        bool RefreshResourceString();
+    }
 }
