@@ -24,7 +24,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Items the DTM keeps for itself or derives for display never reach the device.</summary>
         private static readonly System.Text.RegularExpressions.Regex Local = new System.Text.RegularExpressions.Regex(
-            "^&&|dummy|^Iden|_MAX$|_MIN$|Deg[CFKR]$|^ActivatedOptions_", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            "^&&|dummy|^Iden|_MAX$|_MIN$|_PREC$|_Ma$|_PER$|Deg[CFKR]$|^ActivatedOptions_|^TREND_FILTER$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
         public bool IsDeviceParameter
         {
@@ -32,7 +32,7 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    public class AppletItemManager : IAppletItemManager, ISequence
+    public partial class AppletItemManager : IAppletItemManager, ISequence
     {
         private readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>();
         private readonly List<AppletItem> _byHandle = new List<AppletItem> { null };

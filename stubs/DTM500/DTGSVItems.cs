@@ -61,14 +61,19 @@ namespace DRAVEVIO.DTM500.Library
             return Register(type, name, shadow, groupName, 0, itemType);
         }
 
-        public DTGSVItem Register(DataTypeId type, string name, bool shadow, int groupName, int userLong, DTGSVItemType itemType)
+        /// <summary>A cycle time above 0 has the item read from the device cyclically.</summary>
+        public DTGSVItem Register(DataTypeId type, string name, bool shadow, int groupName, int cycleTime, DTGSVItemType itemType)
         {
             int handle = 0;
-            if (AppletItemManager.fncRegisterViewAtAppletItem(name, shadow, ViewHandle, ref handle, groupName, userLong) != GeneralCodes.OK)
+            if (AppletItemManager.fncRegisterViewAtAppletItem(name, shadow, ViewHandle, ref handle, groupName, 0) != GeneralCodes.OK)
             {
                 return null;
             }
             AppletItem item = Manager.Item(handle);
+            if (cycleTime > 0)
+            {
+                Manager.AddCyclic(item, ViewHandle);
+            }
             if (item.Type == null)
             {
                 item.Type = type;

@@ -1,0 +1,68 @@
+// Stand-in for the DTM500 framework library's cyclic reading: items a view registers with a
+// cycle time are read from the device again and again while the device is online, and the
+// views registered at them are told of each change.
+using System.Collections.Generic;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public partial class AppletItemManager
+    {
+        /// <summary>Cycle of the reads in milliseconds.</summary>
+        public const int CycleMilliseconds = 1000;
+
+        private readonly List<KeyValuePair<int, int>> _cyclic = new List<KeyValuePair<int, int>>();
+        private System.Windows.Forms.Timer _cycleTimer;
+
+        /// <summary>The item is read cyclically while the view stays registered at it.</summary>
+        internal void AddCyclic(AppletItem item, int viewHandle)
+        {
+            KeyValuePair<int, int> registration = new KeyValuePair<int, int>(item.Handle, viewHandle);
+            if (!_cyclic.Contains(registration))
+            {
+                _cyclic.Add(registration);
+            }
+            if (_cycleTimer == null)
+            {
+                _cycleTimer = new System.Windows.Forms.Timer { Interval = CycleMilliseconds };
+                _cycleTimer.Tick += (s, e) => ReadCyclicItems();
+                _cycleTimer.Start();
+            }
+        }
+
+        /// <summary>The items registered cyclically (by a view still registered at them).</summary>
+        public List<string> CyclicItems
+        {
+            get
+            {
+                _cyclic.RemoveAll(r => !Item(r.Key).Views.Exists(v => v.Key == r.Value) || !_views.ContainsKey(r.Value));
+                List<string> names = new List<string>();
+                foreach (KeyValuePair<int, int> registration in _cyclic)
+                {
+                    string name = Item(registration.Key).Name;
+                    if (!names.Contains(name))
+                    {
+                        names.Add(name);
+                    }
+                }
+                return names;
+            }
+        }
+
+        /// <summary>One cycle: each cyclic device parameter is read from the device.</summary>
+        public void ReadCyclicItems()
+        {
+            if (!Device.Online)
+            {
+                return;
+            }
+            foreach (string name in CyclicItems)
+            {
+                AppletItem item = Item(name);
+                if (item.IsDeviceParameter)
+                {
+                    Synchronise(item, Device.Read(item.Name, item.Value ?? Zero(item.Type)));
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,196 @@
+// Stand-in for Telerik UI for WinForms (Telerik.WinControls): RadTreeView and RadTreeNode on the
+// WinForms TreeView and TreeNode, with the members the DTM calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls
+{
+}
+
+namespace Telerik.WinControls.Commands
+{
+}
+
+namespace Telerik.WinControls.Primitives
+{
+}
+
+namespace Telerik.WinControls.Enumerations
+{
+    public enum ToggleState { Off, On, Indeterminate }
+}
+
+namespace Telerik.WinControls.UI
+{
+    using Telerik.WinControls.Enumerations;
+
+    public class RadTreeNode : TreeNode
+    {
+        private readonly RadTreeNodeCollection _nodes;
+
+        public RadTreeNode()
+        {
+            _nodes = new RadTreeNodeCollection(base.Nodes);
+        }
+
+        public RadTreeNode(string text) : this()
+        {
+            Text = text;
+        }
+
+        public new RadTreeNodeCollection Nodes { get { return _nodes; } }
+
+        public Font Font
+        {
+            get { return NodeFont ?? (TreeView != null ? TreeView.Font : Control.DefaultFont); }
+            set { NodeFont = value; }
+        }
+
+        /// <summary>Setting true makes the node the tree's selected node.</summary>
+        public bool Selected
+        {
+            get { return IsSelected; }
+            set
+            {
+                if (value && TreeView != null)
+                {
+                    TreeView.SelectedNode = this;
+                }
+            }
+        }
+
+        public bool ShowCheckBox { get; set; }
+
+        public ToggleState CheckState
+        {
+            get { return Checked ? ToggleState.On : ToggleState.Off; }
+            set { Checked = value == ToggleState.On; }
+        }
+
+        /// <summary>The ancestor at that depth (0: the root), or this node when the depth is not above it.</summary>
+        public RadTreeNode GetParentByDepth(int depth)
+        {
+            TreeNode node = this;
+            while (node != null && node.Level > depth)
+            {
+                node = node.Parent;
+            }
+            return depth < 0 ? null : node as RadTreeNode;
+        }
+    }
+
+    public class RadTreeNodeCollection : IEnumerable<RadTreeNode>
+    {
+        private readonly TreeNodeCollection _nodes;
+
+        internal RadTreeNodeCollection(TreeNodeCollection nodes)
+        {
+            _nodes = nodes;
+        }
+
+        public RadTreeNode this[int index] { get { return (RadTreeNode)_nodes[index]; } }
+
+        public int Count { get { return _nodes.Count; } }
+
+        public void Add(RadTreeNode node) { _nodes.Add(node); }
+
+        public void Remove(RadTreeNode node) { _nodes.Remove(node); }
+
+        public void Clear() { _nodes.Clear(); }
+
+        public IEnumerator<RadTreeNode> GetEnumerator()
+        {
+            foreach (TreeNode node in _nodes)
+            {
+                yield return (RadTreeNode)node;
+            }
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class RadTreeViewEventArgs : EventArgs
+    {
+        public RadTreeViewEventArgs(RadTreeNode node) { Node = node; }
+        public RadTreeNode Node { get; private set; }
+    }
+
+    public class RadTreeViewMouseEventArgs : MouseEventArgs
+    {
+        public RadTreeViewMouseEventArgs(RadTreeNode node, MouseButtons button, int x, int y)
+            : base(button, 1, x, y, 0)
+        {
+            Node = node;
+        }
+
+        public RadTreeNode Node { get; private set; }
+    }
+
+    public class RadTreeView : TreeView
+    {
+        public delegate void TreeViewMouseEventHandler(object sender, RadTreeViewMouseEventArgs e);
+
+        public delegate void TreeViewEventHandler(object sender, RadTreeViewEventArgs e);
+
+        private readonly RadTreeNodeCollection _nodes;
+
+        public RadTreeView()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            _nodes = new RadTreeNodeCollection(base.Nodes);
+        }
+
+        public event TreeViewMouseEventHandler NodeMouseUp;
+
+        public event TreeViewEventHandler NodeCheckedChanged;
+
+        public new RadTreeNodeCollection Nodes { get { return _nodes; } }
+
+        public string ThemeName { get; set; }
+        public bool AllowDefaultContextMenu { get; set; }
+        public bool EnableKeyMap { get; set; }
+        public bool LoadOnDemand { get; set; }
+        public bool ShowExpandCollapse { get; set; }
+        public bool TriStateMode { get; set; }
+
+        public void InvalidateLayout()
+        {
+            Invalidate();
+        }
+
+        /// <summary>What a user's click on the node does: selects it and raises NodeMouseUp.</summary>
+        public void ClickNode(RadTreeNode node, MouseButtons button = MouseButtons.Left)
+        {
+            SelectedNode = node;
+            TreeViewMouseEventHandler handler = NodeMouseUp;
+            if (handler != null)
+            {
+                Rectangle bounds = node.Bounds;
+                handler(this, new RadTreeViewMouseEventArgs(node, button, bounds.X, bounds.Y));
+            }
+        }
+
+        protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
+        {
+            base.OnNodeMouseClick(e);
+            RadTreeNode node = e.Node as RadTreeNode;
+            if (node != null)
+            {
+                ClickNode(node, e.Button);
+            }
+        }
+
+        protected override void OnAfterCheck(TreeViewEventArgs e)
+        {
+            base.OnAfterCheck(e);
+            TreeViewEventHandler handler = NodeCheckedChanged;
+            if (handler != null && e.Node is RadTreeNode)
+            {
+                handler(this, new RadTreeViewEventArgs((RadTreeNode)e.Node));
+            }
+        }
+    }
+}
