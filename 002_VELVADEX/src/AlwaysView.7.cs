@@ -598,82 +598,79 @@ namespace VELVADEX
                     ipos++;
 
                 }
-                // From here through parN, the key read and stored in name is
-                // 'controllerParameterArchive_', while the description names a different
-                // parameter.
-                dValue1 = Helper.GetFloatObjectValue("controllerParameterArchive_", false);
-                dValue2 = Helper.GetFloatObjectValue("controllerParameterArchive_", true);
+                dValue1 = Helper.GetFloatObjectValue("pidParTVup", false);
+                dValue2 = Helper.GetFloatObjectValue("pidParTVup", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
                     bCompareDone = false;
                     statusInfo[ipos].description = "values mismatch for 'pidParTVup' in 'Parameterize'";
-                    statusInfo[ipos].name = "controllerParameterArchive_";                    
+                    statusInfo[ipos].name = "pidParTVup";                    
                     statusInfo[ipos].index = ipos;
                     ipos++;
 
                 }
-                dValue1 = Helper.GetFloatObjectValue("controllerParameterArchive_", false);
-                dValue2 = Helper.GetFloatObjectValue("controllerParameterArchive_", true);
+                dValue1 = Helper.GetFloatObjectValue("pidParTVdown", false);
+                dValue2 = Helper.GetFloatObjectValue("pidParTVdown", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
                     bCompareDone = false;
                     statusInfo[ipos].description = "values mismatch for 'pidParTVdown' in 'Parameterize'";
-                    statusInfo[ipos].name = "controllerParameterArchive_";                    
+                    statusInfo[ipos].name = "pidParTVdown";                    
                     statusInfo[ipos].index = ipos;
                     ipos++;
 
                 }
-                dValue1 = Helper.GetFloatObjectValue("controllerParameterArchive_", false);
-                dValue2 = Helper.GetFloatObjectValue("controllerParameterArchive_", true);
+                dValue1 = Helper.GetFloatObjectValue("deadband", false);
+                dValue2 = Helper.GetFloatObjectValue("deadband", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
                     bCompareDone = false;
                     statusInfo[ipos].description = "values mismatch for 'deadband' in 'Parameterize'";
-                    statusInfo[ipos].name = "controllerParameterArchive_";                    
+                    statusInfo[ipos].name = "deadband";                    
                     statusInfo[ipos].index = ipos;
                     ipos++;
 
                 }
-                dValue1 = Helper.GetFloatObjectValue("controllerParameterArchive_", false);
-                dValue2 = Helper.GetFloatObjectValue("controllerParameterArchive_", true);
+                dValue1 = Helper.GetFloatObjectValue("ipOffsetVenting", false);
+                dValue2 = Helper.GetFloatObjectValue("ipOffsetVenting", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
                     bCompareDone = false;
                     statusInfo[ipos].description = "values mismatch for 'ipOffsetVenting' in 'Parameterize'";
-                    statusInfo[ipos].name = "controllerParameterArchive_";                    
+                    statusInfo[ipos].name = "ipOffsetVenting";                    
                     statusInfo[ipos].index = ipos;
                     ipos++;
 
                 }
-                dValue1 = Helper.GetFloatObjectValue("controllerParameterArchive_", false);
-                dValue2 = Helper.GetFloatObjectValue("controllerParameterArchive_", true);
+                dValue1 = Helper.GetFloatObjectValue("ipOffsetExhaust", false);
+                dValue2 = Helper.GetFloatObjectValue("ipOffsetExhaust", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
                     bCompareDone = false;
                     statusInfo[ipos].description = "values mismatch for 'ipOffsetExhaust' in 'Parameterize'";
-                    statusInfo[ipos].name = "controllerParameterArchive_";                    
+                    statusInfo[ipos].name = "ipOffsetExhaust";                    
                     statusInfo[ipos].index = ipos;
                     ipos++;
 
                 }
-                dValue1 = Helper.GetFloatObjectValue("controllerParameterArchive_", false);
-                dValue2 = Helper.GetFloatObjectValue("controllerParameterArchive_", true);
+                dValue1 = Helper.GetFloatObjectValue("parS0", false);
+                dValue2 = Helper.GetFloatObjectValue("parS0", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
                     bCompareDone = false;
                     statusInfo[ipos].description = "values mismatch for 'parS0' in 'Parameterize'";
-                    statusInfo[ipos].name = "controllerParameterArchive_";                    
+                    statusInfo[ipos].name = "parS0";                    
                     statusInfo[ipos].index = ipos;
                     ipos++;
 
                 }
-                dValue1 = Helper.GetFloatObjectValue("controllerParameterArchive_", false);
-                dValue2 = Helper.GetFloatObjectValue("controllerParameterArchive_", true);
+                dValue1 = Helper.GetFloatObjectValue("parN", false);
+                dValue2 = Helper.GetFloatObjectValue("parN", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
                     bCompareDone = false;
                     statusInfo[ipos].description = "values mismatch for 'parN' in 'Parameterize'";
-                    statusInfo[ipos].name = "controllerParameterArchive_";                    
+                    statusInfo[ipos].name = "parN";                    
                     statusInfo[ipos].index = ipos;
                     ipos++;
 

@@ -49,21 +49,21 @@ namespace VELVADEX
                 int index = 0;
                 // Each call is joined with && onto the running result. Once one call fails, the
                 // calls after it are not made and the method returns false.
-                bool blnResult = UpdateDataSetforSingleDataAccess("mfrId", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet);
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("mfrDeviceType", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceIdNumber", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceRevisionLevel", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("univCmdRev", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("softwareRevisionStr", DataTypeId.DS_ASCII, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("hwWriteProtection", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceInstallDate", DataTypeId.DS_TIME, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("tag", DataTypeId.PACKEDASCII, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("descriptor", DataTypeId.PACKEDASCII, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceMessage", DataTypeId.PACKEDASCII, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("finalAssyNumber", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
+                bool blnResult = UpdateDataSetforSingleDataAccess("mfrId", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet);
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("mfrDeviceType", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceIdNumber", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceRevisionLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("univCmdRev", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("softwareRevisionStr", DataTypeId.DS_ASCII, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("hwWriteProtection", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceInstallDate", DataTypeId.DS_TIME, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("tag", DataTypeId.PACKEDASCII, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("descriptor", DataTypeId.PACKEDASCII, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceMessage", DataTypeId.PACKEDASCII, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("finalAssyNumber", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
 
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("ipType", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("activatedOptions", DataTypeId.DS_UNSIGNED, 36, index, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("ipType", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("activatedOptions", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampOpen", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));

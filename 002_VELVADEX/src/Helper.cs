@@ -262,7 +262,7 @@ namespace VELVADEX
             {
                 gCode = objAppletItemManger.fncGetPCA(objHandle, ref result, shadow);
             }
-            return result.ToString();
+            return new string(Array.ConvertAll(result, c => (char)c)).TrimEnd('\0');
         }
 
         /// <summary>

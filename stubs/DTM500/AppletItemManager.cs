@@ -366,7 +366,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes fncGetPCA(int handle, ref int[] value, bool shadow)
         {
-            return Read(handle, shadow, o => o as int[] ?? new int[0], ref value);
+            return Read(handle, shadow, o => o as int[] ?? Array.ConvertAll(Convert.ToString(o, CultureInfo.InvariantCulture).ToCharArray(), c => (int)c), ref value);
         }
 
         public GeneralCodes fncPutBooleanValue(int handle, bool value) { return Write(handle, value); }

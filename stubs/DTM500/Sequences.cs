@@ -80,11 +80,25 @@ namespace DRAVEVIO.DTM500.Library
             _aborted.Add(name);
         }
 
+        /// <summary>An aborted sequence stays Aborting until a view sets it back to Ready.</summary>
+        public void ToReady(string name)
+        {
+            if (Convert.ToInt32(_manager.Item(name).Value ?? 0u, CultureInfo.InvariantCulture) == (int)Sequence.Aborting)
+            {
+                Post(() => SetState(name, Sequence.Ready));
+            }
+        }
+
         private void Run(string name)
         {
             _aborted.Remove(name);
             SetState(name, Sequence.PreRunning);
-            if (SendRecords(name) && _manager.Device.Online)
+            if (!SendRecords(name))
+            {
+                SetState(name, Sequence.Aborting);
+                return;
+            }
+            if (_manager.Device.Online)
             {
                 if (!ReadOnly.IsMatch(name))
                 {
@@ -105,6 +119,10 @@ namespace DRAVEVIO.DTM500.Library
 
         private void ReadBack()
         {
+            foreach (string name in _manager.Device.Parameters)
+            {
+                _manager.Item(name);
+            }
             foreach (AppletItem item in new List<AppletItem>(_manager.Items))
             {
                 if (item.IsDeviceParameter)
@@ -189,6 +207,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes DOAction(Action action)
         {
+            _items.Manager.Sequences.ToReady(Identifier);
             return GeneralCodes.OK;
         }
     }

@@ -15,6 +15,8 @@ namespace Stubs.Device
             // Status bytes of HART 5 and HART 7 devices, read as arrays.
             { "deviceStatus5", new int[6] },
             { "deviceStatus7", new int[6] },
+            // The diagnosis conditions being simulated, one bit each as in the device status.
+            { "diagnosisSimulation", new int[6] },
         };
 
         private readonly Dictionary<string, int> _responseCodes = new Dictionary<string, int>();
@@ -27,8 +29,19 @@ namespace Stubs.Device
                 { "ENM_ACTIVATEDOPTIONSDISPLAYVALUE", Bits("ActivatedOptions_AnalogFeedback", "ActivatedOptions_DigitalFeedback",
                     "ActivatedOptions_PRESSURE", "ActivatedOptions_UNIVERSAL_AI", "ActivatedOptions_HART",
                     "ActivatedOptions_EXTERNAL_POS_SENSOR", "ActivatedOptions_CONTACTLESS_POS_SENSOR", "ActivatedOptions_SAFETY_SHUT_OFF") },
+                // The diagnosis conditions by their bit in the device status, and the same bits when simulated.
+                { "ENM_DEVICE_DIAGNOSIS", Numbered(Conditions) },
+                { "ENM_DEVICE_DIAG_SIM", Numbered(Conditions) },
             };
         }
+
+        private static readonly string[] Conditions =
+        {
+            "Electronics failure", "Position sensor failure", "I/P module failure", "Supply pressure low",
+            "Supply pressure high", "Control deviation", "Electronics temperature out of range", "Travel counter limit exceeded",
+            "Cycle counter limit exceeded", "Valve stiction", "Seat leakage", "Partial stroke test failed",
+            "Input current out of range", "Configuration changed", "Maintenance due", "Binary input active",
+        };
 
         /// <summary>True while the frame is connected to the device.</summary>
         public bool Online { get; set; }
@@ -196,6 +209,12 @@ namespace Stubs.Device
             _parameters[name] = value is int[] ? ((int[])value).Clone() : value;
         }
 
+        /// <summary>The names of the parameters the device holds.</summary>
+        public IEnumerable<string> Parameters
+        {
+            get { return new List<string>(_parameters.Keys); }
+        }
+
         public bool Holds(string name)
         {
             return _parameters.ContainsKey(name);
@@ -216,6 +235,17 @@ namespace Stubs.Device
         public void SetResponseCode(string record, int code)
         {
             _responseCodes[record] = code;
+        }
+
+        private static Enum_struct[] Numbered(string[] texts)
+        {
+            Enum_struct[] entries = new Enum_struct[texts.Length];
+            for (int value = 0; value < texts.Length; value++)
+            {
+                entries[value].Value = value;
+                entries[value].sString = texts[value];
+            }
+            return entries;
         }
 
         private static Enum_struct[] Bits(params string[] texts)

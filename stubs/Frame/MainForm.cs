@@ -168,12 +168,19 @@ namespace Frame
             Log(text.ToString());
         }
 
+        /// <summary>The frame keeps a dataset's filled entries only, and hands those back.</summary>
+        public static DatasetItem[] Filled(DatasetItem[] dataset)
+        {
+            return Array.FindAll(dataset ?? new DatasetItem[0], entry => entry.Parameter != null);
+        }
+
         private void VerifyAndUpdate()
         {
             DatasetItem[] dataset = null;
             StatusInformation[] info = null;
             _dtm.StartAlways.FetchDatasetforSingleDataAccess(ref dataset, SingleDataAccessType.ReadValueOffline);
-            bool ok = _dtm.StartAlways.VerifyDatasetandUpdateforSingleDataAccess(ref dataset, ref info, SingleDataAccessType.Write);
+            dataset = Filled(dataset);
+            bool ok = _dtm.StartAlways.VerifyDatasetandUpdateforSingleDataAccess(ref dataset, ref info, SingleDataAccessType.ReadValueOffline);
             Log("Verify and update for single data access: " + ok);
         }
     }
