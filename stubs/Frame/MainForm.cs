@@ -1,6 +1,7 @@
 // Stand-in for the FDT frame application's main window: connect, upload and download, the
 // StartAlways services, the frame settings the DTM follows, and the DTM's functions as menus.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -13,6 +14,7 @@ namespace Frame
         private readonly Dtm _dtm;
         private readonly ToolStripMenuItem _functions = new ToolStripMenuItem("Functions");
         private readonly TextBox _log = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, WordWrap = false };
+        private readonly Dictionary<string, System.Action> _commands;
         private int _invokeId;
 
         public MainForm(Dtm dtm)
@@ -21,11 +23,18 @@ namespace Frame
             Text = "Frame";
             Size = new Size(900, 600);
             MenuStrip menu = new MenuStrip();
+            _commands = new Dictionary<string, System.Action>
+            {
+                { "Connect", () => { _dtm.Connect(); Log("Connected"); } },
+                { "Disconnect", () => { _dtm.Disconnect(); Log("Disconnected"); } },
+                { "LoadFromDevice", () => Log("Upload: " + _dtm.Upload()) },
+                { "SaveToDevice", () => Log("Download: " + _dtm.Download()) },
+            };
             menu.Items.Add(Menu("Device",
-                Item("Connect", () => { _dtm.Connect(); Log("Connected"); }),
-                Item("Disconnect", () => { _dtm.Disconnect(); Log("Disconnected"); }),
-                Item("Load from device", () => Log("Upload: " + _dtm.Upload())),
-                Item("Save to device", () => Log("Download: " + _dtm.Download()))));
+                Item("Connect", _commands["Connect"]),
+                Item("Disconnect", _commands["Disconnect"]),
+                Item("Load from device", _commands["LoadFromDevice"]),
+                Item("Save to device", _commands["SaveToDevice"])));
             menu.Items.Add(Menu("StartAlways",
                 Item("Online device status", ShowDeviceStatus),
                 Item("Fetch dataset for single data access", () => ShowDataset(SingleDataAccessType.ReadValueOffline, false)),
@@ -92,7 +101,8 @@ namespace Frame
             foreach (DTGMenu entry in _dtm.Manager.Menus)
             {
                 string name = entry.Name;
-                ToolStripMenuItem item = Item(name, () => OpenFunction(name));
+                System.Action command;
+                ToolStripMenuItem item = Item(name, _commands.TryGetValue(name, out command) ? command : () => OpenFunction(name));
                 item.Enabled = entry.Enabled;
                 _functions.DropDownItems.Add(item);
             }
