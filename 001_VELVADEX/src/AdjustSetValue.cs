@@ -1,4 +1,4 @@
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -142,12 +142,12 @@ namespace VELVADEX
             // Destroy releases the item collection. Notifications that arrive afterward fail
             // inside the handlers, and their exceptions are swallowed.
             CleanUp();
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace VELVADEX
                 svItems.GetItemCurrentValue(objItm.ItemName);
 
                 if ((lStateInfo & 8) < 0)
-                    return ViewResult.SUCCESS;
+                    return ViewResult.OK;
 
                 double dblVal = 0;
                 double dblTemp = 0;
@@ -198,7 +198,7 @@ namespace VELVADEX
                             svItems.GetItemCurrentValue(SVD_VALVERANGE_MIN) == null ||
                             svItems.GetItemCurrentValue(SVD_TRAVELRANGE_MAX) == null || 
                             svItems.GetItemCurrentValue(SVD_TRAVELRANGE_MIN) == null)
-                            return ViewResult.SUCCESS;
+                            return ViewResult.OK;
 
                         // Notifications may arrive off the UI thread. BeginInvoke queues the
                         // drawing on the control's thread without blocking the caller.
@@ -247,12 +247,12 @@ namespace VELVADEX
                                                          objAlwaysView.CurrentFrameCulture.NumberFormat);
                             // The universal input goes through a separate _Dummy string item,
                             // rounded to two decimals, which is what the label binds to.
-                            EDP300Helper.PutItemValue("UniversalAI_scaledOutValue_Dummy", strValue, DataType.HART_TYPE_STRING);
+                            EDP300Helper.PutItemValue("UniversalAI_scaledOutValue_Dummy", strValue, DataType.String);
                         }
                         else
                         {
                             strValue = "-/-";
-                            EDP300Helper.PutItemValue("UniversalAI_scaledOutValue_Dummy", strValue, DataType.HART_TYPE_STRING);
+                            EDP300Helper.PutItemValue("UniversalAI_scaledOutValue_Dummy", strValue, DataType.String);
                         }
 
                         dtgLTUUnivInput.SetIcon = ParameterIcon.BROWN;
@@ -269,13 +269,13 @@ namespace VELVADEX
                         {
                             strValue = Convert.ToString(Math.Round(dblTemp, 2),
                                                          objAlwaysView.CurrentFrameCulture.NumberFormat);
-                            EDP300Helper.PutItemValue("Coordinator_setpointBkOut_Dummy", strValue, DataType.HART_TYPE_STRING);
+                            EDP300Helper.PutItemValue("Coordinator_setpointBkOut_Dummy", strValue, DataType.String);
 
                         }
                         else
                         {
                             strValue = "-/-";
-                            EDP300Helper.PutItemValue("Coordinator_setpointBkOut_Dummy", strValue, DataType.HART_TYPE_STRING);
+                            EDP300Helper.PutItemValue("Coordinator_setpointBkOut_Dummy", strValue, DataType.String);
                         }
                         dtgLTUPosition.SetIcon = ParameterIcon.BROWN;
                         if (InvokeRequired)
@@ -360,11 +360,11 @@ namespace VELVADEX
                         break;
                 }
 
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
         }
 
@@ -590,7 +590,7 @@ namespace VELVADEX
 
                 // Registration continues after a failure so that every failing item is logged. The
                 // method returns ERROR if any one failed.
-                if (svItems.Register(DataTypeId.HART_TYPE_BOOL, "&&private&&CommunicationActive", false, DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.BOOLEAN, "&&private&&CommunicationActive", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register Private Applet item &&private&&CommunicationActive");
@@ -598,95 +598,95 @@ namespace VELVADEX
                 }
 
                 //Registration of SVD-Objects                
-                if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_SWITCHPOINT_1, true,
-                                           DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.FLOAT, SVD_SWITCHPOINT_1, true,
+                                           DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object switchingPoint1");
                     blnSVDItemRegIsOk = false;
                 }
 
-                if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_SWITCHPOINT_2, true,
-                                           DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.FLOAT, SVD_SWITCHPOINT_2, true,
+                                           DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object switchingPoint2");
                     blnSVDItemRegIsOk = false;
                 }
 
-                if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_VALVERANGE_MAX, true,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.FLOAT, SVD_VALVERANGE_MAX, true,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object operatingRange_1");
                     blnSVDItemRegIsOk = false;
                 }
 
-                if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_VALVERANGE_MIN, true,
-                                             200, DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.FLOAT, SVD_VALVERANGE_MIN, true,
+                                             200, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object operatingRange_0");
                     blnSVDItemRegIsOk = false;
                 }
 
-                if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_TRAVELRANGE_MAX, true,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.FLOAT, SVD_TRAVELRANGE_MAX, true,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME, "Failed to Register SVD Object Setpoint_outputScaling_1");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_TRAVELRANGE_MIN, true, 200,
-                                             DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.FLOAT, SVD_TRAVELRANGE_MIN, true, 200,
+                                             DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object Setpoint_outputScaling_0");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_ACTIVE_DEADBAND, true, 200,
-                                             DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.FLOAT, SVD_ACTIVE_DEADBAND, true, 200,
+                                             DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object deadband");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_STRING, "CurrentIn_percentValue_PREC", false,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.VISIBLESTRING, "CurrentIn_percentValue_PREC", false,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object CurrentIn_percentValue_PREC ");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_STRING, "CurrentIn_current_PREC", false,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.VISIBLESTRING, "CurrentIn_current_PREC", false,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object CurrentIn_current_PREC ");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_STRING, "Coordinator_controlDeviation_PREC", false,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.VISIBLESTRING, "Coordinator_controlDeviation_PREC", false,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object Coordinator_controlDeviation_PREC ");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_STRING, "electronicTemperature_PREC", false,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.VISIBLESTRING, "electronicTemperature_PREC", false,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object electronicTemperature_PREC ");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_STRING, "PressureZ_PREC", false,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.VISIBLESTRING, "PressureZ_PREC", false,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object PressureZ_PREC ");
                     blnSVDItemRegIsOk = false;
                 }
-                if (svItems.Register(DataTypeId.HART_TYPE_STRING, "HART_Communication", true,
-                                            DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.VISIBLESTRING, "HART_Communication", true,
+                                            DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME,
                                         "Failed to Register SVD Object PressureZ_PREC ");
@@ -700,7 +700,7 @@ namespace VELVADEX
                 {
                     return ViewResult.ERROR;
                 }
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException objNullExp)
             {
@@ -716,7 +716,7 @@ namespace VELVADEX
 
         ViewResult IView.Show()
         {
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
         #endregion
 
@@ -960,49 +960,49 @@ namespace VELVADEX
             bool blnError = true;
 
             // Cyclic items use intGroupHdl, which stays -1 in this class.
-            if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_COORDINATOR_SETPOINTOUT, true,
-                                       intGroupHdl, (short)10, DTGSVItemType.PRIVATE) == null)
+            if (svItems.Register(DataTypeId.FLOAT, SVD_COORDINATOR_SETPOINTOUT, true,
+                                       intGroupHdl, (short)10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object CurrentIn_percentValue");
                 blnError = false;
             }
-            if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_POSITIONEXTERN, true,
-                                       intGroupHdl, (short)10, DTGSVItemType.PRIVATE) == null)
+            if (svItems.Register(DataTypeId.FLOAT, SVD_POSITIONEXTERN, true,
+                                       intGroupHdl, (short)10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object Coordinator_setpointBkOut");
                 blnError = false;
             }
-            if (svItems.Register(DataTypeId.HART_TYPE_REAL, "UniversalAI_scaledOutValue", true,
-                                       intGroupHdl, (short)10, DTGSVItemType.PRIVATE) == null)
+            if (svItems.Register(DataTypeId.FLOAT, "UniversalAI_scaledOutValue", true,
+                                       intGroupHdl, (short)10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME, "Failed to Register SVD Object UniversalAI_scaledOutValue");
                 blnError = false;
             }
-            if (svItems.Register(DataTypeId.HART_TYPE_REAL, "CurrentIn_current", true, intGroupHdl,
-                                       (short)10, DTGSVItemType.PRIVATE) == null)
+            if (svItems.Register(DataTypeId.FLOAT, "CurrentIn_current", true, intGroupHdl,
+                                       (short)10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object CurrentIn_current ");
                 blnError = false;
             }
-            if (svItems.Register(DataTypeId.HART_TYPE_REAL, SVD_CONTROLDEVIATION, true, intGroupHdl, (short)10,
-                                       DTGSVItemType.PRIVATE) == null)
+            if (svItems.Register(DataTypeId.FLOAT, SVD_CONTROLDEVIATION, true, intGroupHdl, (short)10,
+                                       DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object Coordinator_controlDeviation ");
                 blnError = false;
             }
-            if (svItems.Register(DataTypeId.HART_TYPE_REAL, "electronicTemperature", true, intGroupHdl, (short)10,
-                                       DTGSVItemType.PRIVATE) == null)
+            if (svItems.Register(DataTypeId.FLOAT, "electronicTemperature", true, intGroupHdl, (short)10,
+                                       DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object electronicTemperature ");
                 blnError = false;
             }
-            if (svItems.Register(DataTypeId.HART_TYPE_REAL, "PressureZ", true, intGroupHdl, (short)10,
-                                       DTGSVItemType.PRIVATE) == null)
+            if (svItems.Register(DataTypeId.FLOAT, "PressureZ", true, intGroupHdl, (short)10,
+                                       DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object PressureZ ");
@@ -1013,8 +1013,8 @@ namespace VELVADEX
             // registered.
             if (objAlwaysView.EdphartSupport == 5)
             {
-                if (svItems.Register(DataTypeId.HART_TYPE_BYTE, "deviceStatus5", true, 221, (short)10,
-                                     DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.DS_UNSIGNED, "deviceStatus5", true, 221, (short)10,
+                                     DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME, "Failed to Register SVD Object Hart 5 Device Status");
                     blnError = false;
@@ -1022,8 +1022,8 @@ namespace VELVADEX
             }
             else if (objAlwaysView.EdphartSupport == 7)
             {
-                if (svItems.Register(DataTypeId.HART_TYPE_BYTE, "deviceStatus7", true, 221, (short)10,
-                                 DTGSVItemType.PRIVATE) == null)
+                if (svItems.Register(DataTypeId.DS_UNSIGNED, "deviceStatus7", true, 221, (short)10,
+                                 DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     // The revision 7 branch logs the same message text as revision 5.
                     DebugTrace.LogError(LOG_COMPONENT_NAME, "Failed to Register SVD Object Hart 5 Device Status");
@@ -1033,7 +1033,7 @@ namespace VELVADEX
 
             
             if (blnError)
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
 
             return ViewResult.ERROR;
         }
@@ -1100,8 +1100,12 @@ namespace VELVADEX
         /// <param name="objParent">IResource</param>
         public void RegisterCyclicControls(IResource objParent)
         {
-            // The parent argument is not used. Registration always goes through svItems.
+            // The controls UnRegisterCyclicControls released are registered again with the parent.
             RegisterCyclicControlObjects();
+            foreach (IRegUnregister control in new IRegUnregister[] { dtgLTUDeviceTemp, dtgLTUSupplyPressure, dtgLCUDeviceStatus })
+            {
+                control.Register(svItems.AppletItemManager, objParent);
+            }
         }
         #endregion
 
@@ -1227,7 +1231,7 @@ namespace VELVADEX
             dtgLTUSupplyPressure.RegisterStatusText = false;
             dtgLTUSupplyPressure.RegisterStatusUnit = false;
             dtgLTUSupplyPressure.ScrollBars = ScrollBars.None;
-            dtgLTUSupplyPressure.SetIcon = ParameterIcon.NONE;
+            dtgLTUSupplyPressure.SetIcon = ParameterIcon.None;
             dtgLTUSupplyPressure.SetPrecision = 2;
             dtgLTUSupplyPressure.ShowIcon = true;
             dtgLTUSupplyPressure.Size = new Size(271, 20);
@@ -1280,7 +1284,7 @@ namespace VELVADEX
             dtgLTUPosition.RegisterStatusText = false;
             dtgLTUPosition.RegisterStatusUnit = false;
             dtgLTUPosition.ScrollBars = ScrollBars.None;
-            dtgLTUPosition.SetIcon = ParameterIcon.NONE;
+            dtgLTUPosition.SetIcon = ParameterIcon.None;
             dtgLTUPosition.SetPrecision = 2;
             dtgLTUPosition.ShowIcon = true;
             dtgLTUPosition.Size = new Size(250, 20);
@@ -1333,7 +1337,7 @@ namespace VELVADEX
             dtgLTUDeviceTemp.RegisterStatusText = false;
             dtgLTUDeviceTemp.RegisterStatusUnit = false;
             dtgLTUDeviceTemp.ScrollBars = ScrollBars.None;
-            dtgLTUDeviceTemp.SetIcon = ParameterIcon.NONE;
+            dtgLTUDeviceTemp.SetIcon = ParameterIcon.None;
             dtgLTUDeviceTemp.SetPrecision = 1;
             dtgLTUDeviceTemp.ShowIcon = true;
             dtgLTUDeviceTemp.Size = new Size(258, 20);
@@ -1386,7 +1390,7 @@ namespace VELVADEX
             dtgLTUDeviation.RegisterStatusText = false;
             dtgLTUDeviation.RegisterStatusUnit = false;
             dtgLTUDeviation.ScrollBars = ScrollBars.None;
-            dtgLTUDeviation.SetIcon = ParameterIcon.NONE;
+            dtgLTUDeviation.SetIcon = ParameterIcon.None;
             dtgLTUDeviation.SetPrecision = 1;
             dtgLTUDeviation.ShowIcon = true;
             dtgLTUDeviation.Size = new Size(249, 20);
@@ -1439,7 +1443,7 @@ namespace VELVADEX
             dtgLTUSetpoint_mA.RegisterStatusText = false;
             dtgLTUSetpoint_mA.RegisterStatusUnit = false;
             dtgLTUSetpoint_mA.ScrollBars = ScrollBars.None;
-            dtgLTUSetpoint_mA.SetIcon = ParameterIcon.NONE;
+            dtgLTUSetpoint_mA.SetIcon = ParameterIcon.None;
             dtgLTUSetpoint_mA.SetPrecision = 2;
             dtgLTUSetpoint_mA.ShowIcon = true;
             dtgLTUSetpoint_mA.Size = new Size(249, 20);
@@ -1492,7 +1496,7 @@ namespace VELVADEX
             dtgLTUSetpoint_Percent.RegisterStatusText = false;
             dtgLTUSetpoint_Percent.RegisterStatusUnit = false;
             dtgLTUSetpoint_Percent.ScrollBars = ScrollBars.None;
-            dtgLTUSetpoint_Percent.SetIcon = ParameterIcon.NONE;
+            dtgLTUSetpoint_Percent.SetIcon = ParameterIcon.None;
             dtgLTUSetpoint_Percent.SetPrecision = 2;
             dtgLTUSetpoint_Percent.ShowIcon = true;
             dtgLTUSetpoint_Percent.Size = new Size(250, 20);
@@ -1547,7 +1551,7 @@ namespace VELVADEX
             dtgLCUDeviceStatus.SelectedIndex = -1;
             dtgLCUDeviceStatus.SelectedItem = null;
             dtgLCUDeviceStatus.SelectedValue = null;
-            dtgLCUDeviceStatus.SetIcon = ComboParameterIcon.NONE;
+            dtgLCUDeviceStatus.SetIcon = ComboParameterIcon.None;
             dtgLCUDeviceStatus.ShowIcon = true;
             dtgLCUDeviceStatus.Size = new Size(375, 21);
             dtgLCUDeviceStatus.Sorted = false;
@@ -1734,7 +1738,7 @@ namespace VELVADEX
             dtgLTUUnivInput.RegisterStatusText = false;
             dtgLTUUnivInput.RegisterStatusUnit = false;
             dtgLTUUnivInput.ScrollBars = ScrollBars.None;
-            dtgLTUUnivInput.SetIcon = ParameterIcon.NONE;
+            dtgLTUUnivInput.SetIcon = ParameterIcon.None;
             dtgLTUUnivInput.SetPrecision = 2;
             dtgLTUUnivInput.ShowIcon = true;
             dtgLTUUnivInput.Size = new Size(308, 20);

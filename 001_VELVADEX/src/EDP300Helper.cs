@@ -53,6 +53,20 @@ namespace VELVADEX
             Aborted = 5,
         }
 
+		#region Item Names
+		// The items Operate follows: the frame's private items and the cyclic values it converts.
+		internal const string CONNECT = "&&private&&Connect";
+		internal const string FDT_LOCK = "&&private_Fdt&&Locked";
+		internal const string FDT_PREPARETORELEASE = "&&private&&PreparetoRelease";
+		internal const string FDT_PREPARETORELEASECOMM = "&&private&&PreparetoReleaseComm";
+		internal const string CYCLIC_SETPOINT = Constants.SVD_COORDINATOR_SETPOINTBLKOUT;
+		internal const string CYCLIC_SETPOINT_MA = Constants.SVD_COORDINATOR_SETPOINTBLKOUT_MA;
+		internal const string CYCLIC_SET_VALUE = Constants.SVD_CURRENTIN_VALUE;
+		internal const string CYCLIC_SET_VALUE_PERCENT = Constants.SVD_CURRENTIN_VALUE_PERCNT;
+		internal const string CYCLIC_ELECTRONIC_TEMP = "electronicTemperature";
+		internal const string CYCLIC_ELECTRONIC_UNIT = Constants.SVD_ENGINEERINGTEMPERATUREUNITS;
+		#endregion
+
 		#region Private and Static Variables
 
 		/// <summary>
@@ -201,11 +215,11 @@ namespace VELVADEX
 			int objectHandle;
 			GeneralCodes operationStatus;
 			operationStatus = _objAppletItemManager.GetItemHandle(strObjectName, out objectHandle);
-			if (GeneralCodes.Success == operationStatus)
+			if (GeneralCodes.OK == operationStatus)
 			{
 				bool boolValue = false;
 				operationStatus = _objAppletItemManager.fncGetBoolean(objectHandle, ref boolValue, shadow);
-				if (GeneralCodes.Success == operationStatus)
+				if (GeneralCodes.OK == operationStatus)
 				{
 					blnResult = boolValue;
 				}
@@ -227,11 +241,11 @@ namespace VELVADEX
 			int objectHandle;
 			GeneralCodes operationStatus;
 			operationStatus = _objAppletItemManager.GetItemHandle(strObjectName, out objectHandle);
-			if (GeneralCodes.Success == operationStatus)
+			if (GeneralCodes.OK == operationStatus)
 			{
 				float floatValue = 0.00f;
-				operationStatus = _objAppletItemManager.fncGetFloat(objectHandle, ref floatValue, shadow);
-				if (GeneralCodes.Success == operationStatus)
+				operationStatus = _objAppletItemManager.GetFloat(objectHandle, ref floatValue, shadow);
+				if (GeneralCodes.OK == operationStatus)
 				{
 					fltResult = floatValue;
 				}
@@ -254,11 +268,11 @@ namespace VELVADEX
 			int objectHandle;
 			GeneralCodes operationStatus;
 			operationStatus = _objAppletItemManager.GetItemHandle(strObjectName, out objectHandle);
-			if (GeneralCodes.Success == operationStatus)
+			if (GeneralCodes.OK == operationStatus)
 			{
 				string stringValue = string.Empty;
 				operationStatus = _objAppletItemManager.fncGetString(objectHandle, ref stringValue, shadow);
-				if (GeneralCodes.Success == operationStatus)
+				if (GeneralCodes.OK == operationStatus)
 				{
 					strResult = stringValue;
 				}
@@ -280,17 +294,17 @@ namespace VELVADEX
 			// view has not been set yet.
 			if (null == ObjAlwaysView)
 			{
-                return GeneralCodes.GeneralError;
+                return GeneralCodes.ERROR;
 			}
 			_objAppletItemManager = ObjAlwaysView.GetIAppletItemManager;
 			int objectHandle;
 			GeneralCodes operationStatus;
 			operationStatus = _objAppletItemManager.GetItemHandle(objectName, out objectHandle);
-			if (GeneralCodes.Success == operationStatus)
+			if (GeneralCodes.OK == operationStatus)
 			{
 				// The value is passed by ref directly, so a failed read can leave whatever the
 				// manager wrote into it, not just the initial 0.
-				operationStatus = _objAppletItemManager.fncGetUIntEx(objectHandle, ref value, shadow);
+				operationStatus = _objAppletItemManager.GetUIntEx(objectHandle, ref value, shadow);
 			}
             return operationStatus;
 		}
@@ -309,7 +323,7 @@ namespace VELVADEX
             GeneralCodes operationStatus;
             operationStatus = _objAppletItemManager.GetItemHandle(strObjectName, out objectHandle);
 
-            if (GeneralCodes.Success == operationStatus)
+            if (GeneralCodes.OK == operationStatus)
             {
                 // On failure the caller's array is left as passed in or as the manager left it;
                 // nothing resets it here.
@@ -328,45 +342,45 @@ namespace VELVADEX
             switch (intTempUnit)
             {
                 case TTempUnitSelectionHost.ENM_DegC:
-                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblTempratureValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblTempratureValue, DataType.Float);
                     dblUnitsValue = (1.8 * dblTempratureValue) + 32;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblUnitsValue, DataType.Float);
                     dblUnitsValue = dblTempratureValue + 273.15;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblUnitsValue, DataType.Float);
                     dblUnitsValue = (dblTempratureValue + 273.15) * 1.8;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblUnitsValue, DataType.FT_FLOAT);                    
+                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblUnitsValue, DataType.Float);                    
                     break;
 
                 case TTempUnitSelectionHost.ENM_DegF:
-                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblTempratureValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblTempratureValue, DataType.Float);
                     // 0.555555555555556 is 5/9, the inverse of the 1.8 factor used for Celsius.
                     dblUnitsValue = (dblTempratureValue - 32) * 0.555555555555556;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblUnitsValue, DataType.Float);
                     dblUnitsValue = ((dblTempratureValue + 459.67) * 0.555555555555556);
-                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblUnitsValue, DataType.Float);
                     dblUnitsValue = dblTempratureValue + 459.67;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblUnitsValue, DataType.FT_FLOAT);                    
+                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblUnitsValue, DataType.Float);                    
                     break;
 
                 case TTempUnitSelectionHost.ENM_DegR:
-                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblTempratureValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblTempratureValue, DataType.Float);
                     // 491.67 °R is 0 °C, so 527.67 °R gives (36) * 5/9 = 20 °C.
                     dblUnitsValue = (dblTempratureValue - 491.67) * 0.555555555555556;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblUnitsValue, DataType.Float);
                     dblUnitsValue = dblTempratureValue - 459.67;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblUnitsValue, DataType.Float);
                     dblUnitsValue = (dblTempratureValue * 0.555555555555556);
-                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblUnitsValue, DataType.Float);
                     break;
 
                 case TTempUnitSelectionHost.ENM_DegK:
-                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblTempratureValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegK, dblTempratureValue, DataType.Float);
                     dblUnitsValue = dblTempratureValue - 273.15;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegC, dblUnitsValue, DataType.Float);
                     dblUnitsValue = (dblTempratureValue * 1.8) - 459.67;
-                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegF, dblUnitsValue, DataType.Float);
                     dblUnitsValue = dblTempratureValue * 1.8;                    
-                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblUnitsValue, DataType.FT_FLOAT);
+                    PutItemValue(ItemNames.strElectronicTemperatureDegR, dblUnitsValue, DataType.Float);
                     break;
             }
         }
@@ -453,33 +467,33 @@ namespace VELVADEX
 			{
 				_objAppletItemManager = ObjAlwaysView.GetIAppletItemManager;
 				operationStatus = _objAppletItemManager.GetItemHandle(strObjectName, out objectHandle);
-				if (GeneralCodes.Success == operationStatus)
+				if (GeneralCodes.OK == operationStatus)
 				{
 					// For a DataType not listed here the status is still the handle lookup's
 					// Success, even though nothing was written.
 					switch (dtType)
 					{
-						case DataType.FT_BOOLEAN:
+						case DataType.Boolean:
 							operationStatus = _objAppletItemManager.fncPutBooleanValue(objectHandle, 
                                 Convert.ToBoolean(value, ObjAlwaysView.CurrentFrameCulture));
 							break;
 
-						case DataType.FT_FLOAT:
+						case DataType.Float:
 							operationStatus = _objAppletItemManager.fncPutFloatValue(objectHandle,
                                 Convert.ToSingle(value, ObjAlwaysView.CurrentFrameCulture));
 							break;
 
-						case DataType.FT_UNSIGNED:
+						case DataType.UInt:
 							operationStatus = _objAppletItemManager.fncPutUIntValueEx(objectHandle, 
                                 Convert.ToUInt32(value, ObjAlwaysView.CurrentFrameCulture));
 							break;
 
-						case DataType.FT_STRING:
+						case DataType.String:
 							operationStatus = _objAppletItemManager.fncPutStringValue(objectHandle, 
                                 Convert.ToString(value, ObjAlwaysView.CurrentFrameCulture));
 							break;
 						
-						case DataType.FT_OCTETS:
+						case DataType.Octets:
 							// The value must already be an int[]; any other type throws
 							// InvalidCastException, which is not caught here.
 							int[] arrintOctValue = (int[])value;
@@ -494,7 +508,7 @@ namespace VELVADEX
 			                     "FEXHelper", 
 			                     "Exception Occured in PutItemValue :" + exception.Message);
                 DebugTrace.LogError("FEXHelper", "Stack Trace :" + exception.StackTrace);
-                operationStatus = GeneralCodes.GeneralError;
+                operationStatus = GeneralCodes.ERROR;
 			}
             return operationStatus;
 		}

@@ -229,12 +229,12 @@ namespace VELVADEX {
 		private void dtgHeaderBar1_PrintButtonClick(object sender, EventArgs e)
 		{
 			// The print view is shown only when the applet item manager accepts its registration.
-			GeneralCodes objGCode = GeneralCodes.GCODE_UNDEFINED;
+			GeneralCodes objGCode = GeneralCodes.ERROR;
 			// Create the Print view object
 			IView objPrintView = new DTMPrintView();
 			// Register this view.
 			objGCode = objAppManager.fncRegisterView(objPrintView);
-			if (objGCode == GeneralCodes.GCODE_SUCCESS)
+			if (objGCode == GeneralCodes.OK)
 			{
 				objPrintView.Show();
 			}
@@ -253,11 +253,11 @@ namespace VELVADEX {
         private void dTMAboutToolStripMenuItem_Click(object sender, System.EventArgs e)
         {            
             // Request the frame to open the about view.
-            GeneralCodes result = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", strInvokeID, DataType.VT_STRING);
+            GeneralCodes result = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", strInvokeID, DataType.String);
             // The three writes form one request to the frame: invoke id, then view name, then the
             // operation. The operation is written last, after the other two values are in place.
-            result = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.VT_STRING);
-            result = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.VT_STRING);
+            result = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.String);
+            result = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.String);
         }
 
 		/// <summary>
@@ -303,7 +303,7 @@ namespace VELVADEX {
 
             // TREND_FILTER is registered only long enough to push the filter string and is then
             // released, so it does not stay among the cyclic items.
-            if (svItems.Register(DataTypeId.VT_STRING, "TREND_FILTER", false) != null)
+            if (svItems.Register(DataTypeId.VISIBLESTRING, "TREND_FILTER", false) != null)
             {
                 svItems.PutItemValue("TREND_FILTER", strTrendFilter);
                 svItems.UnRegister(svItems.GetItemByName("TREND_FILTER"));
@@ -557,24 +557,24 @@ namespace VELVADEX {
 			// Set point and electronic temperature are registered for cyclic reading. Registering
 			// them again is how the Observe, Adjust and Operation mode pages restart updates after
 			// the Trend page has stopped them.
-			if (svItems.Register(DataTypeId.VT_R4, "Coordinator_setpointBkOut", true, 130, 10, DTGSVItemType.LOCAL) == null)
+			if (svItems.Register(DataTypeId.FLOAT, "Coordinator_setpointBkOut", true, 130, 10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 			{
-				objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "registration failed Coordinator_setpointBkOut");
+				objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "registration failed Coordinator_setpointBkOut");
 				flg = false;
 			}          
 
-			if (svItems.Register(DataTypeId.VT_R4, "electronicTemperature", true, 156, 10, DTGSVItemType.LOCAL) == null)
+			if (svItems.Register(DataTypeId.FLOAT, "electronicTemperature", true, 156, 10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 			{
-				               objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to register the ObjectelectronicTemperature");
+				               objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to register the ObjectelectronicTemperature");
 				flg = false;
 			}
 			// The result reports failure if either registration failed; the other registration is
 			// still attempted.
 			if (flg)
 			{
-				return ViewResult.DTG_SUCCESS;
+				return ViewResult.OK;
 			}
-			return ViewResult.DTG_ERROR;
+			return ViewResult.ERROR;
 		}
 
 		/// <summary>
@@ -601,7 +601,7 @@ namespace VELVADEX {
 		ViewResult IView.Destroy()
 		{
 			Cleanup();
-			return ViewResult.DTG_SUCCESS;
+			return ViewResult.OK;
 		}
 
 		/// <summary>
@@ -610,7 +610,7 @@ namespace VELVADEX {
 		/// <returns>Returns DTG_SUCCESS always.</returns>
 		ViewResult IView.Hide()
 		{
-			return ViewResult.DTG_SUCCESS;
+			return ViewResult.OK;
 		}
 
 		/// <summary>
@@ -630,23 +630,23 @@ namespace VELVADEX {
 				DTGSVItem currentItem = svItems.GetItemByHandle(lAppletItemHandle);
 				if (currentItem == null)
 				{
-					return ViewResult.DTG_ERROR;
+					return ViewResult.ERROR;
 				}
 
 				object objItemValue = svItems.GetItemCurrentValue(currentItem);
 				if ((lStateInfo & (int)SVItemState.VALIDSTATES) < 0)
 				{
-					return ViewResult.DTG_SUCCESS;
+					return ViewResult.OK;
 				}
 			
 				switch (currentItem.ItemName)
 				{
 					case EDP300Helper.CONNECT:
-                        ConnectState connectVal = ConnectState.NOT_CONNECTED;
+                        ConnectState connectVal = ConnectState.Disconnected;
                         // Connection state drives Enabled for the whole control, so a disconnect
                         // greys out every page at once.
                         connectVal = (ConnectState)Convert.ToInt16(svItems.GetItemCurrentValue(EDP300Helper.CONNECT), objAlwaysView.CurrentFrameCulture);
-                        if (connectVal == ConnectState.CONNECTED)
+                        if (connectVal == ConnectState.Connected)
 						{
 							this.Enabled = true;
 							blnConnected = true;
@@ -689,7 +689,7 @@ namespace VELVADEX {
 					// Percent to mA over the 4 to 20 mA range: mA = % * 0.16 + 4. For example 0 %
 					// gives 4 mA, 50 % gives 12 mA and 100 % gives 20 mA.
 					double mA_Value = (cyclicSetPoint * 0.16) + 4;
-                    EDP300Helper.PutItemValue(EDP300Helper.CYCLIC_SETPOINT_MA, mA_Value, DataType.VT_R4);
+                    EDP300Helper.PutItemValue(EDP300Helper.CYCLIC_SETPOINT_MA, mA_Value, DataType.Float);
 					break;
 
 				// Updating the % Value in the Subindex.
@@ -699,7 +699,7 @@ namespace VELVADEX {
 					// Inverse of the conversion above: % = (mA - 4) / 0.16. For example 12 mA
 					// gives 50 % and 20 mA gives 100 %. Values below 4 mA give a negative percent.
 					double percent_Value = (set_Value - 4) / 0.16;
-					EDP300Helper.PutItemValue(EDP300Helper.CYCLIC_SET_VALUE_PERCENT, percent_Value, DataType.VT_R4);
+					EDP300Helper.PutItemValue(EDP300Helper.CYCLIC_SET_VALUE_PERCENT, percent_Value, DataType.Float);
 					break;
 				
 				case EDP300Helper.CYCLIC_ELECTRONIC_TEMP:
@@ -714,17 +714,17 @@ namespace VELVADEX {
 					break;
 				}
 
-				return ViewResult.DTG_SUCCESS;
+				return ViewResult.OK;
 			}
 			catch (NullReferenceException)
 			{
-				return ViewResult.DTG_ERROR;
+				return ViewResult.ERROR;
 			}
 			catch (Exception)
 			{
 				// Only a null reference is reported as DTG_ERROR; any other failure in the handler
 				// is swallowed and reported as DTG_SUCCESS.
-				return ViewResult.DTG_SUCCESS;
+				return ViewResult.OK;
 			}
 		}
 
@@ -748,49 +748,49 @@ namespace VELVADEX {
                 // Without the FDT items nothing else can be registered, so this returns at once.
                 if (svItems.RegisterFDTItems() == false)
                 {
-                    return ViewResult.DTG_ERROR;
+                    return ViewResult.ERROR;
                 }
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_BOOL, "&&private&&Connect")) == null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "&&private&&Connect")) == null)
                 {
                     flg = false;
                 }
 
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_UINT1, "&&private_Fdt&&Locked")) == null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DS_UNSIGNED, "&&private_Fdt&&Locked")) == null)
                 {
                     flg = false;
                 }
 
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_UINT1, "&&private&&PreparetoReleaseComm")) == null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DS_UNSIGNED, "&&private&&PreparetoReleaseComm")) == null)
                 {
                     flg = false;
                 }
 
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_UINT1, "&&private&&PreparetoRelease")) == null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DS_UNSIGNED, "&&private&&PreparetoRelease")) == null)
                 {
                     flg = false;
                 }
 
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_BOOL, "electronicTemperatureUnit")) == null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "electronicTemperatureUnit")) == null)
                 {
-                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to register the ObjectelectronicTemperatureUnit");
+                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to register the ObjectelectronicTemperatureUnit");
                     flg = false;
                 }
 
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_BOOL, "ENM_PRESSURE")) != null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "ENM_PRESSURE")) == null)
                 {
-                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to register the ObjectelectronicTemperatureUnit");
+                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to register the ObjectelectronicTemperatureUnit");
                     flg = false;
                 }
 
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_BOOL, "ENM_UNIVERSAL_AI")) != null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "ENM_UNIVERSAL_AI")) == null)
                 {
-                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to register the ObjectelectronicTemperatureUnit");
+                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to register the ObjectelectronicTemperatureUnit");
                     flg = false;
                 }
 
-                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_R4, "Coordinator_Value", true, 132, 10, DTGSVItemType.LOCAL)) == null)
+                if ((svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.FLOAT, "Coordinator_Value", true, 132, 10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL)) == null)
                 {
-                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "registration failed Coordinator_Value");
+                    objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "registration failed Coordinator_Value");
                     flg = false;
                 }
 
@@ -867,16 +867,16 @@ namespace VELVADEX {
                 }
                 if (flg)
                 {
-                    return ViewResult.DTG_SUCCESS;
+                    return ViewResult.OK;
                 }
                 else
                 {
-                    return ViewResult.DTG_ERROR;
+                    return ViewResult.ERROR;
                 }
             }
             catch (NullReferenceException)
             {
-                return ViewResult.DTG_ERROR;
+                return ViewResult.ERROR;
             }
 		}
 
@@ -886,7 +886,7 @@ namespace VELVADEX {
 		/// <returns>Returns DTG_SUCCESS always.</returns>
 		ViewResult IView.Show()
 		{
-			return ViewResult.DTG_SUCCESS;
+			return ViewResult.OK;
 		}
 		#endregion
 		#region IResource functions
@@ -1038,7 +1038,7 @@ namespace VELVADEX {
 
 				objAppManager = objFDTManagerRef.FetchAppletItemmanager();
                 GeneralCodes res = objAppManager.fncStartFormbyRef(ref objIView, "VELVADEX.Operate");
-                if (res != GeneralCodes.GCODE_SUCCESS)
+                if (res != GeneralCodes.OK)
                 {
                     return false;
                 }

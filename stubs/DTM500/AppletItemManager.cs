@@ -110,6 +110,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 Notify(item, false, stateInfo, 0);
             }
+            OnPut(item);
             return GeneralCodes.OK;
         }
 
@@ -378,6 +379,10 @@ namespace DRAVEVIO.DTM500.Library
         public GeneralCodes fncPutFloatValue(int handle, float value) { return Write(handle, value); }
 
         public GeneralCodes fncPutUIntValueEx(int handle, uint value) { return Write(handle, value); }
+
+        public GeneralCodes fncGetOctets(int handle, ref int[] value, bool shadow) { return fncGetPCA(handle, ref value, shadow); }
+
+        public GeneralCodes fncPutOctetsValue(int handle, ref int[] value) { return Write(handle, value); }
         #endregion
 
         #region Sequences

@@ -1,6 +1,6 @@
 // Stand-in for the DTM500 framework library's cyclic reading: items a view registers with a
 // cycle time are read from the device again and again while the device is online, and the
-// views registered at them are told of each change.
+// views registered at them are told of each read (state: timer communication).
 using System.Collections.Generic;
 
 namespace DRAVEVIO.DTM500.Library
@@ -48,7 +48,7 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>One cycle: each cyclic device parameter is read from the device.</summary>
+        /// <summary>One cycle: each cyclic device parameter is read from the device and its views are told.</summary>
         public void ReadCyclicItems()
         {
             if (!Device.Online)
@@ -58,9 +58,12 @@ namespace DRAVEVIO.DTM500.Library
             foreach (string name in CyclicItems)
             {
                 AppletItem item = Item(name);
-                if (item.IsDeviceParameter)
+                object value;
+                if (item.IsDeviceParameter && TryConvert(item.Type, Device.Read(item.Name, item.Value ?? Zero(item.Type)), out value))
                 {
-                    Synchronise(item, Device.Read(item.Name, item.Value ?? Zero(item.Type)));
+                    item.Value = value;
+                    item.ShadowValue = value;
+                    Notify(item, false, DTGStateFlag.dtgStateTimerCommunication, 0);
                 }
             }
         }

@@ -33,6 +33,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             IDTMStartAlwaysCallback view = (IDTMStartAlwaysCallback)Activator.CreateInstance(Type.GetType(startAlwaysType, true));
             StartAlways = view;
+            // Beside the DTM assembly where it was loaded from (CodeBase: a shadow copy has only the assembly).
+            Manager.MdfFile = System.IO.Path.ChangeExtension(new Uri(view.GetType().Assembly.CodeBase).LocalPath, ".mdf.xml");
             if (!view.Initialize(this))
             {
                 return false;
@@ -120,6 +122,14 @@ namespace DRAVEVIO.DTM500.Library
         public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall)
         {
             return view != null;
+        }
+
+        /// <summary>The frame's audit trail: (parameter, from, to) per change a view reports.</summary>
+        public List<string[]> AuditTrail { get; } = new List<string[]>();
+
+        public void ProcessAuditTrailVariableEvent(string name, string oldValue, string newValue)
+        {
+            AuditTrail.Add(new[] { name, oldValue, newValue });
         }
         #endregion
     }

@@ -46,6 +46,7 @@ namespace DRAVEVIO.DTM500.Library
         IDTMStartAlwaysCallback FetchStartAlwaysView();
         IAppletItemManager FetchAppletItemmanager();
         bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
+        void ProcessAuditTrailVariableEvent(string name, string oldValue, string newValue);
     }
 
     public interface ISequence
@@ -68,6 +69,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
             MessageBoxOptions options, string caption, string helpFile, long helpId);
+        void DTGErrorMsg(string caption, SeverityLevel severity, string message);
     }
 
     public interface IAppletItemManager
@@ -81,11 +83,13 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes GetUIntEx(int handle, ref uint value, bool shadow);
         GeneralCodes fncGetString(int handle, ref string value, bool shadow);
         GeneralCodes fncGetPCA(int handle, ref int[] value, bool shadow);
+        GeneralCodes fncGetOctets(int handle, ref int[] value, bool shadow);
         GeneralCodes fncPutBooleanValue(int handle, bool value);
         GeneralCodes fncPutValueAsString(int handle, string value);
         GeneralCodes fncPutStringValue(int handle, string value);
         GeneralCodes fncPutFloatValue(int handle, float value);
         GeneralCodes fncPutUIntValueEx(int handle, uint value);
+        GeneralCodes fncPutOctetsValue(int handle, ref int[] value);
         GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int handle, int groupName, int userLong);
         GeneralCodes fncUnRegisterViewAtAppletItem(int viewHandle, int handle, bool shadow);
         GeneralCodes fncUnRegisterView(IView view);

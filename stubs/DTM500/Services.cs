@@ -23,6 +23,12 @@ namespace DRAVEVIO.DTM500.Library
             Func<string, MessageBoxButtons, DialogResult> answer = Answer;
             return answer != null ? answer(text, buttons) : MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
+
+        public void DTGErrorMsg(string caption, SeverityLevel severity, string message)
+        {
+            DTGMessageBox(message, MessageBoxButtons.OK, severity == SeverityLevel.DTG_ERROR ? MessageBoxIcon.Error : MessageBoxIcon.Information,
+                MessageBoxDefaultButton.Button1, 0, caption, null, 0);
+        }
     }
 
     /// <summary>No string tables ship: a text is answered with its key, which callers take as "no entry".</summary>

@@ -32,6 +32,11 @@ namespace Stubs.Device
                 // The diagnosis conditions by their bit in the device status, and the same bits when simulated.
                 { "ENM_DEVICE_DIAGNOSIS", Numbered(Conditions) },
                 { "ENM_DEVICE_DIAG_SIM", Numbered(Conditions) },
+                // Operation modes (target as chosen, actual as the device runs).
+                { "targetMode", Entries(0, "Out of service", 1, "Automatic", 2, "Manual (direct)", 3, "Manual (setpoint)") },
+                { "actualMode", Entries(0, "Out of service", 1, "Automatic", 2, "Manual (direct)", 3, "Manual (setpoint)") },
+                { "electronicTemperatureUnit", Entries(0x20, "°C", 0x21, "°F", 0x22, "°R", 0x23, "K") },
+                { "PressureUnit", Entries(6, "psi", 7, "bar", 12, "kPa", 237, "MPa") },
             };
         }
 
@@ -223,6 +228,11 @@ namespace Stubs.Device
         /// <summary>The device's part of a sequence, once its values are written.</summary>
         public void Run(string sequenceName)
         {
+            if (sequenceName == "WriteOperationMode")
+            {
+                // The device runs in the mode it was given.
+                Write("actualMode", Read("targetMode", 0u));
+            }
         }
 
         public int ResponseCode(string record)
@@ -244,6 +254,17 @@ namespace Stubs.Device
             {
                 entries[value].Value = value;
                 entries[value].sString = texts[value];
+            }
+            return entries;
+        }
+
+        private static Enum_struct[] Entries(params object[] valueText)
+        {
+            Enum_struct[] entries = new Enum_struct[valueText.Length / 2];
+            for (int i = 0; i < entries.Length; i++)
+            {
+                entries[i].Value = (int)valueText[2 * i];
+                entries[i].sString = (string)valueText[2 * i + 1];
             }
             return entries;
         }

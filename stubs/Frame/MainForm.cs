@@ -59,6 +59,8 @@ namespace Frame
             Controls.Add(menu);
             MainMenuStrip = menu;
             _dtm.Manager.MenusChanged += (s, e) => BuildFunctions();
+            _dtm.Manager.CloseActiveXRequested += (s, e) => CloseFunction(e.InvokeId);
+            _dtm.Manager.OpenActiveXRequested += (s, e) => OpenView(e.ViewName);
             _dtm.ItemListChanged += (s, e) => Log("OnItemListChanged: " + _dtm.ItemLists[_dtm.ItemLists.Count - 1]);
             BuildFunctions();
         }
@@ -123,11 +125,36 @@ namespace Frame
             window.Controls.Add(view);
             window.FormClosing += (s, e) => ((Jigfdt.Fdt100.IDtmActiveXControl)view).PrepareToRelease();
             window.Show(this);
-            if (!((Jigfdt.Fdt100.IDtmActiveXControl)view).Init((++_invokeId).ToString(), name, _dtm))
+            string invokeId = (++_invokeId).ToString();
+            _windows[invokeId] = window;
+            window.FormClosed += (s, e) => _windows.Remove(invokeId);
+            if (!((Jigfdt.Fdt100.IDtmActiveXControl)view).Init(invokeId, name, _dtm))
             {
                 Log("Function " + name + " did not start.");
             }
             return view;
+        }
+
+        private readonly System.Collections.Generic.Dictionary<string, Form> _windows = new System.Collections.Generic.Dictionary<string, Form>();
+
+        /// <summary>A view asked to close: its window closes (the view is released as it closes).</summary>
+        private void CloseFunction(string invokeId)
+        {
+            Form window;
+            if (invokeId != null && _windows.TryGetValue(invokeId, out window))
+            {
+                window.BeginInvoke(new MethodInvoker(window.Close));
+            }
+        }
+
+        /// <summary>A view asked for another ActiveX view, e.g. the framework's About view.</summary>
+        private void OpenView(string viewName)
+        {
+            Log("Open " + viewName);
+            if (viewName == typeof(DTGAbout).FullName)
+            {
+                new DTGAbout(_dtm.StartAlways.GetType().Assembly).Show(this);
+            }
         }
 
         private void ShowDeviceStatus()

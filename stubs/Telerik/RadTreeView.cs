@@ -129,7 +129,7 @@ namespace Telerik.WinControls.UI
         public RadTreeNode Node { get; private set; }
     }
 
-    public class RadTreeView : TreeView
+    public class RadTreeView : TreeView, System.ComponentModel.ISupportInitialize
     {
         public delegate void TreeViewMouseEventHandler(object sender, RadTreeViewMouseEventArgs e);
 
@@ -155,6 +155,16 @@ namespace Telerik.WinControls.UI
         public bool LoadOnDemand { get; set; }
         public bool ShowExpandCollapse { get; set; }
         public bool TriStateMode { get; set; }
+
+        public void BeginInit()
+        {
+            BeginUpdate();
+        }
+
+        public void EndInit()
+        {
+            EndUpdate();
+        }
 
         public void InvalidateLayout()
         {

@@ -1,5 +1,5 @@
 // Stand-in for the Trend chart library (Trend.Trend): a plain line chart. Its channels (item,
-// caption) come from the DTM's trend configuration file (ConfigFilename, beside the DTM), the
+// caption) come from the DTM's trend configuration file (ConfigFilename, beside the DTM and its MDF file), the
 // ones listed in the item TREND_FILTER ("1;2;5") when that is set. Registered with the applet
 // item manager, it reads its channels' items cyclically and draws each value it is given
 // against time, the last TimeScopeInSeconds seconds.
@@ -73,7 +73,9 @@ namespace Trend
         private void LoadChannels(IAppletItemManager manager)
         {
             _channels.Clear();
-            string file = string.IsNullOrEmpty(ConfigFilename) ? null : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigFilename);
+            AppletItemManager concrete = manager as AppletItemManager;
+            string folder = concrete != null && concrete.MdfFile != null ? Path.GetDirectoryName(concrete.MdfFile) : AppDomain.CurrentDomain.BaseDirectory;
+            string file = string.IsNullOrEmpty(ConfigFilename) ? null : Path.Combine(folder, ConfigFilename);
             if (file == null || !File.Exists(file))
             {
                 return;

@@ -43,3 +43,11 @@ namespace DRAVEVIO.DTM500.Library
         void ShowHelp(System.Windows.Forms.Control parent, int countryCode, string helpFile);
     }
 }
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public enum SeverityLevel { DTG_ERROR, DTG_INFORMATION }
+
+    /// <summary>Masks of the state information passed to IView.NotifyChanged.</summary>
+    public enum SVItemState { VALIDSTATES = DTGStateFlag.dtgStateApplication | DTGStateFlag.dtgStateTimerCommunication | DTGStateFlag.dtgStateShadowCopy }
+}

@@ -2,7 +2,8 @@
 // caption, a text box bound to an item (ObjectNameText, or the display item ObjectNameDispVal
 // when set) and a unit label bound to a unit item (ObjectNameUnit, shown by its DD enumeration
 // text). A value read from the device shows in the box; an edit is put back into the item on
-// CommitParameterChange, within MinLimt..MaxLimt when these are set.
+// CommitParameterChange, within MinLimt..MaxLimt when these are set. An enumerated item shows
+// the text of its value.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -68,7 +69,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (name == ShownItem)
             {
-                _shown = _binding.Text(name, SetPrecision);
+                _shown = _binding.EnumText(name) ?? _binding.Text(name, SetPrecision);
                 _text.Text = _shown;
             }
             if (name == ObjectNameUnit)
