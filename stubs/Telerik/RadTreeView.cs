@@ -41,6 +41,12 @@ namespace Telerik.WinControls.UI
             Text = text;
         }
 
+        public RadTreeNode(string text, int imageIndex, int selectedImageIndex) : this(text)
+        {
+            ImageIndex = imageIndex;
+            SelectedImageIndex = selectedImageIndex;
+        }
+
         public new RadTreeNodeCollection Nodes { get { return _nodes; } }
 
         public Font Font

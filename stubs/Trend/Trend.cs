@@ -141,11 +141,9 @@ namespace Trend
             float xMax = all.Count == 0 ? 1 : Math.Max(all.Max(p => p.X), 1);
             float xMin = EnableAutoScroll ? Math.Max(0, xMax - (float)TimeScopeInSeconds) : 0;
             float yMin = all.Count == 0 ? 0 : all.Min(p => p.Y), yMax = all.Count == 0 ? 100 : all.Max(p => p.Y);
-            if (yMax - yMin < 1e-6)
-            {
-                yMin -= 1;
-                yMax += 1;
-            }
+            float margin = Math.Max((yMax - yMin) / 20, 1);
+            yMin -= margin;
+            yMax += margin;
             using (Pen grid = new Pen(GridColor))
             {
                 for (int i = 0; i <= YAxisIntervals; i++)

@@ -11,14 +11,24 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class DTGLabelTextUnit : UserControl, IRegUnregister
+    /// <summary>The base of the framework's text controls: the width of the text box.</summary>
+    public abstract class DTGIntermediateTextBox : UserControl
+    {
+        private int _textWidth = 80;
+
+        public int TextWidth { get { return _textWidth; } set { _textWidth = value; Arrange(); } }
+
+        protected abstract void Arrange();
+    }
+
+    public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister
     {
         private readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         private readonly TextBox _text = new TextBox();
         private readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         private readonly ItemBinding _binding;
         private string _shown = string.Empty;
-        private int _leftLabel, _widthLabel = 100, _leftText = 104, _textWidth = 80, _leftUnit = 188, _widthUnit = 40;
+        private int _leftLabel, _widthLabel = 100, _leftText = 104, _leftUnit = 188, _widthUnit = 40;
 
         public DTGLabelTextUnit()
         {
@@ -147,7 +157,6 @@ namespace DRAVEVIO.DTM500.Library
         public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; Arrange(); } }
         public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; Arrange(); } }
         public int LeftText { get { return _leftText; } set { _leftText = value; Arrange(); } }
-        public int TextWidth { get { return _textWidth; } set { _textWidth = value; Arrange(); } }
         public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; Arrange(); } }
         public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; Arrange(); } }
         public bool SuppressResize { get; set; }
@@ -157,11 +166,15 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipText { get; set; }
         public Color BackColorControl { get { return _text.BackColor; } set { _text.BackColor = value; } }
 
-        private void Arrange()
+        protected override void Arrange()
         {
+            if (_text == null)
+            {
+                return;
+            }
             int height = Math.Max(Height, _text.PreferredHeight);
             _label.SetBounds(_leftLabel, 0, _widthLabel, height);
-            _text.SetBounds(_leftText, 0, _textWidth, height);
+            _text.SetBounds(_leftText, 0, TextWidth, height);
             _unit.SetBounds(_leftUnit, 0, _widthUnit, height);
         }
 
