@@ -12,6 +12,21 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.Commands
 {
+    public interface ICommand
+    {
+        /// <summary>Runs on a node (settings[0]) with the caller's settings after it; a non-null result is collected.</summary>
+        object Execute(params object[] settings);
+    }
+
+    /// <summary>Finds the node whose text is the given one.</summary>
+    public class FindByTextCommand : ICommand
+    {
+        public object Execute(params object[] settings)
+        {
+            UI.RadTreeNode node = settings.Length > 1 ? settings[0] as UI.RadTreeNode : null;
+            return node != null && node.Text == settings[1] as string ? node : null;
+        }
+    }
 }
 
 namespace Telerik.WinControls.Primitives
@@ -150,6 +165,28 @@ namespace Telerik.WinControls.UI
         }
 
         public event TreeViewMouseEventHandler NodeMouseUp;
+
+        /// <summary>Runs the command on the nodes down to the given depth below them (-1: every depth) and collects its results.</summary>
+        public static List<object> ExecuteBatchCommand(RadTreeNodeCollection nodes, int level, Telerik.WinControls.Commands.ICommand command, params object[] settings)
+        {
+            List<object> results = new List<object>();
+            foreach (RadTreeNode node in nodes)
+            {
+                object[] arguments = new object[settings.Length + 1];
+                arguments[0] = node;
+                settings.CopyTo(arguments, 1);
+                object result = command.Execute(arguments);
+                if (result != null)
+                {
+                    results.Add(result);
+                }
+                if (level != 0)
+                {
+                    results.AddRange(ExecuteBatchCommand(node.Nodes, level - 1, command, settings));
+                }
+            }
+            return results;
+        }
 
         public event TreeViewEventHandler NodeCheckedChanged;
 
