@@ -715,17 +715,17 @@ namespace ButterflyDiagnostics
 
                 _strTextToolTip = TextFromResource(_strToolTipTextID);
 
-                if (intRetVal != GeneralCodes.NoError)
+                if (intRetVal != GeneralCodes.OK)
                 {
-                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.DLG_MSG_ERROR,
+                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.Error,
                         "Butterfly Control is not registered");
                 }
                 else
-                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.DLG_MSG_PERFORM,
+                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.Information,
                         "Butterfly Control is registered sucessfully");
                 // NoError is returned even when the view registration failed. That failure is
                 // reported only through the message above.
-                return GeneralCodes.NoError;
+                return GeneralCodes.OK;
             }
             catch (Exception exceptionIcon)
             {
@@ -740,7 +740,7 @@ namespace ButterflyDiagnostics
         {
             // NoOCXItem is returned when there was nothing to unregister. The register status is
             // cleared in either case.
-            var retVal = GeneralCodes.NoOCXItem;
+            var retVal = GeneralCodes.ERROR;
             if (ObjClsDtgButterflyView != null)
             {
                 retVal = ObjClsDtgButterflyView.UnRegisterControlItem();
@@ -769,7 +769,7 @@ namespace ButterflyDiagnostics
             }
             catch (NullReferenceException NullEx)
             {
-                ObjDlg.DTGErrorMsg(Name, SeverityLevel.DLG_MSG_ERROR, NullEx.Message);
+                ObjDlg.DTGErrorMsg(Name, SeverityLevel.Error, NullEx.Message);
                 return null;
             }
             return displayedText;
@@ -790,7 +790,7 @@ namespace ButterflyDiagnostics
         DataState IRegUnregister.ControlDataChanged()
         {
             // Always reports the data as dirty, whatever changed.
-            return DataState.DataStateDirty;
+            return DataState.Modified;
         }
 
         /// <summary>
@@ -806,13 +806,13 @@ namespace ButterflyDiagnostics
                 var retVal = ObjClsDtgButterflyView.ObjMyAppletRef.fncGetUIntValue(
                     ObjClsDtgButterflyView.IntPrivCountryCodeHdl
                     , ref ObjClsDtgButterflyView.DblCountryCode);
-                if (retVal == GeneralCodes.NoError)
+                if (retVal == GeneralCodes.OK)
                 {
                     ObjClsDtgButterflyView.ObjCurrentCultureInfo = new CultureInfo((int) ObjClsDtgButterflyView.DblCountryCode, false);
-                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.DLG_MSG_PERFORM, "Registeration to                            CountryCode-appletItem done");
+                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.Information, "Registeration to                            CountryCode-appletItem done");
                 }
                 else
-                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.DLG_MSG_PERFORM,"Error in getting value from CountryCode-appletItem.");
+                    ObjDlg.DTGErrorMsg(Name, SeverityLevel.Information,"Error in getting value from CountryCode-appletItem.");
 
                 _strTextToolTip = TextFromResource(_strToolTipTextID);
                 // Returns true even when the country code could not be read. False is returned
@@ -821,7 +821,7 @@ namespace ButterflyDiagnostics
             }
             catch (NullReferenceException NullEx)
             {
-                ObjDlg.DTGErrorMsg(Name, SeverityLevel.DLG_MSG_ERROR, NullEx.Message);
+                ObjDlg.DTGErrorMsg(Name, SeverityLevel.Error, NullEx.Message);
                 return false;
             }
         }

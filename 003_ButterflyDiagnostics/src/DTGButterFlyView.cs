@@ -75,8 +75,8 @@ namespace ButterflyDiagnostics
                     // Both the data type and the display format must pass. For example, an integer
                     // object shown with any format other than integer or floating point is
                     // rejected.
-                    if ((datatype == DataTypeId.DatVisiblestring) || (datatype == DataTypeId.DatInt) || (datatype == DataTypeId.DatFloat) ||
-                        (datatype == DataTypeId.DatReal))
+                    if ((datatype == DataTypeId.VISIBLESTRING) || (datatype == DataTypeId.INTEGER16) || (datatype == DataTypeId.FLOAT) ||
+                        (datatype == DataTypeId.FLOAT))
                     {
                         // Only plain integer or floating-point formats are accepted, since the
                         // control displays the values as doubles.
@@ -93,7 +93,7 @@ namespace ButterflyDiagnostics
                 //.2 eliminating the ondemand error message box.
                 UnRegisterControlItem();
 
-                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelError, exc.Message);
+                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Error, exc.Message);
                 return (false);
             }
 
@@ -125,13 +125,13 @@ namespace ButterflyDiagnostics
                     // identifier. An identifier the runtime does not know throws
                     // CultureNotFoundException, which is not caught here.
                     ObjCurrentCultureInfo = new CultureInfo((int) DblCountryCode);
-                    _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelTrace, "Registeration to CountryCode-appletItem done");
+                    _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Information, "Registeration to CountryCode-appletItem done");
                 }
                 else
-                    _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelTrace, "Error in getting value from CountryCode-appletItem.");
+                    _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Information, "Error in getting value from CountryCode-appletItem.");
             }
             else
-                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelTrace, "Error                   in Registering to CountryCode-appletItem.");
+                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Information, "Error                   in Registering to CountryCode-appletItem.");
 
             // The country-code item is unregistered straight after its value is read, so a later
             // change of country code does not reach NotifyChanged.
@@ -149,7 +149,7 @@ namespace ButterflyDiagnostics
             // The result starts as InvalidMessage and becomes OK only on a successful registration
             // with an accepted format, or on a parsable literal. Every other path returns the
             // error.
-            intRes = unchecked(GeneralCodes.InvalidMessage);
+            intRes = unchecked(GeneralCodes.ERROR);
             try
             {
                 var intRegRes = ObjMyAppletRef.fncRegisterViewAtAppletItem(_objControl.ObjectNameLeftUp, false, _intMyViewHandle, ref _intMyItemLeftUpHandle,
@@ -189,8 +189,8 @@ namespace ButterflyDiagnostics
                 //.2 eliminating the ondemand error message box.
                 UnRegisterControlItem();
 
-                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelError, exc.Message);
-                return unchecked(GeneralCodes.InvalidMessage);
+                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Error, exc.Message);
+                return unchecked(GeneralCodes.ERROR);
             }
 
         }
@@ -203,7 +203,7 @@ namespace ButterflyDiagnostics
             var intRes = GeneralCodes.OK;
 
 
-            intRes = unchecked(GeneralCodes.InvalidMessage);
+            intRes = unchecked(GeneralCodes.ERROR);
             try
             {
                 var intRegRes = ObjMyAppletRef.fncRegisterViewAtAppletItem(_objControl.ObjectNameRightUp, false, _intMyViewHandle, ref _intMyItemRightUpHandle,
@@ -236,8 +236,8 @@ namespace ButterflyDiagnostics
                 //.2 eliminating the ondemand error message box.
                 UnRegisterControlItem();
 
-                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelError, exc.Message);
-                return unchecked(GeneralCodes.InvalidMessage);
+                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Error, exc.Message);
+                return unchecked(GeneralCodes.ERROR);
             }
 
         }
@@ -250,7 +250,7 @@ namespace ButterflyDiagnostics
             var intRes = GeneralCodes.OK;
 
 
-            intRes = unchecked(GeneralCodes.InvalidMessage);
+            intRes = unchecked(GeneralCodes.ERROR);
             try
             {
                 var intRegRes = ObjMyAppletRef.fncRegisterViewAtAppletItem(_objControl.ObjectNameLeftArchive, false, _intMyViewHandle, ref _intMyItemLeftArchiveHandle,
@@ -282,8 +282,8 @@ namespace ButterflyDiagnostics
             {
                 UnRegisterControlItem();
 
-                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelError, exc.Message);
-                return unchecked(GeneralCodes.InvalidMessage);
+                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Error, exc.Message);
+                return unchecked(GeneralCodes.ERROR);
             }
 
         }
@@ -296,7 +296,7 @@ namespace ButterflyDiagnostics
             var intRes = GeneralCodes.OK;
 
 
-            intRes = unchecked(GeneralCodes.InvalidMessage);
+            intRes = unchecked(GeneralCodes.ERROR);
             try
             {
                 var intRegRes = ObjMyAppletRef.fncRegisterViewAtAppletItem(_objControl.ObjectNameRightArchive, false, _intMyViewHandle, ref _intMyItemRightArchiveHandle,
@@ -327,8 +327,8 @@ namespace ButterflyDiagnostics
             {
                 UnRegisterControlItem();
 
-                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.trfLevelError, exc.Message);
-                return unchecked(GeneralCodes.InvalidMessage);
+                _objControl.ObjDlg.DTGErrorMsg(_objControl.Name, SeverityLevel.Error, exc.Message);
+                return unchecked(GeneralCodes.ERROR);
             }
 
         }
@@ -490,7 +490,7 @@ namespace ButterflyDiagnostics
                 // receives ERRORMSG.
                 UnRegisterControlItem();
 
-                return ViewResult.ERRORMSG;
+                return ViewResult.ERROR;
             }
         }
 

@@ -45,7 +45,7 @@ namespace VELVADEX
         private ChartAxis _caSecXaxis;
         private ChartAxis _caSecYaxis;
         private Color _clrTemp = Color.FromArgb(240, 240, 240);
-        private ConnectStates _enmConnectStatus;
+        private ConnectState _enmConnectStatus;
         private SV4USER _enmUserLevels;
         private int _intConnectHdl;
         private int _intConnectStatus;
@@ -578,7 +578,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
         }
@@ -782,7 +782,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
                 return -1;
             }
@@ -790,7 +790,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
                 return -1;
             }
@@ -856,7 +856,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
                 return -1;
             }
@@ -864,7 +864,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
                 return -1;
             }
@@ -966,7 +966,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
         }
@@ -1401,7 +1401,7 @@ namespace VELVADEX
                 {
                     ObjDebugger.DTGTraceMessage(
                     _objParent.GetTextFromResource("DTM_VALVEHEALTHREPORT"),
-                        Severity.Warning,
+                        Severity.Error,
                          _objParent.GetTextFromResource("DTM_PRINTDATA_ERROR_DESC") + fileNotFoundException.StackTrace);
 
                     _objDlg.DTGMessageBox(
@@ -1417,7 +1417,7 @@ namespace VELVADEX
                 {
                     ObjDebugger.DTGTraceMessage(
                     _objParent.GetTextFromResource("DTM_VALVEHEALTHREPORT"),
-                        Severity.Warning,
+                        Severity.Error,
                          exception.StackTrace);
                 }
             }
@@ -1761,7 +1761,7 @@ namespace VELVADEX
                         {
                             ObjDebugger.DTGTraceMessage(
                                 _strControlName,
-                                Severity.Fatal,
+                                Severity.Error,
                                 exceptionMessage.Message + exceptionMessage.StackTrace);
                             strb.Append(";");
                             strb.Append(";");
@@ -1786,42 +1786,42 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
             catch (UnauthorizedAccessException exceptionMessage)
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
             catch (FileNotFoundException exceptionMessage)
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
             catch (IOException exceptionMessage)
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
             catch (IndexOutOfRangeException exceptionMessage)
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
             catch (ArgumentException exceptionMessage)
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
         }
@@ -1968,7 +1968,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     Name,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
         }
@@ -2034,7 +2034,7 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
             }
         }
@@ -2058,7 +2058,7 @@ namespace VELVADEX
         /// </summary>
         DataState IRegUnregister.ControlDataChanged()
         {
-            return DataState.Replicated;
+            return DataState.Unchanged;
         }
 
         /// <summary>
@@ -2091,7 +2091,7 @@ namespace VELVADEX
         /// </returns>
         GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource parent)
         {
-            GeneralCodes enmReturn = GeneralCodes.Unexpected;
+            GeneralCodes enmReturn = GeneralCodes.ERROR;
 
             // _objParent and _objAppletRef are kept even if the registration below fails.
             _objParent = parent;
@@ -2105,7 +2105,7 @@ namespace VELVADEX
 
             if (enmReturn != GeneralCodes.OK)
             {
-                return (GeneralCodes.Fail);
+                return (GeneralCodes.ERROR);
             }
             // The toolbar is rebuilt now that _objParent can supply tooltips.
             FormToolbar();
@@ -2193,7 +2193,7 @@ namespace VELVADEX
 
                                 if (enmReturn == GeneralCodes.OK)
                                 {
-                                    _enmConnectStatus = (ConnectStates)_intConnectStatus;
+                                    _enmConnectStatus = (ConnectState)_intConnectStatus;
 
                                     UpdateItemsOnUserLevelAndConnectStatus();
                                 }
@@ -2224,9 +2224,9 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
-                return ViewResult.Fail;
+                return ViewResult.ERROR;
             }
             catch (Exception)
             {
@@ -2257,7 +2257,7 @@ namespace VELVADEX
                 if (enmReturn != GeneralCodes.OK)
                 {
                     ObjDebugger.DTGTraceMessage(_strControlName,
-                                     Severity.Warning,
+                                     Severity.Error,
                                      "RegisterForCultureInfo failed");
                 }
 
@@ -2265,7 +2265,7 @@ namespace VELVADEX
                 if (enmReturn != GeneralCodes.OK)
                 {
                     ObjDebugger.DTGTraceMessage(_strControlName,
-                                     Severity.Warning,
+                                     Severity.Error,
                                      "RegisterConnectState failed");
                 }
                 // Register for User Levels changes
@@ -2273,7 +2273,7 @@ namespace VELVADEX
                 if (enmReturn != GeneralCodes.OK)
                 {
                     ObjDebugger.DTGTraceMessage(_strControlName,
-                                     Severity.Warning,
+                                     Severity.Error,
                                      "RegisterUserLevels failed");
                 }
                 return ViewResult.OK;
@@ -2282,9 +2282,9 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(
                     _strControlName,
-                    Severity.Fatal,
+                    Severity.Error,
                     exceptionMessage.Message + exceptionMessage.StackTrace);
-                return ViewResult.Fail;
+                return ViewResult.ERROR;
             }
         }
 
@@ -2306,10 +2306,10 @@ namespace VELVADEX
         {
             // The active read icon appears only at maintenance or specialist level while online.
             // Only the image changes here.
-            if (_enmUserLevels == SV4USER.MAINTENANCE_LEVEL ||
-                _enmUserLevels == SV4USER.SPECIALIST_LEVEL)
+            if (_enmUserLevels == SV4USER.Maintenance ||
+                _enmUserLevels == SV4USER.Planning)
             {
-                if (_enmConnectStatus == ConnectStates.Online)
+                if (_enmConnectStatus == ConnectState.Connected)
                 {
                     _chartToolBarReadItem.Image = _objResourceServer.GetIcon("load values from device").ToBitmap();
                 }
@@ -2387,7 +2387,7 @@ namespace VELVADEX
                                                        out _strIdentifier, out _typeId, out _typeData,
                                                       out _formatId, out _strFormatData);
 
-                     if (generalCodes == GeneralCodes.OK && _formatId == FormatId.Enum)
+                     if (generalCodes == GeneralCodes.OK && _formatId == FormatId.ENUM)
                      {
                          generalCodes = _objAppletRef.DDManagInst.GetEnumerationData(_strFormatData, out _strIdentifier, out _arrEnumeration);
 

@@ -21,6 +21,8 @@ namespace DRAVEVIO.DTM500.Library
         internal int[] ResponseCode;
         internal RecordState? Answer;
         internal readonly List<KeyValuePair<int, bool>> Views = new List<KeyValuePair<int, bool>>();
+        /// <summary>The userLong each view registered at the item with, handed back in NotifyChanged.</summary>
+        internal readonly Dictionary<int, int> UserLongs = new Dictionary<int, int>();
 
         /// <summary>Items the DTM keeps for itself or derives for display never reach the device.</summary>
         private static readonly System.Text.RegularExpressions.Regex Local = new System.Text.RegularExpressions.Regex(
@@ -135,9 +137,11 @@ namespace DRAVEVIO.DTM500.Library
             foreach (KeyValuePair<int, bool> registration in item.Views.ToArray())
             {
                 IView view;
+                int registered;
                 if (_views.TryGetValue(registration.Key, out view))
                 {
-                    view.NotifyChanged(item.Handle, shadow || registration.Value, stateInfo, userLong);
+                    view.NotifyChanged(item.Handle, shadow || registration.Value, stateInfo,
+                        item.UserLongs.TryGetValue(registration.Key, out registered) ? registered : userLong);
                 }
             }
         }
@@ -270,7 +274,7 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
-        public GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int handle, int groupName, int userLong)
+        public GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int handle, int userLong = 0, int interval = 0)
         {
             if (string.IsNullOrEmpty(name))
             {
@@ -278,6 +282,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             AppletItem item = Item(name);
             item.Views.Add(new KeyValuePair<int, bool>(viewHandle, shadow));
+            item.UserLongs[viewHandle] = userLong;
             handle = item.Handle;
             return GeneralCodes.OK;
         }
@@ -363,6 +368,21 @@ namespace DRAVEVIO.DTM500.Library
         {
             return Read(handle, shadow, o => Convert.ToUInt32(o is bool ? ((bool)o ? 1 : 0) : o, CultureInfo.InvariantCulture), ref value);
         }
+
+        public GeneralCodes GetUIntValue(int handle, ref int value)
+        {
+            return Read(handle, false, o => Convert.ToInt32(o is bool ? ((bool)o ? 1 : 0) : o, CultureInfo.InvariantCulture), ref value);
+        }
+
+        public GeneralCodes fncGetUIntValue(int handle, ref double value)
+        {
+            return Read(handle, false, o => Convert.ToDouble(o is bool ? ((bool)o ? 1 : 0) : o, CultureInfo.InvariantCulture), ref value);
+        }
+
+        /// <summary>The device description: each item's data type and display format.</summary>
+        public IDDManager DDManagInst { get { return _ddManager ?? (_ddManager = new DDManager(this)); } }
+
+        private DDManager _ddManager;
 
         public GeneralCodes fncGetPCA(int handle, ref int[] value, bool shadow)
         {

@@ -129,6 +129,12 @@ namespace DRAVEVIO.DTM500.Library
             return Manager.Put(name, value);
         }
 
+        /// <summary>The DTM's help file, relative to the installation root; none ships.</summary>
+        public string FetchHelpFileName()
+        {
+            return string.Empty;
+        }
+
         public GeneralCodes StartSequence(string name)
         {
             return Manager.Sequences.Start(name);
@@ -168,6 +174,18 @@ namespace DRAVEVIO.DTM500.Library
 
     public static class DTGHelper
     {
+        /// <summary>A number as the item manager gives it (invariant text) written in the culture, with that many
+        /// decimals (0: as it is); null if the text is no number.</summary>
+        public static string ConvertToCultureSpecificNumericValue(CultureInfo culture, string value, int decimals)
+        {
+            double number;
+            if (!double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                return null;
+            }
+            return decimals > 0 ? number.ToString("F" + decimals.ToString(CultureInfo.InvariantCulture), culture) : number.ToString(culture);
+        }
+
         /// <summary>The text of the entry with that value in an enumeration string of FncEnumFromDdm2String, or "".</summary>
         public static string FncStringValFromEnmString(ref string enumeration, int value)
         {

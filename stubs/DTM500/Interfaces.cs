@@ -62,12 +62,16 @@ namespace DRAVEVIO.DTM500.Library
         object GetImageFromFile(string id, string file);
         string GetStringFromFile(string id, string file);
         Icon GetIcon(string id);
+        Image GetImage(string id);
     }
 
     public interface IDlg
     {
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
-            MessageBoxOptions options, string caption, string helpFile, long helpId);
+            MessageBoxOptions options, string caption, string helpFile = null, long helpId = 0);
+        IAppletItemManager AppletItemMngRef { set; }
+        string GetInstallationRoot { get; }
+        void DTGErrorMsg(string component, SeverityLevel level, string message);
     }
 
     public interface IAppletItemManager
@@ -79,6 +83,9 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncGetBoolean(int handle, ref bool value, bool shadow);
         GeneralCodes GetFloat(int handle, ref float value, bool shadow);
         GeneralCodes GetUIntEx(int handle, ref uint value, bool shadow);
+        GeneralCodes GetUIntValue(int handle, ref int value);
+        GeneralCodes fncGetUIntValue(int handle, ref double value);
+        IDDManager DDManagInst { get; }
         GeneralCodes fncGetString(int handle, ref string value, bool shadow);
         GeneralCodes fncGetPCA(int handle, ref int[] value, bool shadow);
         GeneralCodes fncPutBooleanValue(int handle, bool value);
@@ -86,7 +93,8 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutStringValue(int handle, string value);
         GeneralCodes fncPutFloatValue(int handle, float value);
         GeneralCodes fncPutUIntValueEx(int handle, uint value);
-        GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int handle, int groupName, int userLong);
+        /// <summary>Registers the view at the item; its NotifyChanged then gets the userLong given here.</summary>
+        GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int handle, int userLong = 0, int interval = 0);
         GeneralCodes fncUnRegisterViewAtAppletItem(int viewHandle, int handle, bool shadow);
         GeneralCodes fncUnRegisterView(IView view);
         GeneralCodes fncRegisterView(IView view);

@@ -18,10 +18,21 @@ namespace DRAVEVIO.DTM500.Library
         public static Func<string, MessageBoxButtons, DialogResult> Answer { get; set; }
 
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
-            MessageBoxOptions options, string caption, string helpFile, long helpId)
+            MessageBoxOptions options, string caption, string helpFile = null, long helpId = 0)
         {
             Func<string, MessageBoxButtons, DialogResult> answer = Answer;
             return answer != null ? answer(text, buttons) : MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        public IAppletItemManager AppletItemMngRef { private get; set; }
+
+        /// <summary>The folder the DTM is installed in.</summary>
+        public string GetInstallationRoot { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+
+        /// <summary>A control's error or progress message, written to the trace.</summary>
+        public void DTGErrorMsg(string component, SeverityLevel level, string message)
+        {
+            Trace.WriteLine(component + " [" + level + "] " + message);
         }
     }
 
@@ -42,7 +53,10 @@ namespace DRAVEVIO.DTM500.Library
 
         public string GetStringFromFile(string id, string file) { return id; }
 
-        public Icon GetIcon(string id) { return null; }
+        /// <summary>The framework's art does not ship: every image and icon is a blank placeholder.</summary>
+        public Icon GetIcon(string id) { return Icon.FromHandle(new Bitmap(16, 16).GetHicon()); }
+
+        public Image GetImage(string id) { return new Bitmap(16, 16); }
     }
 
     public class DTGDebuggerHelper

@@ -10,6 +10,12 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum Severity { Error, Information, Backdoor }
 
+    /// <summary>Levels of the messages a control reports through IDlg.DTGErrorMsg.</summary>
+    public enum SeverityLevel { Error, Information }
+
+    /// <summary>Display formats of DD objects.</summary>
+    public enum FormatId { None, Fomt_Integer, Fomt_Floating_Point, ENUM }
+
     /// <summary>States of a sequence, as its sequence item carries them.</summary>
     public enum Sequence { Ready, PreRunning, SQ_WRITE_IDENT, Aborting }
 
