@@ -16,6 +16,8 @@ namespace Frame
         public static Dtm CreateDtm()
         {
             Dtm dtm = new Dtm(new Positioner());
+            // The frame's language, as the framework hands it to the DTM's views.
+            dtm.SetCountryCode(1033);
             if (!dtm.Start(StartAlwaysView))
             {
                 throw new InvalidOperationException("The StartAlways view did not start.");
