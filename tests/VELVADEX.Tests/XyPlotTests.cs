@@ -92,5 +92,39 @@ namespace VELVADEX.Tests
 
             Assert.Same(plot, sender);
         }
+
+        /// <summary>The device's values of the four items the butterfly is bound to.</summary>
+        private static void Write(Dtm dtm, float leftUp, float rightUp, float leftArchive, float rightArchive)
+        {
+            dtm.Device.Write("leftUp", leftUp);
+            dtm.Device.Write("rightUp", rightUp);
+            dtm.Device.Write("leftArchive", leftArchive);
+            dtm.Device.Write("rightArchive", rightArchive);
+        }
+
+        [Fact]
+        public void Butterfly_ColoursTheCrossingByItsSideOfTheMidline()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Connect();
+            Write(dtm, 40, 20, 10, 10);
+            Butterfly butterfly = new Butterfly
+            {
+                ObjectNameLeftUp = "leftUp", ObjectNameRightUp = "rightUp",
+                ObjectNameLeftArchive = "leftArchive", ObjectNameRightArchive = "rightArchive", Size = new Size(200, 150)
+            };
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)butterfly).Register(dtm.Manager, (IResource)dtm.StartAlways));
+
+            // Frame (10,10,180,110), midline y=65, 40 scaled to 55 px: the lines cross at (122,53), above the
+            // midline, which they cut at x=70 and x=154.
+            Assert.Equal(GeneralCodes.OK, dtm.Upload());
+            Assert.Equal(new[] { 40.0, 20, 10, 10 }, new[] { butterfly.LeftUpValue, butterfly.RightUpValue, butterfly.LeftArchiveValue, butterfly.RightArchiveValue });
+            Assert.Equal(Color.Red.ToArgb(), Render(butterfly).GetPixel(115, 61).ToArgb());
+
+            // Now they cross at (78,77), below the midline, which they cut at x=46 and x=130.
+            Write(dtm, 10, 10, 20, 40);
+            Assert.Equal(GeneralCodes.OK, dtm.Upload());
+            Assert.Equal(Color.LimeGreen.ToArgb(), Render(butterfly).GetPixel(84, 69).ToArgb());
+        }
     }
 }
