@@ -35,6 +35,12 @@ namespace VELVADEX.Tests
             return bitmap;
         }
 
+        private static bool Ink(Bitmap bitmap, Rectangle area)
+        {
+            int white = Color.White.ToArgb();
+            return Enumerable.Range(area.Left, area.Width).Any(x => Enumerable.Range(area.Top, area.Height).Any(y => bitmap.GetPixel(x, y).ToArgb() != white));
+        }
+
         [Fact]
         public void Curves_AreDrawnFromTheValuesGiven()
         {
@@ -91,6 +97,70 @@ namespace VELVADEX.Tests
             Click(plot, "ReadCurve");
 
             Assert.Same(plot, sender);
+        }
+
+        [Fact]
+        public void Print_OpensAPreviewOfThePlotItsGridAndItsParameters()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            EDP300_XYPlot plot = RegisteredPlot(dtm, false);
+            plot.AddCurve("Opening");
+            plot.DrawCurve(0, 0, 1);
+            plot.DrawCurve(0, 100, 2);
+            dtm.Manager.Put("deadband", 1.5f);
+            System.Xml.XmlDocument layout = new System.Xml.XmlDocument();
+            layout.LoadXml("<Document Text=\"TEST_NAME\"><Group Text=\"SETTINGS\"><Item Name=\"DEADBAND\" Object=\"deadband\"/></Group></Document>");
+            DataGridView grid = new DataGridView { ColumnCount = 2 };
+            for (int row = 0; row < 20; row++)
+            {
+                grid.Rows.Add(row, row * 2);
+            }
+            plot.SetPrintData("DEVICE_NAME", "TAG_NAME", layout, grid);
+
+            PrintDocument shown = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // The preview, and under Mono without a printer its "no printers" message: taken and closed.
+                Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+                PrintPreviewDialog preview = forms.OfType<PrintPreviewDialog>().FirstOrDefault();
+                if (preview != null)
+                {
+                    timer.Stop();
+                    shown = preview.Document;
+                    preview.Document = null;
+                    foreach (Form form in Enumerable.Reverse(forms))
+                    {
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            Click(plot, "Print");
+            timer.Dispose();
+
+            // Its pages, as a print controller draws them (the plot's print-dialog hook off): parameters, chart, grid (21 rows).
+            Assert.IsType<MultiPrintDocument>(shown);
+            shown.BeginPrint -= (PrintEventHandler)Delegate.CreateDelegate(typeof(PrintEventHandler), plot, "DocumentBeginPrint");
+            typeof(PrintDocument).GetMethod("OnBeginPrint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shown, new object[] { new PrintEventArgs() });
+            MethodInfo printPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+            int pages = 0;
+            PrintPageEventArgs args;
+            do
+            {
+                using (Bitmap page = new Bitmap(1169, 827))
+                using (Graphics graphics = Graphics.FromImage(page))
+                {
+                    graphics.Clear(Color.White);
+                    args = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 969, 627), new Rectangle(0, 0, 1169, 827), new PageSettings());
+                    printPage.Invoke(shown, new object[] { args });
+                    Assert.True(Ink(page, new Rectangle(0, 0, 1169, 90)), "header of page " + pages);
+                    Assert.True(Ink(page, new Rectangle(100, 100, 969, 627)), "content of page " + pages);
+                }
+                pages++;
+            }
+            while (args.HasMorePages && pages < 10);
+            Assert.Equal(4, pages);
         }
 
         /// <summary>The device's values of the four items the butterfly is bound to.</summary>
