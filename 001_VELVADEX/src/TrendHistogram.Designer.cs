@@ -262,9 +262,9 @@ namespace VELVADEX
             this.dtgTrendHistogram.VisibleSeriesName = false;
             this.dtgTrendHistogram.VisibleToolbar = true;
             this.dtgTrendHistogram.VisibleUploadButton = true;
-            this.dtgTrendHistogram.XAxisRangeType = VELVADEX.EnumPrimaryAxisRangeType.AutoScale;
+            this.dtgTrendHistogram.XAxisRangeType = VELVADEX.EnumPrimaryAxisRangeType.Auto;
             this.dtgTrendHistogram.XAxisTitle = "X Axis Title";
-            this.dtgTrendHistogram.YAxisRangeType = VELVADEX.EnumPrimaryAxisRangeType.AutoScale;
+            this.dtgTrendHistogram.YAxisRangeType = VELVADEX.EnumPrimaryAxisRangeType.Auto;
             this.dtgTrendHistogram.YAxisTitle = "Y Axis Title";
             this.dtgTrendHistogram.ReadCurveFromDevice += new System.EventHandler(this.DtgTrendHistogramReadCurveFromDevice);
             // 

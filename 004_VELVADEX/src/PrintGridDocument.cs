@@ -43,6 +43,9 @@ namespace VELVADEX
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             base.OnBeginPrint(e);
+            // Each print run starts again at the header row (the preview and the print after it run the same document).
+            _intCurrRow = 0;
+            _intRowsPrinted = 0;
             // The font is created once and kept for later print runs of this document.
             if (_fntDataGridPrint == null)
             {

@@ -12,7 +12,11 @@ namespace VELVADEX
         /// <summary>
         /// Legend displayed at the bottom
         /// </summary>
-        Bottom = 1
+        Bottom = 1,
+        /// <summary>
+        /// Legend displayed at the upper left (DeviceSetup's plot)
+        /// </summary>
+        LegendUpperLeft = 2
     }
 
     /// <summary>

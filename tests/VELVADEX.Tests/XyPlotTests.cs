@@ -139,10 +139,18 @@ namespace VELVADEX.Tests
             Click(plot, "Print");
             timer.Dispose();
 
-            // Its pages, as a print controller draws them (the plot's print-dialog hook off): parameters, chart, grid (21 rows).
+            // Its pages, as a print controller draws them (the plot's print-dialog hook off): parameters, chart, grid
+            // (21 rows); printed again after the preview, the same pages.
             Assert.IsType<MultiPrintDocument>(shown);
             shown.BeginPrint -= (PrintEventHandler)Delegate.CreateDelegate(typeof(PrintEventHandler), plot, "DocumentBeginPrint");
-            typeof(PrintDocument).GetMethod("OnBeginPrint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shown, new object[] { new PrintEventArgs() });
+            Assert.Equal(4, PrintPages(shown));
+            Assert.Equal(4, PrintPages(shown));
+        }
+
+        /// <summary>Prints the document into page bitmaps, each with its header and content; the number of pages.</summary>
+        private static int PrintPages(PrintDocument document)
+        {
+            typeof(PrintDocument).GetMethod("OnBeginPrint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(document, new object[] { new PrintEventArgs() });
             MethodInfo printPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
             int pages = 0;
             PrintPageEventArgs args;
@@ -153,14 +161,14 @@ namespace VELVADEX.Tests
                 {
                     graphics.Clear(Color.White);
                     args = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 969, 627), new Rectangle(0, 0, 1169, 827), new PageSettings());
-                    printPage.Invoke(shown, new object[] { args });
+                    printPage.Invoke(document, new object[] { args });
                     Assert.True(Ink(page, new Rectangle(0, 0, 1169, 90)), "header of page " + pages);
                     Assert.True(Ink(page, new Rectangle(100, 100, 969, 627)), "content of page " + pages);
                 }
                 pages++;
             }
             while (args.HasMorePages && pages < 10);
-            Assert.Equal(4, pages);
+            return pages;
         }
 
         /// <summary>The device's values of the four items the butterfly is bound to.</summary>
