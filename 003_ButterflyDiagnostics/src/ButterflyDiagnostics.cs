@@ -723,7 +723,7 @@ namespace ButterflyDiagnostics
                 else
                     ObjDlg.DTGErrorMsg(Name, SeverityLevel.Information,
                         "Butterfly Control is registered sucessfully");
-                // NoError is returned even when the view registration failed. That failure is
+                // OK is returned even when the view registration failed. That failure is
                 // reported only through the message above.
                 return GeneralCodes.OK;
             }
@@ -738,7 +738,7 @@ namespace ButterflyDiagnostics
         /// </summary>
         private GeneralCodes UnRegister()
         {
-            // NoOCXItem is returned when there was nothing to unregister. The register status is
+            // ERROR is returned when there was nothing to unregister. The register status is
             // cleared in either case.
             var retVal = GeneralCodes.ERROR;
             if (ObjClsDtgButterflyView != null)

@@ -146,7 +146,7 @@ namespace ButterflyDiagnostics
             var intRes = GeneralCodes.OK;
 
 
-            // The result starts as InvalidMessage and becomes OK only on a successful registration
+            // The result starts as ERROR and becomes OK only on a successful registration
             // with an accepted format, or on a parsable literal. Every other path returns the
             // error.
             intRes = unchecked(GeneralCodes.ERROR);
@@ -157,7 +157,7 @@ namespace ButterflyDiagnostics
                 if (intRegRes == GeneralCodes.OK)
                 {
                      // An object whose type or format is rejected has its name cleared, which
-                     // drops the binding on the control. The method then returns InvalidMessage
+                     // drops the binding on the control. The method then returns ERROR
                      // even though the registration itself succeeded.
                      if (CheckFormatLim(_objControl.ObjectNameLeftUp) == false)
                     {
@@ -487,7 +487,7 @@ namespace ButterflyDiagnostics
             catch (NullReferenceException)
             {
                 // Unlike the Register methods, no error message is sent here; the caller only
-                // receives ERRORMSG.
+                // receives ERROR.
                 UnRegisterControlItem();
 
                 return ViewResult.ERROR;
