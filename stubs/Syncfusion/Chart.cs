@@ -451,7 +451,10 @@ namespace Syncfusion.Windows.Forms.Chart
                     }
                     if (points.Count > 1)
                     {
+                        Region clip = g.Clip;
+                        g.SetClip(plot);
                         g.DrawLines(pen, points.ToArray());
+                        g.Clip = clip;
                     }
                     if (ShowLegend)
                     {
