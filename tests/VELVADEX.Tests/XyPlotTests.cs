@@ -204,5 +204,18 @@ namespace VELVADEX.Tests
             Assert.Equal(GeneralCodes.OK, dtm.Upload());
             Assert.Equal(Color.LimeGreen.ToArgb(), Render(butterfly).GetPixel(84, 69).ToArgb());
         }
+
+        [Fact]
+        public void Butterfly_DropsABindingTheDeviceDescriptionDoesNotKnow()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("leftUp", 40f);
+            Butterfly butterfly = new Butterfly { ObjectNameLeftUp = "leftUp", ObjectNameRightUp = "noSuchValue" };
+
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)butterfly).Register(dtm.Manager, (IResource)dtm.StartAlways));
+
+            Assert.Equal("leftUp", butterfly.ObjectNameLeftUp);
+            Assert.Equal(string.Empty, butterfly.ObjectNameRightUp);
+        }
     }
 }
