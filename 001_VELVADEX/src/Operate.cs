@@ -415,7 +415,7 @@ namespace VELVADEX {
 		{
             // Shows the fatal error dialog and then closes through the Cancel path, which needs
             // svItems and strInvokeID to still be set.
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_OPERATE1"), SeverityLevel.DTG_ERROR, objAlwaysView.LoadResString(messageID));
+            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_OPERATE1"), SeverityLevel.Error, objAlwaysView.LoadResString(messageID));
             dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
 		}
 
@@ -425,7 +425,7 @@ namespace VELVADEX {
 		/// <param name="ex">Exception type.</param>
 		private void CloseOnError(Exception ex)
 		{
-			objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_OPERATE1"), SeverityLevel.DTG_ERROR, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+			objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_OPERATE1"), SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
 			dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
 		}
 

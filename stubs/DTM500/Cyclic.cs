@@ -1,5 +1,5 @@
-// Stand-in for the DTM500 framework library's cyclic reading: items a view registers with a
-// cycle time are read from the device again and again while the device is online, and the
+// Stand-in for the DTM500 framework library's cyclic reading: items a view registers at with an
+// interval (a cycle time) are read from the device again and again while the device is online, and the
 // views registered at them are told of each read (state: timer communication).
 using System.Collections.Generic;
 

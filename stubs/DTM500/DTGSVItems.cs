@@ -65,15 +65,11 @@ namespace DRAVEVIO.DTM500.Library
         public DTGSVItem Register(DataTypeId type, string name, bool shadow, int groupName, int cycleTime, DTGSVItemType itemType)
         {
             int handle = 0;
-            if (AppletItemManager.fncRegisterViewAtAppletItem(name, shadow, ViewHandle, ref handle, groupName, 0) != GeneralCodes.OK)
+            if (AppletItemManager.fncRegisterViewAtAppletItem(name, shadow, ViewHandle, ref handle, groupName, cycleTime) != GeneralCodes.OK)
             {
                 return null;
             }
             AppletItem item = Manager.Item(handle);
-            if (cycleTime > 0)
-            {
-                Manager.AddCyclic(item, ViewHandle);
-            }
             if (item.Type == null)
             {
                 item.Type = type;
@@ -173,6 +169,18 @@ namespace DRAVEVIO.DTM500.Library
 
     public static class DTGHelper
     {
+        /// <summary>A number as the item manager gives it (invariant text) written in the culture, with that many
+        /// decimals (0: as it is); null if the text is no number.</summary>
+        public static string ConvertToCultureSpecificNumericValue(CultureInfo culture, string value, int decimals)
+        {
+            double number;
+            if (!double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                return null;
+            }
+            return decimals > 0 ? number.ToString("F" + decimals.ToString(CultureInfo.InvariantCulture), culture) : number.ToString(culture);
+        }
+
         /// <summary>The text of the entry with that value in an enumeration string of FncEnumFromDdm2String, or "".</summary>
         public static string FncStringValFromEnmString(ref string enumeration, int value)
         {

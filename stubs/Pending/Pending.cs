@@ -1,18 +1,6 @@
-// TEMPORARY, not a library stand-in: placeholders for two parts of the DTM that do not build yet
-// in this branch, so that the files using them compile. Delete this file when they build:
-// - ButterflyDiagnostics.ButterflyDiagnostics: 003's butterfly diagram (EDP300Helper.ButterflyClear).
-// - DTMPrintView: the print view the header bars' Print opens (005's PrintPreviewBrowser).
-namespace ButterflyDiagnostics
-{
-    public class ButterflyDiagnostics : System.Windows.Forms.Control
-    {
-        public double LeftArchiveValue { get; set; }
-        public double LeftUpValue { get; set; }
-        public double RightUpValue { get; set; }
-        public double RightArchiveValue { get; set; }
-    }
-}
-
+// TEMPORARY, not a library stand-in: a placeholder for the print view the header bars' Print
+// opens (DTMPrintView; 005's PrintPreviewBrowser), which does not build yet, so that the views
+// using it compile. It prints nothing. Delete this file when 005 builds and point the callers at it.
 namespace DRAVEVIO.DTM500.Library
 {
     public class DTMPrintView : IView

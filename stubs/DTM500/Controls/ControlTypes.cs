@@ -46,8 +46,6 @@ namespace DRAVEVIO.DTM500.Library
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public enum SeverityLevel { DTG_ERROR, DTG_INFORMATION }
-
     /// <summary>Masks of the state information passed to IView.NotifyChanged.</summary>
     public enum SVItemState { VALIDSTATES = DTGStateFlag.dtgStateApplication | DTGStateFlag.dtgStateTimerCommunication | DTGStateFlag.dtgStateShadowCopy }
 }

@@ -166,18 +166,13 @@ namespace DRAVEVIO.DTM500.Library
 
         ViewResult IView.SetAppletItemManagRef(int viewHandle, IAppletItemManager appletItemManager)
         {
-            AppletItemManager manager = appletItemManager as AppletItemManager;
             foreach (KeyValuePair<string, short> item in _pending)
             {
                 int handle = 0;
                 if (!string.IsNullOrEmpty(item.Key)
-                    && appletItemManager.fncRegisterViewAtAppletItem(item.Key, false, viewHandle, ref handle, 0, 0) == GeneralCodes.OK)
+                    && appletItemManager.fncRegisterViewAtAppletItem(item.Key, false, viewHandle, ref handle, 0, item.Value) == GeneralCodes.OK)
                 {
                     _names[handle] = item.Key;
-                    if (item.Value > 0 && manager != null)
-                    {
-                        manager.AddCyclic(manager.Item(handle), viewHandle);
-                    }
                 }
             }
             foreach (string name in new List<string>(_names.Values))
