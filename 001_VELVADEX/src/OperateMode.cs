@@ -15,10 +15,10 @@ namespace VELVADEX
         #region Variable and Constant Declaration
 
         private const string LOG_COMPONENT_NAME = "VELVADEX OperateMode";
-        private const string SVD_TARGETMODE = "targetMode";
-        private const string SVD_ACTUALMODE = "actualMode";
-        private const string FDT_LOCK = "&&private_Fdt&&Locked";
-        private const string SEQ_WRITE_OPERATIONMODE = "WriteOperationMode";
+        private const string SVD_TARGETMODE = Constants.SVD_TARGETMODE;
+        private const string SVD_ACTUALMODE = Constants.SVD_ACTUALMODE;
+        private const string FDT_LOCK = EDP300Helper.FDT_LOCK;
+        private const string SEQ_WRITE_OPERATIONMODE = Constants.SEQ_WRITE_OPERATIONMODE;
 
         private DTGSVItems svItems;
         private IAlwaysView objAlwaysView;

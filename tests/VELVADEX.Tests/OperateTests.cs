@@ -17,9 +17,9 @@ namespace VELVADEX.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        private static string F(double value, int decimals)
+        private static string F(double value, int decimals, IFormatProvider culture = null)
         {
-            return value.ToString("F" + decimals, CultureInfo.CurrentCulture);
+            return value.ToString("F" + decimals, culture ?? CultureInfo.CurrentCulture);
         }
 
         /// <summary>Connects, opens Operate in the frame and lets the frame run its queued work.</summary>
@@ -89,12 +89,13 @@ namespace VELVADEX.Tests
                 dtm.Manager.ReadCyclicItems();
                 AdjustSetValue adjust = Field<AdjustSetValue>(view, "adjustSetValue1");
                 Func<string, string> text = name => Field<DTGLabelTextUnit>(adjust, name).Text;
-                Assert.Equal(F(50, 2), text("dtgLTUSetpoint_Percent"));
-                Assert.Equal(F(12, 2), text("dtgLTUSetpoint_mA"));
-                Assert.Equal(42.5.ToString(CultureInfo.CurrentCulture), text("dtgLTUPosition"));
-                Assert.Equal(F(-1.25, 2), text("dtgLTUDeviation"));
-                Assert.Equal(F(31.5, 2), text("dtgLTUDeviceTemp"));
-                Assert.Equal(F(5.5, 2), text("dtgLTUSupplyPressure"));
+                CultureInfo frame = ((IAlwaysView)dtm.StartAlways).CurrentFrameCulture;
+                Assert.Equal(F(50, 2, frame), text("dtgLTUSetpoint_Percent"));
+                Assert.Equal(F(12, 2, frame), text("dtgLTUSetpoint_mA"));
+                Assert.Equal(42.5.ToString(frame), text("dtgLTUPosition"));
+                Assert.Equal(F(-1.25, 2, frame), text("dtgLTUDeviation"));
+                Assert.Equal(F(31.5, 2, frame), text("dtgLTUDeviceTemp"));
+                Assert.Equal(F(5.5, 2, frame), text("dtgLTUSupplyPressure"));
             }
         }
 
