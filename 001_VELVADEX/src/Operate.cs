@@ -379,10 +379,12 @@ namespace VELVADEX {
             finally
             {
                 // The finally block runs even on the early return. On the first pass it
-                // unregisters the view and disposes svItems; later passes find svItems null and do
-                // nothing.
+                // unregisters the view and its two sub pages and disposes svItems; later passes
+                // find svItems null and do nothing.
                 if (svItems != null)
                 {
+                    svItems.AppletItemManager.fncUnRegisterView(adjustSetValue1);
+                    svItems.AppletItemManager.fncUnRegisterView(operateMode1);
                     svItems.AppletItemManager.fncUnRegisterView(this);
                     svItems.Dispose();
                     svItems = null;

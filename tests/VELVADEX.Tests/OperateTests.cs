@@ -199,9 +199,11 @@ namespace VELVADEX.Tests
                 header.NavigationToolStripMenuItem.PerformClick();
                 Assert.False(split.Panel1Collapsed);
 
+                Assert.Contains("PressureZ", dtm.Manager.CyclicItems);
                 header.CloseToolStripMenuItem.PerformClick();
                 Application.DoEvents();
                 Assert.True(view.IsDisposed);
+                Assert.DoesNotContain("PressureZ", dtm.Manager.CyclicItems);
             }
         }
     }
