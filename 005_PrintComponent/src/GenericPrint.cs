@@ -197,7 +197,7 @@ namespace PrintComponent {
         /// <returns>General Code indicating success or failure</returns>
         private DRAVEVIO.DTM500.Library.GeneralCodes ViewRegisterAppletItem(String sObjectName, bool bShadow, int lViewHandle, ref int lAppletHandle, int lUserLong, int lUpdateInterVal) {
             try {
-                DRAVEVIO.DTM500.Library.GeneralCodes ret = DRAVEVIO.DTM500.Library.GeneralCodes.E_FAIL;
+                DRAVEVIO.DTM500.Library.GeneralCodes ret = DRAVEVIO.DTM500.Library.GeneralCodes.ERROR;
             
                 // The user value is narrowed to Int16 before it is widened back to int, so values
                 // outside -32768..32767 wrap. The update interval is likewise cast to short.
@@ -213,7 +213,7 @@ namespace PrintComponent {
             } catch(NullReferenceException nullEx) {
                 Trace.WriteLine("Print " + nullEx.Message + nullEx.StackTrace);
                 // S_FALSE is returned only when the manager or dialog is null.
-                return DRAVEVIO.DTM500.Library.GeneralCodes.S_FALSE;                
+                return DRAVEVIO.DTM500.Library.GeneralCodes.ERROR;                
             }
         }
         
@@ -330,7 +330,7 @@ namespace PrintComponent {
 
             } catch(NullReferenceException nullEx) {
                 Trace.WriteLine("Print" + nullEx.Message + nullEx.StackTrace);
-                return DRAVEVIO.DTM500.Library.ViewResult.Failed;
+                return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
             }
         }
 
@@ -356,7 +356,7 @@ namespace PrintComponent {
                 return DRAVEVIO.DTM500.Library.ViewResult.OK;
             } catch(NullReferenceException nullEx) {
                 Trace.WriteLine("Print" + nullEx.Message + nullEx.StackTrace);
-                return DRAVEVIO.DTM500.Library.ViewResult.Failed;
+                return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
             }
         }
 
@@ -475,11 +475,11 @@ namespace PrintComponent {
             try {
                 String objRead = String.Empty;
                 int iOpenAppItemHandle = 0;
-                DRAVEVIO.DTM500.Library.GeneralCodes enErrorNumber = DRAVEVIO.DTM500.Library.GeneralCodes.E_FAIL;
-                DRAVEVIO.DTM500.Library.DataTypeId enTypeID = DRAVEVIO.DTM500.Library.DataTypeId.Integer;
+                DRAVEVIO.DTM500.Library.GeneralCodes enErrorNumber = DRAVEVIO.DTM500.Library.GeneralCodes.ERROR;
+                DRAVEVIO.DTM500.Library.DataTypeId enTypeID = DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16;
                 int intTypeSize = 0;
                 string strTypeName = String.Empty;
-                DRAVEVIO.DTM500.Library.FormatId enFormatID = DRAVEVIO.DTM500.Library.FormatId.Enum_;
+                DRAVEVIO.DTM500.Library.FormatId enFormatID = DRAVEVIO.DTM500.Library.FormatId.Enum;
                 String strEnumArray = String.Empty;
                 String strSource = String.Empty;
 
@@ -584,7 +584,7 @@ namespace PrintComponent {
 
                             // enFormatID starts as Enum_. If the type info lookup is skipped or
                             // fails, the value is still treated as an enum.
-                            if (enFormatID == DRAVEVIO.DTM500.Library.FormatId.Enum_) {
+                            if (enFormatID == DRAVEVIO.DTM500.Library.FormatId.Enum) {
                                 // The raw numeric value is returned to the caller through index.
                                 // If it does not parse, index becomes 0.
                                 Int32.TryParse(objRead, NumberStyles.Any, CultureInfo.CurrentCulture, out index);
@@ -634,7 +634,7 @@ namespace PrintComponent {
         /// </summary>
         /// <returns>Data state</returns>
         DRAVEVIO.DTM500.Library.DataState DRAVEVIO.DTM500.Library.IRegUnregister.ControlDataChanged() {
-            return DRAVEVIO.DTM500.Library.DataState.Intact;
+            return DRAVEVIO.DTM500.Library.DataState.Unchanged;
         }
         /// <summary>
         /// Called to discard parameter changes
@@ -670,7 +670,7 @@ namespace PrintComponent {
                 return DRAVEVIO.DTM500.Library.GeneralCodes.OK;
             } catch(NullReferenceException nullEx) {
                 Trace.WriteLine("Print" + nullEx.Message + nullEx.StackTrace);
-                return DRAVEVIO.DTM500.Library.GeneralCodes.S_FALSE;
+                return DRAVEVIO.DTM500.Library.GeneralCodes.ERROR;
             }
         }
         /// <summary>

@@ -53,12 +53,12 @@ namespace PrintComponent
         {
             if (objPrintView != null) objPrintView.CloseAll();
             objManger = null;
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -93,12 +93,12 @@ namespace PrintComponent
                     }
                 }
                 
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
                 System.Diagnostics.Trace.WriteLine("DTM500: Print-Component Method is  'NotifyChanged' and exception is: " + ex.Message + " : " + ex.StackTrace);
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
         }
 
@@ -107,7 +107,7 @@ namespace PrintComponent
             try
             {
 
-                GeneralCodes enmCode = GeneralCodes.Success;
+                GeneralCodes enmCode = GeneralCodes.OK;
 
                 if (objDLg == null) objDLg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
 
@@ -123,7 +123,7 @@ namespace PrintComponent
 
                 enmCode = objManger.fncRegisterViewAtAppletItem("&&private&&Connect", false, this.intHandle, ref this.intConnectHdl);
 
-                if (enmCode == GeneralCodes.Success)
+                if (enmCode == GeneralCodes.OK)
                 {
                     // The state stays Unknown if the Connect item cannot be registered or read,
                     // which selects the offline template below.
@@ -132,7 +132,7 @@ namespace PrintComponent
 
                     enmCode = objManger.fncGetUIntValue(this.intConnectHdl, ref dblValue);
 
-                    if (enmCode == GeneralCodes.Success)
+                    if (enmCode == GeneralCodes.OK)
                     {
                         // The value comes back as a double and is cast through int to the enum, so
                         // a fractional value is truncated.
@@ -142,12 +142,12 @@ namespace PrintComponent
 
                 enmCode = objManger.fncRegisterViewAtAppletItem("&&Menu_State&&Connect", false, this.intHandle, ref this.intMenuStateConnectHdl);
 
-                if (enmCode == GeneralCodes.Success)
+                if (enmCode == GeneralCodes.OK)
                 {
                     double dblValue = 0;
                     enmCode = objManger.fncGetUIntValue(this.intMenuStateConnectHdl, ref dblValue);
 
-                    if (enmCode == GeneralCodes.Success)
+                    if (enmCode == GeneralCodes.OK)
                     {
                         this.intConnectMenuState = (int)dblValue;
                     }
@@ -156,7 +156,7 @@ namespace PrintComponent
                 //Get the doc file location.
                 int intFilehandle = 0;
                 enmCode = clsAppletItemManager.fncRegisterViewAtAppletItem("&&private&&PRINT_FILE", false, this.intHandle, ref intFilehandle);
-                if (enmCode == GeneralCodes.Success)
+                if (enmCode == GeneralCodes.OK)
                     clsAppletItemManager.fncGetAsString(intFilehandle, ref this.strDTMDocfile, false);
                 this.strDTMDocfile = strDTMDocfile.Trim();
                 // Padding NUL characters are stripped after whitespace, so whitespace that comes
@@ -182,12 +182,12 @@ namespace PrintComponent
                     else{
                         enmCode = objDDMng.GetGeneralFilename("PrintTemplateFile", out strDTMDocfile);
 
-                        if (enmCode != GeneralCodes.Success)
+                        if (enmCode != GeneralCodes.OK)
                         {
                             objDLg.DTGErrorMsg("DTMPrintView", SeverityLevel.Warning, "Unable to get the locationfor the XML for Print-function");
                             // This is the only failure path that reports an error; all other
                             // registration failures leave their fields at their defaults.
-                            return ViewResult.ComponentInternalError;
+                            return ViewResult.ERROR;
                         }
                         else
                         {
@@ -214,7 +214,7 @@ namespace PrintComponent
 
                 //Get the countrycode.
                 enmCode = objManger.fncRegisterViewAtAppletItem("&&private&&CountryCode", false, this.intHandle, ref intCountryCodeHdl);
-                if (enmCode == GeneralCodes.Success)
+                if (enmCode == GeneralCodes.OK)
                 {
                     dblCountryCode = 0;
                     enmCode = objManger.fncGetUIntValue(this.intCountryCodeHdl, ref dblCountryCode);
@@ -224,12 +224,12 @@ namespace PrintComponent
                 // earlier in this method leaves the handle at 0 while Success is still returned.
                 enmCode = objManger.fncRegisterViewAtAppletItem("&&private&&PreparetoRelease", false, this.intHandle, ref this.intPrepareToReleaseHdl);
                 
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
                 System.Diagnostics.Trace.WriteLine("DTM500: Print-Component Method is  'SetAppletItemManager' and exception is: " + ex.Message + " : " + ex.StackTrace);
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
         }
 
@@ -247,31 +247,31 @@ namespace PrintComponent
                 {
                     objDLg.DTGErrorMsg("Print Constrcutor   ", SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                     objDLg.DTGErrorMsg("DTMPrintView", SeverityLevel.Warning, "Input file is not in correct format.");
-                    return ViewResult.ComponentInternalError;
+                    return ViewResult.ERROR;
                 }
                 catch (System.Xml.XmlException ex)
                 {
                     objDLg.DTGErrorMsg("Print Constrcutor   ", SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                     objDLg.DTGErrorMsg("DTMPrintView", SeverityLevel.Warning, "Input file is not in correct format.");
-                    return ViewResult.ComponentInternalError;
+                    return ViewResult.ERROR;
                 }
                 catch(ArgumentException ex)
                 {
                     objDLg.DTGErrorMsg("Print Constrcutor   ", SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                     objDLg.DTGErrorMsg("DTMPrintView", SeverityLevel.Warning, "Input file is not in correct format.");
-                    return ViewResult.ComponentInternalError;	
+                    return ViewResult.ERROR;	
                 }
                 catch(System.IO.PathTooLongException ex)
                 {
                     objDLg.DTGErrorMsg("Print Constrcutor   ", SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                     objDLg.DTGErrorMsg("DTMPrintView", SeverityLevel.Warning, "Input file is not in correct format.");
-                    return ViewResult.ComponentInternalError;	
+                    return ViewResult.ERROR;	
                 }
                 catch(System.IO.IOException ex)
                 {
                     objDLg.DTGErrorMsg("Print Constrcutor   ", SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                     objDLg.DTGErrorMsg("DTMPrintView", SeverityLevel.Warning, "Input file is not in correct format.");
-                    return ViewResult.ComponentInternalError;	
+                    return ViewResult.ERROR;	
                 }
                 
                 objPrintView.SetViewRef(this);
@@ -288,7 +288,7 @@ namespace PrintComponent
             else
                 objPrintView.Show();
             
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
         internal void UnregisterView()
         {

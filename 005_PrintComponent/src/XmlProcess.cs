@@ -644,11 +644,11 @@ namespace PrintComponent
             {
                 string sBuf = string.Empty;
                 int g_hViewPrint = 0;
-                GeneralCodes error = GeneralCodes.NotOK;
-                DataTypeId Type = DataTypeId.IntId;
+                GeneralCodes error = GeneralCodes.ERROR;
+                DataTypeId Type = DataTypeId.INTEGER16;
                 int unit = 0;
                 string description = string.Empty;
-                FormatId Format = FormatId.ENUM;
+                FormatId Format = FormatId.Enum;
                 string sEnumName = string.Empty;
                 string sObjValue = string.Empty;
                 sObjValue = Objname;
@@ -762,7 +762,7 @@ namespace PrintComponent
                             // starting value ENUM and the buffer is still parsed as a number. Text
                             // that is not numeric throws a FormatException, which is not caught
                             // here.
-                            if (Format == FormatId.ENUM)
+                            if (Format == FormatId.Enum)
                             {
                                 Index = int.Parse(sBuf, CultureInfo.CurrentCulture);
                                 // The '$' marks make SearchAndReplace look the enumeration text up
@@ -771,9 +771,9 @@ namespace PrintComponent
                             }
 
                             if (blnBackuptEnable)
-                                error = (GeneralCodes)this.objAppManager.fncUnRegisterViewAtAppletItem((object)this.intPrintHandle, g_hViewPrint, false);
+                                error = (GeneralCodes)this.objAppManager.fncUnRegisterViewAtAppletItem(this.intPrintHandle, g_hViewPrint, false);
                             else
-                                error = (GeneralCodes)this.objAppManager.fncUnRegisterViewAtAppletItem((object)this.intPrintHandle, g_hViewPrint, this.blnValue);
+                                error = (GeneralCodes)this.objAppManager.fncUnRegisterViewAtAppletItem(this.intPrintHandle, g_hViewPrint, this.blnValue);
                         }
                         else
                             sBuf = sObjValue;

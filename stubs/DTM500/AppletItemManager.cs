@@ -32,7 +32,7 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    public class AppletItemManager : IAppletItemManager, ISequence
+    public partial class AppletItemManager : IAppletItemManager, ISequence
     {
         private readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>();
         private readonly List<AppletItem> _byHandle = new List<AppletItem> { null };

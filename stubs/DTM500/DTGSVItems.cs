@@ -23,7 +23,7 @@ namespace DRAVEVIO.DTM500.Library
         public bool Shadow { get; private set; }
     }
 
-    public class DTGSVItems : IDisposable
+    public partial class DTGSVItems : IDisposable
     {
         private readonly Dictionary<string, DTGSVItem> _byName = new Dictionary<string, DTGSVItem>();
         private readonly Dictionary<int, DTGSVItem> _byHandle = new Dictionary<int, DTGSVItem>();

@@ -14,6 +14,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             Device = device;
             Manager = new AppletItemManager(device);
+            // The framework's print file: a path, empty unless the frame names one.
+            Manager.Item("&&private&&PRINT_FILE").Type = DataTypeId.VISIBLESTRING;
             ItemLists = new List<ItemListtype>();
         }
 
@@ -45,12 +47,15 @@ namespace DRAVEVIO.DTM500.Library
         public void Connect()
         {
             Device.Online = true;
+            // The frame's connect menu state: bit 2 while communication is set up.
+            Manager.Put("&&Menu_State&&Connect", 2u);
             Manager.Put("&&private&&Connect", (uint)ConnectState.Connected);
         }
 
         public void Disconnect()
         {
             Manager.Put("&&private&&Connect", (uint)ConnectState.Disconnected);
+            Manager.Put("&&Menu_State&&Connect", 0u);
             Device.Online = false;
         }
 

@@ -68,6 +68,11 @@ namespace DRAVEVIO.DTM500.Library
     {
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
             MessageBoxOptions options, string caption, string helpFile, long helpId);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
+            MessageBoxOptions options, string caption);
+        void DTGErrorMsg(string source, SeverityLevel level, string message);
+        IAppletItemManager AppletItemMngRef { set; }
+        string GetInstallationRoot { get; }
     }
 
     public interface IAppletItemManager
@@ -91,6 +96,10 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncUnRegisterView(IView view);
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
+        GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int handle);
+        GeneralCodes fncGetUIntValue(int handle, ref double value);
+        GeneralCodes GetUIntValue(int handle, ref int value);
+        IDDManager DDManagInst { get; }
     }
 
     /// <summary>A control bound to items: registered with the item manager, committing or discarding its edits.</summary>

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>The framework's message boxes, shown with WinForms.</summary>
-    public class Dlg : IDlg
+    public partial class Dlg : IDlg
     {
         private static readonly Dlg Instance = new Dlg();
 
@@ -26,7 +26,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>No string tables ship: a text is answered with its key, which callers take as "no entry".</summary>
-    public class ResourceServer : IResourceServer
+    public partial class ResourceServer : IResourceServer
     {
         public CultureInfo Culture { get; private set; }
 
