@@ -212,7 +212,7 @@ namespace PrintComponent {
                 return DRAVEVIO.DTM500.Library.GeneralCodes.OK;
             } catch(NullReferenceException nullEx) {
                 Trace.WriteLine("Print " + nullEx.Message + nullEx.StackTrace);
-                // S_FALSE is returned only when the manager or dialog is null.
+                // ERROR is returned only when the manager or dialog is null.
                 return DRAVEVIO.DTM500.Library.GeneralCodes.ERROR;                
             }
         }
@@ -582,7 +582,7 @@ namespace PrintComponent {
                             if (enErrorNumber == DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                                 enErrorNumber = objManager.GetObjectDataTypeInfo(objName, out strTypeName, out enTypeID, out intTypeSize, out enFormatID, out strEnumArray);
 
-                            // enFormatID starts as Enum_. If the type info lookup is skipped or
+                            // enFormatID starts as Enum. If the type info lookup is skipped or
                             // fails, the value is still treated as an enum.
                             if (enFormatID == DRAVEVIO.DTM500.Library.FormatId.Enum) {
                                 // The raw numeric value is returned to the caller through index.
