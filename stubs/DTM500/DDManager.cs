@@ -8,6 +8,8 @@ namespace DRAVEVIO.DTM500.Library
 {
     public interface IDDManager
     {
+        GeneralCodes GetGeneralString(string key, out string value);
+        GeneralCodes GetGeneralFilename(string key, out string fileName);
         GeneralCodes GetEntryHandleByName(string kind, string name, out int handle);
         GeneralCodes GetObjectDataTypeInfo(int handle, out string name, out DataTypeId type, out int size, out FormatId format, out string formatData);
         GeneralCodes GetObjectDataTypeInfo(string name, out string identifier, out DataTypeId type, out int size, out FormatId format, out string formatData);
@@ -21,6 +23,24 @@ namespace DRAVEVIO.DTM500.Library
         public DDManager(AppletItemManager manager)
         {
             _manager = manager;
+            // The DTM's general entries; files are named relative to the installation root.
+            General = new Dictionary<string, string>
+            {
+                { "PrintTemplateFile", "VELVADEX_Print.xml" },
+                { "HelpFile", @"Help\VELVADEX.chm" },
+            };
+        }
+
+        public Dictionary<string, string> General { get; private set; }
+
+        public GeneralCodes GetGeneralString(string key, out string value)
+        {
+            return General.TryGetValue(key, out value) ? GeneralCodes.OK : GeneralCodes.ERROR;
+        }
+
+        public GeneralCodes GetGeneralFilename(string key, out string fileName)
+        {
+            return GetGeneralString(key, out fileName);
         }
 
         public GeneralCodes GetEntryHandleByName(string kind, string name, out int handle)
@@ -58,7 +78,7 @@ namespace DRAVEVIO.DTM500.Library
                     format = FormatId.Fomt_Integer;
                     break;
                 case DataTypeId.DS_ENUM:
-                    format = FormatId.ENUM;
+                    format = FormatId.Enum;
                     formatData = name;
                     break;
             }

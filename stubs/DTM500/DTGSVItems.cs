@@ -23,7 +23,7 @@ namespace DRAVEVIO.DTM500.Library
         public bool Shadow { get; private set; }
     }
 
-    public class DTGSVItems : IDisposable
+    public partial class DTGSVItems : IDisposable
     {
         private readonly Dictionary<string, DTGSVItem> _byName = new Dictionary<string, DTGSVItem>();
         private readonly Dictionary<int, DTGSVItem> _byHandle = new Dictionary<int, DTGSVItem>();
@@ -127,12 +127,6 @@ namespace DRAVEVIO.DTM500.Library
         public GeneralCodes PutItemValue(string name, object value)
         {
             return Manager.Put(name, value);
-        }
-
-        /// <summary>The DTM's help file, relative to the installation root; none ships.</summary>
-        public string FetchHelpFileName()
-        {
-            return string.Empty;
         }
 
         public GeneralCodes StartSequence(string name)

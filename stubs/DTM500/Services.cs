@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>The framework's message boxes, shown with WinForms.</summary>
-    public class Dlg : IDlg
+    public partial class Dlg : IDlg
     {
         private static readonly Dlg Instance = new Dlg();
 
@@ -23,21 +23,10 @@ namespace DRAVEVIO.DTM500.Library
             Func<string, MessageBoxButtons, DialogResult> answer = Answer;
             return answer != null ? answer(text, buttons) : MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
-
-        public IAppletItemManager AppletItemMngRef { private get; set; }
-
-        /// <summary>The folder the DTM is installed in.</summary>
-        public string GetInstallationRoot { get { return AppDomain.CurrentDomain.BaseDirectory; } }
-
-        /// <summary>A control's error or progress message, written to the trace.</summary>
-        public void DTGErrorMsg(string component, SeverityLevel level, string message)
-        {
-            Trace.WriteLine(component + " [" + level + "] " + message);
-        }
     }
 
     /// <summary>No string tables ship: a text is answered with its key, which callers take as "no entry".</summary>
-    public class ResourceServer : IResourceServer
+    public partial class ResourceServer : IResourceServer
     {
         public CultureInfo Culture { get; private set; }
 
