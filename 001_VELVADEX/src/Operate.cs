@@ -231,7 +231,7 @@ namespace VELVADEX {
 			// The print view is shown only when the applet item manager accepts its registration.
 			GeneralCodes objGCode = GeneralCodes.ERROR;
 			// Create the Print view object
-			IView objPrintView = new DTMPrintView();
+			IView objPrintView = new PrintComponent.PrintPreviewBrowser();
 			// Register this view.
 			objGCode = objAppManager.fncRegisterView(objPrintView);
 			if (objGCode == GeneralCodes.OK)

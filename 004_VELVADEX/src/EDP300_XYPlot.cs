@@ -2387,7 +2387,7 @@ namespace VELVADEX
                                                        out _strIdentifier, out _typeId, out _typeData,
                                                       out _formatId, out _strFormatData);
 
-                     if (generalCodes == GeneralCodes.OK && _formatId == FormatId.ENUM)
+                     if (generalCodes == GeneralCodes.OK && _formatId == FormatId.Enum)
                      {
                          generalCodes = _objAppletRef.DDManagInst.GetEnumerationData(_strFormatData, out _strIdentifier, out _arrEnumeration);
 

@@ -1,6 +1,6 @@
 // Stand-in for the DTM500 framework library: what a view asks of the frame through the
 // framework (connect, close its ActiveX, open another ActiveX such as the About view through the
-// FDT items), and the DTM's MDF file (menus, observe objects, help file) the framework reads.
+// FDT items), and the DTM's MDF file (menus, observe objects) the framework reads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,7 +30,7 @@ namespace DRAVEVIO.DTM500.Library
         internal const string FdtOperation = "&&private_FDT&&FDT_Operation";
         private const string OpenActiveXOperation = "IFdtActiveX::OpenActiveXControlRequest";
 
-        /// <summary>The DTM's MDF file (menus, observe objects, help file), beside the DTM.</summary>
+        /// <summary>The DTM's MDF file (menus, observe objects), beside the DTM.</summary>
         public string MdfFile { get; set; }
 
         /// <summary>A view asks the frame to close its ActiveX (by invoke id).</summary>
@@ -127,11 +127,6 @@ namespace DRAVEVIO.DTM500.Library
         public void CloseActivex(string invokeId)
         {
             Manager.RequestClose(invokeId);
-        }
-
-        public string FetchHelpFileName()
-        {
-            return (string)Manager.Mdf.Attribute("HelpFile") ?? string.Empty;
         }
 
         private XElement Menu(string name)

@@ -177,7 +177,7 @@ namespace VELVADEX.Tests
                 {
                     DlgHelp.Showing = null;
                 }
-                Assert.Equal("VELVADEX.chm", helpFile);
+                Assert.Equal(@"Help\VELVADEX.chm", helpFile);
                 Assert.Equal(1008, topic);
 
                 header.AboutToolStripMenuItem.PerformClick();
