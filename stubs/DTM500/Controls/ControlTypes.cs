@@ -1,5 +1,5 @@
 // Stand-in for the DTM500 framework library: the enums, structs and interfaces of its UI
-// controls (icons, status bar states, observe objects, context help, help dialog).
+// controls (icons, status bar states, observe objects, context help, help dialog, item states).
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>The state icon beside a text parameter.</summary>
@@ -20,7 +20,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum InstanceDataSet { None, Valid }
 
     /// <summary>Whether a chart shows online (device) or offline data.</summary>
-    public enum enmStatusType { NONE, DTG_ONLINE, DTG_OFFLINE }
+    public enum enmStatusType { NONE, DTG_ONLINE }
 
     /// <summary>One value the Observe control shows: its item, caption and unit.</summary>
     public struct ObserveObject_struct
@@ -42,10 +42,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         void ShowHelp(System.Windows.Forms.Control parent, int countryCode, string helpFile);
     }
-}
 
-namespace DRAVEVIO.DTM500.Library
-{
     /// <summary>Masks of the state information passed to IView.NotifyChanged.</summary>
     public enum SVItemState { VALIDSTATES = DTGStateFlag.dtgStateApplication | DTGStateFlag.dtgStateTimerCommunication | DTGStateFlag.dtgStateShadowCopy }
 }
