@@ -8,7 +8,7 @@ using DRAVEVIO.DTM500.Library;
 
 namespace Stubs.Device
 {
-    public class Positioner
+    public partial class Positioner
     {
         private readonly Dictionary<string, object> _parameters = new Dictionary<string, object>
         {
@@ -38,7 +38,28 @@ namespace Stubs.Device
                 { "electronicTemperatureUnit", Entries(0x20, "°C", 0x21, "°F", 0x22, "°R", 0x23, "K") },
                 { "PressureUnit", Entries(6, "psi", 7, "bar", 12, "kPa", 237, "MPa") },
             };
+            Actions = new Dictionary<string, System.Action>
+            {
+                // The device runs in the mode it was given.
+                { "WriteOperationMode", () => Write("actualMode", Read("targetMode", 0u)) },
+            };
+            AddSetupFunctions();
+            AddTrends();
+            AddDiagnosis();
+            AddParameterize();
+            AddValveHealth();
         }
+
+        // Each area of the device's behaviour (its enumerations and what it does for a sequence) is added
+        // in its own file, Positioner.<Area>.cs.
+        partial void AddSetupFunctions();
+        partial void AddTrends();
+        partial void AddDiagnosis();
+        partial void AddParameterize();
+        partial void AddValveHealth();
+
+        /// <summary>What the device does for a sequence, by sequence name, once the sequence's values are written.</summary>
+        public Dictionary<string, System.Action> Actions { get; private set; }
 
         private static readonly string[] Conditions =
         {
@@ -228,10 +249,10 @@ namespace Stubs.Device
         /// <summary>The device's part of a sequence, once its values are written.</summary>
         public void Run(string sequenceName)
         {
-            if (sequenceName == "WriteOperationMode")
+            System.Action action;
+            if (Actions.TryGetValue(sequenceName, out action))
             {
-                // The device runs in the mode it was given.
-                Write("actualMode", Read("targetMode", 0u));
+                action();
             }
         }
 
