@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
-using Parameterize;
+using DRAVEVIO.DTM500.Library;
+using static VELVADEX.Parameterize;
 
 namespace VELVADEX
 {
@@ -40,7 +40,7 @@ namespace VELVADEX
         private GroupBox grpWorkingRange;
         private DTGLabelTextUnit dtgLTUMaxWorkingRange;
         private DTGLabelTextUnit dtgLTUMinWorkingRange;
-        private DTGXYPlot dtgxyPlot1;
+        private EDP300_XYPlot dtgxyPlot1;
         private Label lblInSensorRange;
         private Label lblInWorkingRange;
 
@@ -146,7 +146,7 @@ namespace VELVADEX
 
             {
 
-                ObjDebugHelper.DTGTraceMessage(this.Name, Severity.Low, ex.Message + ex.StackTrace);
+                ObjDebugHelper.DTGTraceMessage(this.Name, Severity.Information, ex.Message + ex.StackTrace);
 
             }
 
@@ -155,7 +155,7 @@ namespace VELVADEX
 
             {
 
-                ObjDebugHelper.DTGTraceMessage(this.Name, Severity.Low, ex.Message + ex.StackTrace);
+                ObjDebugHelper.DTGTraceMessage(this.Name, Severity.Information, ex.Message + ex.StackTrace);
 
             }
         }
@@ -271,13 +271,13 @@ namespace VELVADEX
             // Both registrations are always attempted, even when the first one fails. Despite its
             // name, bIsError turns false on a failure, so a failure of either one returns
             // ErrorStateView.
-            if (clsAppletItemManager.fncRegisterViewAtAppletItemEx("actuatorType", false, lViewHandle, ref viewHandle, 0, 0) != GeneralCodes.OK)
+            if (clsAppletItemManager.fncRegisterViewAtAppletItem("actuatorType", false, lViewHandle, ref viewHandle, 0, 0) != GeneralCodes.OK)
                 bIsError = false;
-            if (clsAppletItemManager.fncRegisterViewAtAppletItemEx("softwareFeatures", true, lViewHandle, ref viewHandle, 0, 0) != GeneralCodes.OK)
+            if (clsAppletItemManager.fncRegisterViewAtAppletItem("softwareFeatures", true, lViewHandle, ref viewHandle, 0, 0) != GeneralCodes.OK)
                 bIsError = false;
 
             if (bIsError == false)
-                return ViewResult.ErrorStateView;
+                return ViewResult.ERROR;
 
             return ViewResult.OK;
         }
@@ -329,7 +329,7 @@ namespace VELVADEX
             dtgLTULimitMin = new DTGLabelTextUnit();
             grpWorkingRange = new GroupBox();
             lblInWorkingRange = new Label();
-            dtgxyPlot1 = new DTGXYPlot();
+            dtgxyPlot1 = new EDP300_XYPlot();
             dtgLTUMaxWorkingRange = new DTGLabelTextUnit();
             dtgLTUMinWorkingRange = new DTGLabelTextUnit();
             grpBasicSetting.SuspendLayout();
@@ -661,7 +661,7 @@ namespace VELVADEX
             dtgLTULimitMax.RegisterStatusText = false;
             dtgLTULimitMax.RegisterStatusUnit = false;
             dtgLTULimitMax.ScrollBars = ScrollBars.None;
-            dtgLTULimitMax.SetIcon = ParameterIcon.DTM_PARAM_READ_WRITE;
+            dtgLTULimitMax.SetIcon = ParameterIcon.ReadWrite;
             dtgLTULimitMax.SetPrecision = 2;
             dtgLTULimitMax.ShowIcon = true;
             dtgLTULimitMax.Size = new Size(272, 20);
@@ -714,7 +714,7 @@ namespace VELVADEX
             dtgLTULimitMin.RegisterStatusText = false;
             dtgLTULimitMin.RegisterStatusUnit = false;
             dtgLTULimitMin.ScrollBars = ScrollBars.None;
-            dtgLTULimitMin.SetIcon = ParameterIcon.DTM_PARAM_READ_WRITE;
+            dtgLTULimitMin.SetIcon = ParameterIcon.ReadWrite;
             dtgLTULimitMin.SetPrecision = 2;
             dtgLTULimitMin.ShowIcon = true;
             dtgLTULimitMin.Size = new Size(272, 20);
@@ -811,7 +811,7 @@ namespace VELVADEX
             dtgLTUMaxWorkingRange.RegisterStatusText = false;
             dtgLTUMaxWorkingRange.RegisterStatusUnit = false;
             dtgLTUMaxWorkingRange.ScrollBars = ScrollBars.None;
-            dtgLTUMaxWorkingRange.SetIcon = ParameterIcon.DTM_PARAM_READ_WRITE;
+            dtgLTUMaxWorkingRange.SetIcon = ParameterIcon.ReadWrite;
             dtgLTUMaxWorkingRange.SetPrecision = 1;
             dtgLTUMaxWorkingRange.ShowIcon = true;
             dtgLTUMaxWorkingRange.Size = new Size(272, 20);
@@ -864,7 +864,7 @@ namespace VELVADEX
             dtgLTUMinWorkingRange.RegisterStatusText = false;
             dtgLTUMinWorkingRange.RegisterStatusUnit = false;
             dtgLTUMinWorkingRange.ScrollBars = ScrollBars.None;
-            dtgLTUMinWorkingRange.SetIcon = ParameterIcon.DTM_PARAM_READ_WRITE;
+            dtgLTUMinWorkingRange.SetIcon = ParameterIcon.ReadWrite;
             dtgLTUMinWorkingRange.SetPrecision = 1;
             dtgLTUMinWorkingRange.ShowIcon = true;
             dtgLTUMinWorkingRange.Size = new Size(272, 20);

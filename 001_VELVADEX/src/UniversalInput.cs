@@ -63,37 +63,37 @@ namespace VELVADEX
                 // Every registration is attempted even after one fails, so all failures get
                 // traced. The view reports Fail if any registration returned null. Only the four
                 // float items trace a warning on failure.
-                if (objSvItems.Register(DataTypeId.Enum, "UniversalAI_characteristics", false, DTGSVItemType.SVAndPV) == null)        //Input Characteristics (Linear, Square Root, Radiometric)
+                if (objSvItems.Register(DataTypeId.DS_ENUM, "UniversalAI_characteristics", false, DTGSVItemType.SVItemConfig) == null)        //Input Characteristics (Linear, Square Root, Radiometric)
                 {
                     register = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.Enum, "ENM_UNIVERSAL_AI", false, DTGSVItemType.SVAndPV) == null)         //Universal Input Scaling ON/OFF
+                if (objSvItems.Register(DataTypeId.DS_ENUM, "ENM_UNIVERSAL_AI", false, DTGSVItemType.SVItemConfig) == null)         //Universal Input Scaling ON/OFF
                 {
                     register = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.Float, "UniversalAI_inputScaling_0", false, DTGSVItemType.SVAndPV) == null)		//Input Range Min
+                if (objSvItems.Register(DataTypeId.FLOAT, "UniversalAI_inputScaling_0", false, DTGSVItemType.SVItemConfig) == null)		//Input Range Min
                 {
-                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, "Registration failed for UniversalAI_inputScaling_0");
+                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Registration failed for UniversalAI_inputScaling_0");
                     register = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.Float, "UniversalAI_inputScaling_1", false, DTGSVItemType.SVAndPV) == null)		//Input Range Max
+                if (objSvItems.Register(DataTypeId.FLOAT, "UniversalAI_inputScaling_1", false, DTGSVItemType.SVItemConfig) == null)		//Input Range Max
                 {
-                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, "Registration failed for UniversalAI_inputScaling_1");
+                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Registration failed for UniversalAI_inputScaling_1");
                     register = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.Float, "UniversalAI_outputScaling_0", false, DTGSVItemType.SVAndPV) == null)		//Output Scaling Range Min
+                if (objSvItems.Register(DataTypeId.FLOAT, "UniversalAI_outputScaling_0", false, DTGSVItemType.SVItemConfig) == null)		//Output Scaling Range Min
                 {
-                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, "Registration failed for UniversalAI_outputScaling_0");
+                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Registration failed for UniversalAI_outputScaling_0");
                     register = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.Float, "UniversalAI_outputScaling_1", false, DTGSVItemType.SVAndPV) == null)		//Output Scaling Range Max
+                if (objSvItems.Register(DataTypeId.FLOAT, "UniversalAI_outputScaling_1", false, DTGSVItemType.SVItemConfig) == null)		//Output Scaling Range Max
                 {
-                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, "Registration failed for UniversalAI_outputScaling_1");
+                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Registration failed for UniversalAI_outputScaling_1");
                     register = false;
                 }
 
@@ -105,13 +105,13 @@ namespace VELVADEX
                 }
                 else
                 {
-                    return ViewResult.Fail;
+                    return ViewResult.ERROR;
                 }
             }
             catch (NullReferenceException ex)
             {
-                Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, ex.Message + ex.StackTrace);
-                return ViewResult.Fail;
+                Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);
+                return ViewResult.ERROR;
             }
         }
 
@@ -134,16 +134,16 @@ namespace VELVADEX
                 // dereferencing null.
                 if(objSvItems == null)
                 {
-                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, "Failed to retrieve any items using DTGSVItems");
-                    return ViewResult.Fail;
+                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to retrieve any items using DTGSVItems");
+                    return ViewResult.ERROR;
                 }
 
                 item = objSvItems.GetItemByHandle(lAppletItemHandle);
 
                 if(item == null)
                 {
-                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, "Failed to retrieve any items using DTGSVItem");
-                    return ViewResult.Fail;
+                    Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to retrieve any items using DTGSVItem");
+                    return ViewResult.ERROR;
                 }
 
                 switch (item.ItemName)
@@ -242,8 +242,8 @@ namespace VELVADEX
             }
             catch (NullReferenceException ex)
             {
-                 Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Warning, ex.Message + ex.StackTrace);
-                 return ViewResult.Fail;
+                 Parameterize.ObjDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);
+                 return ViewResult.ERROR;
             }
             catch (Exception)
             {
@@ -259,7 +259,7 @@ namespace VELVADEX
 		{
             // Resets the flag that btnEdit_Click sets to 1 before opening the curve editor, so the
             // flag does not stay set after this view is gone.
-            EDP300Helper.PutItemValue("UnivDummyValue", 0, DataType.UInt8);
+            EDP300Helper.PutItemValue("UnivDummyValue", 0, DataType.UInt);
             return ViewResult.OK;
 		}
 		ViewResult IView.Hide()
@@ -482,7 +482,7 @@ namespace VELVADEX
         {
             // Sets the flag before raising the event, so it is already written when the curve
             // editor is shown. Destroy resets it to 0.
-            EDP300Helper.PutItemValue("UnivDummyValue", 1, DataType.UInt8);
+            EDP300Helper.PutItemValue("UnivDummyValue", 1, DataType.UInt);
             // Nothing happens beyond setting the flag when no handler is subscribed.
             if (DisplayUniversalUserDefCurve != null)
             {

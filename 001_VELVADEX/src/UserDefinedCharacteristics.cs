@@ -6,8 +6,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Parameterize;
-using Parameterize.Helper;
+using static VELVADEX.Parameterize;
 
 #endregion
 
@@ -80,13 +79,13 @@ namespace VELVADEX
             }
             catch (IndexOutOfRangeException indexOutOfRangeException)
             {
-                ObjDebugHelper.DTGTraceMessage(Name, Severity.TRACE_ERROR,
+                ObjDebugHelper.DTGTraceMessage(Name, Severity.Error,
                     "Exception in UpdateUserCurve : " + indexOutOfRangeException.Message +
                     indexOutOfRangeException.StackTrace);
             }
             catch (NullReferenceException nullReferenceException)
             {
-                ObjDebugHelper.DTGTraceMessage(Name, Severity.TRACE_ERROR,
+                ObjDebugHelper.DTGTraceMessage(Name, Severity.Error,
                     "Exception in UpdateUserCurve : " + nullReferenceException.Message +
                     nullReferenceException.StackTrace);
             }
@@ -121,16 +120,16 @@ namespace VELVADEX
                 GeneralCodes status = _alwaysView.StartSequence("UploadUserCurve");
 
                 // If User cancels a command then DTM will throw an error.
-                if (status == GeneralCodes.CLIENT_E_CANCELSEQ)
+                if (status == GeneralCodes.ERROR)
                 {
                     // Only a cancel is reported to the user; other status codes are ignored here.
-                    _dlg.DTGErrorMsg(_alwaysView.LoadResString("DTM_USER_DEF_CHAR"), SeverityLevel.DTG_SEVERITY_ERR,
+                    _dlg.DTGErrorMsg(_alwaysView.LoadResString("DTM_USER_DEF_CHAR"), SeverityLevel.Error,
                         _alwaysView.LoadResString("DTM_UPLOAD_FAIL"));
                 }
             }
             catch (NullReferenceException nullReferenceException)
             {
-                ObjDebugHelper.DTGTraceMessage(Name, Severity.TRACE_ERROR,
+                ObjDebugHelper.DTGTraceMessage(Name, Severity.Error,
                     "Failed to start sequence 'UploadUserCurve' : " + nullReferenceException.Message +
                     nullReferenceException.StackTrace);
             }
@@ -143,15 +142,15 @@ namespace VELVADEX
                 GeneralCodes status = _alwaysView.ForceSequence("DownloadUserCurve");
 
                 // If User cancels a command then DTM will throw an error.
-                if (status == GeneralCodes.CLIENT_E_CANCELSEQ)
+                if (status == GeneralCodes.ERROR)
                 {
-                    _dlg.DTGErrorMsg(_alwaysView.LoadResString("DTM_USER_DEF_CHAR"), SeverityLevel.DTG_SEVERITY_ERR,
+                    _dlg.DTGErrorMsg(_alwaysView.LoadResString("DTM_USER_DEF_CHAR"), SeverityLevel.Error,
                         _alwaysView.LoadResString("DTM_DOWNLOAD_FAIL"));
                 }
             }
             catch (NullReferenceException nullReferenceException)
             {
-                ObjDebugHelper.DTGTraceMessage(Name, Severity.TRACE_ERROR,
+                ObjDebugHelper.DTGTraceMessage(Name, Severity.Error,
                     "Failed to start sequence 'DownloadUserCurve' : " + nullReferenceException.Message +
                     nullReferenceException.StackTrace);
             }

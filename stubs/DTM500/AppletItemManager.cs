@@ -23,6 +23,8 @@ namespace DRAVEVIO.DTM500.Library
         internal readonly List<KeyValuePair<int, bool>> Views = new List<KeyValuePair<int, bool>>();
         /// <summary>The userLong each view registered at the item with, handed back in NotifyChanged.</summary>
         internal readonly Dictionary<int, int> UserLongs = new Dictionary<int, int>();
+        /// <summary>A view registered since the item was last read from the device.</summary>
+        internal bool Unread;
 
         /// <summary>Items the DTM keeps for itself or derives for display never reach the device.</summary>
         private static readonly System.Text.RegularExpressions.Regex Local = new System.Text.RegularExpressions.Regex(
@@ -116,7 +118,8 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
-        /// <summary>A value read from or written to the device: current and shadow both take it.</summary>
+        /// <summary>A value read from or written to the device: current and shadow both take it. The views are told
+        /// when it changed, and views registered since the last read are told it in any case.</summary>
         internal void Synchronise(AppletItem item, object value)
         {
             object converted;
@@ -124,9 +127,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return;
             }
-            bool changed = !Equal(item.Value, converted);
+            bool changed = !Equal(item.Value, converted) || item.Unread;
             item.Value = converted;
             item.ShadowValue = converted;
+            item.Unread = false;
             if (changed)
             {
                 Notify(item, false, 0, 0);
@@ -284,6 +288,7 @@ namespace DRAVEVIO.DTM500.Library
             AppletItem item = Item(name);
             item.Views.Add(new KeyValuePair<int, bool>(viewHandle, shadow));
             item.UserLongs[viewHandle] = userLong;
+            item.Unread = true;
             if (interval > 0)
             {
                 AddCyclic(item, viewHandle);
@@ -309,6 +314,13 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Typed access
+        public GeneralCodes GetItemName(int handle, out string name)
+        {
+            AppletItem item = Item(handle);
+            name = item == null ? null : item.Name;
+            return item == null ? GeneralCodes.ERROR : GeneralCodes.OK;
+        }
+
         public GeneralCodes GetItemHandle(string name, out int handle)
         {
             handle = string.IsNullOrEmpty(name) ? -1 : Item(name).Handle;

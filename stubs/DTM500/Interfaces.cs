@@ -79,6 +79,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         ISequence GetISequenceInstance { get; }
         GeneralCodes GetItemHandle(string name, out int handle);
+        GeneralCodes GetItemName(int handle, out string name);
         GeneralCodes fncGetAsString(int handle, ref string value, bool shadow);
         GeneralCodes fncGetBooleanValue(int handle, ref bool value);
         GeneralCodes fncGetBoolean(int handle, ref bool value, bool shadow);

@@ -2,7 +2,8 @@
 // caption, a text box bound to an item (ObjectNameText, or the display item ObjectNameDispVal
 // when set) and a unit label bound to a unit item (ObjectNameUnit, shown by its DD enumeration
 // text). A value read from the device shows in the box; an edit is put back into the item on
-// CommitParameterChange, within MinLimt..MaxLimt when these are set. An enumerated item shows
+// CommitParameterChange, within MinLimt..MaxLimt when these are set and within the limits the
+// view sets in the items "&&CurrentLimitMin&&<item>" / "&&CurrentLimitMax&&<item>". An enumerated item shows
 // the text of its value.
 using System;
 using System.Drawing;
@@ -99,9 +100,12 @@ namespace DRAVEVIO.DTM500.Library
                 return true;
             }
             double value, limit;
+            object current;
             if (double.TryParse(_text.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value)
                 && ((double.TryParse(MinLimt, NumberStyles.Float, CultureInfo.InvariantCulture, out limit) && value < limit)
-                    || (double.TryParse(MaxLimt, NumberStyles.Float, CultureInfo.InvariantCulture, out limit) && value > limit)))
+                    || (double.TryParse(MaxLimt, NumberStyles.Float, CultureInfo.InvariantCulture, out limit) && value > limit)
+                    || ((current = _binding.Stored("&&CurrentLimitMin&&" + ObjectNameText)) != null && value < Convert.ToDouble(current, CultureInfo.InvariantCulture))
+                    || ((current = _binding.Stored("&&CurrentLimitMax&&" + ObjectNameText)) != null && value > Convert.ToDouble(current, CultureInfo.InvariantCulture))))
             {
                 return false;
             }

@@ -75,6 +75,13 @@ namespace DRAVEVIO.DTM500.Library
             return item.Value ?? AppletItemManager.Zero(item.Type);
         }
 
+        /// <summary>The item's current value as stored, or null when never set (or not registered).</summary>
+        public object Stored(string name)
+        {
+            AppletItemManager manager = _manager as AppletItemManager;
+            return manager == null || string.IsNullOrEmpty(name) ? null : manager.Get(name, false);
+        }
+
         /// <summary>The value as text: numbers with the given decimals (below 0: as they are).</summary>
         public string Text(string name, int precision)
         {

@@ -1,0 +1,322 @@
+namespace VELVADEX
+{
+    partial class Parameterize
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private DRAVEVIO.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel2;
+        private DRAVEVIO.DTM500.Library.DTGButtonControl dtgButtonControl1;
+        internal DRAVEVIO.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
+        private System.Windows.Forms.Label lblCptParameterize;
+        private Telerik.WinControls.UI.RadTreeView radTreeView1;
+        private DeviceSetup deviceSetup1;
+        private UniversalInput universalInput1;
+        private UserDefinedCharacteristics userDefinedCharacteristics1;
+        
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Parameterize));
+            this.dtgCtrlItemHandler1 = new DRAVEVIO.DTM500.Library.DTGCtrlItemHandler();
+            this.dtgHeaderBar1 = new DRAVEVIO.DTM500.Library.DTGHeaderBar();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.radTreeView1 = new Telerik.WinControls.UI.RadTreeView();
+            this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.deviceSetup1 = new DeviceSetup();
+            this.universalInput1 = new UniversalInput();
+            this.userDefinedCharacteristics1 = new UserDefinedCharacteristics();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.lblCptParameterize = new System.Windows.Forms.Label();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radTreeView1)).BeginInit();
+            this.panel3.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dtgCtrlItemHandler1
+            // 
+            this.dtgCtrlItemHandler1.BackColor = System.Drawing.Color.Azure;
+            this.dtgCtrlItemHandler1.Location = new System.Drawing.Point(49, 552);
+            this.dtgCtrlItemHandler1.Name = "dtgCtrlItemHandler1";
+            this.dtgCtrlItemHandler1.RegisterStatus = false;
+            this.dtgCtrlItemHandler1.Size = new System.Drawing.Size(60, 20);
+            this.dtgCtrlItemHandler1.TabIndex = 3;
+            this.dtgCtrlItemHandler1.Visible = false;
+            // 
+            // dtgHeaderBar1
+            // 
+            this.dtgHeaderBar1.BackColor = System.Drawing.Color.White;
+            this.dtgHeaderBar1.CheckDataBase = false;
+            this.dtgHeaderBar1.CheckDevice = false;
+            this.dtgHeaderBar1.CheckFromDevice = false;
+            this.dtgHeaderBar1.CheckIdentificationButton = true;
+            this.dtgHeaderBar1.CheckNavigationButton = true;
+            this.dtgHeaderBar1.CheckToDevice = false;
+            this.dtgHeaderBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.dtgHeaderBar1.EnableButtonAdjustSetValue = false;
+            this.dtgHeaderBar1.EnableButtonCalibration = false;
+            this.dtgHeaderBar1.EnableButtonDataBase = true;
+            this.dtgHeaderBar1.EnableButtonDevice = true;
+            this.dtgHeaderBar1.EnableButtonDevReset = false;
+            this.dtgHeaderBar1.EnableButtonDiagnosis = false;
+            this.dtgHeaderBar1.EnableButtonLoadFromDatabase = true;
+            this.dtgHeaderBar1.EnableButtonNew = true;
+            this.dtgHeaderBar1.EnableButtonObserve = false;
+            this.dtgHeaderBar1.EnableButtonOptions = true;
+            this.dtgHeaderBar1.EnableButtonSaveToDatabase = true;
+            this.dtgHeaderBar1.EnableButtonSimulation = false;
+            this.dtgHeaderBar1.EnableButtonTrend = false;
+            this.dtgHeaderBar1.EnableEditMenus = true;
+            this.dtgHeaderBar1.EnableFromDeviceButton = false;
+            this.dtgHeaderBar1.EnableIdentificationButton = true;
+            this.dtgHeaderBar1.EnableNavigationButton = true;
+            this.dtgHeaderBar1.EnableSepratorFirst = true;
+            this.dtgHeaderBar1.EnableSepratorSecond = true;
+            this.dtgHeaderBar1.EnableToDeviceButton = false;
+            this.dtgHeaderBar1.Location = new System.Drawing.Point(0, 0);
+            this.dtgHeaderBar1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
+            this.dtgHeaderBar1.Name = "dtgHeaderBar1";
+            this.dtgHeaderBar1.ShowMenuAndIdent = false;
+            this.dtgHeaderBar1.ShowMenuAndTool = false;
+            this.dtgHeaderBar1.ShowOnlyMenuBar = false;
+            this.dtgHeaderBar1.ShowOnlyToolBar = false;
+            this.dtgHeaderBar1.Size = new System.Drawing.Size(758, 117);
+            this.dtgHeaderBar1.TabIndex = 4;
+            this.dtgHeaderBar1.ToolTipFromDevice = "DTM_Tooltip_FromDevicePartial";
+            this.dtgHeaderBar1.ToolTipHelpButton = "DTM_Tooltip_Help";
+            this.dtgHeaderBar1.ToolTipHideIdentification = "DTM_Tooltip_Show_Hide_Identification";
+            this.dtgHeaderBar1.ToolTipHideNavigation = "DTM_Tooltip_Show_Hide_Navigation";
+            this.dtgHeaderBar1.ToolTipLoadFromDatabase = "DTM_Tooltip_LoadFromDatabase";
+            this.dtgHeaderBar1.ToolTipNew = "DTM_Tooltip_New";
+            this.dtgHeaderBar1.ToolTipPrintButton = "DTM_Tooltip_Print";
+            this.dtgHeaderBar1.ToolTipSaveToDatabase = "DTM_Tooltip_SaveToDatabase";
+            this.dtgHeaderBar1.ToolTipTextAdjustSetVal = "DTM_Tooltip_AdjustSet";
+            this.dtgHeaderBar1.ToolTipTextCalibration = "DTM_Tooltip_Calibration";
+            this.dtgHeaderBar1.ToolTipTextDataBase = "DTM_Tooltip_DataSource_Database";
+            this.dtgHeaderBar1.ToolTipTextDesc = "DTM_Tooltip_Desc";
+            this.dtgHeaderBar1.ToolTipTextDescValue = "DTM_Tooltip_DescVal";
+            this.dtgHeaderBar1.ToolTipTextDevice = "DTM_Tooltip_Device";
+            this.dtgHeaderBar1.ToolTipTextDeviceDataSet = "DTM_Tooltip_DataSource_Device";
+            this.dtgHeaderBar1.ToolTipTextDeviceReset = "DTM_Tooltip_DevReset";
+            this.dtgHeaderBar1.ToolTipTextDeviceValue = "DTM_Tooltip_DeviceVal";
+            this.dtgHeaderBar1.ToolTipTextDiagnosis = "DTM_Tooltip_Diagnosis";
+            this.dtgHeaderBar1.ToolTipTextObserve = "DTM_Tooltip_Observe";
+            this.dtgHeaderBar1.ToolTipTextOptionButton = "DTM_Tooltip_OptionButton";
+            this.dtgHeaderBar1.ToolTipTextSimulation = "DTM_Tooltip_Simulation";
+            this.dtgHeaderBar1.ToolTipTextTag = "DTM_Tooltip_Tag";
+            this.dtgHeaderBar1.ToolTipTextTagValue = "DTM_Tooltip_TagValue";
+            this.dtgHeaderBar1.ToolTipTextTrend = "DTM_Tooltip_Trend";
+            this.dtgHeaderBar1.ToolTipToDevice = "DTM_Tooltip_ToDevicePartial";
+            this.dtgHeaderBar1.VisibleButtonAdjustSetValue = false;
+            this.dtgHeaderBar1.VisibleButtonCalibration = false;
+            this.dtgHeaderBar1.VisibleButtonDataBase = false;
+            this.dtgHeaderBar1.VisibleButtonDevice = false;
+            this.dtgHeaderBar1.VisibleButtonDevReset = false;
+            this.dtgHeaderBar1.VisibleButtonDiagnosis = true;
+            this.dtgHeaderBar1.VisibleButtonFromDevice = false;
+            this.dtgHeaderBar1.VisibleButtonLoadFromDatabase = false;
+            this.dtgHeaderBar1.VisibleButtonNew = false;
+            this.dtgHeaderBar1.VisibleButtonObserve = false;
+            this.dtgHeaderBar1.VisibleButtonOptions = false;
+            this.dtgHeaderBar1.VisibleButtonSaveToDatabase = false;
+            this.dtgHeaderBar1.VisibleButtonSimulation = false;
+            this.dtgHeaderBar1.VisibleButtonToDevice = false;
+            this.dtgHeaderBar1.VisibleButtonTrend = false;
+            this.dtgHeaderBar1.VisibleSepratorFirst = false;
+            this.dtgHeaderBar1.VisibleSepratorSecond = false;
+            this.dtgHeaderBar1.HideIdentificationClick += new System.EventHandler(this.dTMIdentficationToolStripMenuItem_Click);
+            this.dtgHeaderBar1.HideNavClick += new System.EventHandler(this.dtgHeaderBar1_NavigationClick);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.Location = new System.Drawing.Point(0, 117);
+            this.splitContainer1.Margin = new System.Windows.Forms.Padding(0);
+            this.splitContainer1.Name = "splitContainer1";
+            // 
+            // splitContainer1.Panel1
+            // 
+            this.splitContainer1.Panel1.Controls.Add(this.panel1);
+            this.splitContainer1.Panel1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 2);
+            // 
+            // splitContainer1.Panel2
+            // 
+            this.splitContainer1.Panel2.Controls.Add(this.dtgButtonControl1);
+            this.splitContainer1.Panel2.Controls.Add(this.panel3);
+            this.splitContainer1.Panel2.Controls.Add(this.panel2);
+            this.splitContainer1.Size = new System.Drawing.Size(758, 527);
+            this.splitContainer1.SplitterDistance = 161;
+            this.splitContainer1.TabIndex = 7;
+            // 
+            // panel1
+            // 
+            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.radTreeView1);
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(161, 523);
+            this.panel1.TabIndex = 0;
+            // 
+            // radTreeView1
+            // 
+            this.radTreeView1.AccessibleName = "RadTreeView";
+            this.radTreeView1.AccessibleRole = System.Windows.Forms.AccessibleRole.List;
+            this.radTreeView1.AllowDefaultContextMenu = false;
+            this.radTreeView1.BackColor = System.Drawing.Color.Transparent;
+            this.radTreeView1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("radTreeView1.BackgroundImage")));
+            this.radTreeView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radTreeView1.EnableKeyMap = true;
+            this.radTreeView1.Font = new System.Drawing.Font("Tahoma", 8.6F);
+            this.radTreeView1.Location = new System.Drawing.Point(0, 0);
+            this.radTreeView1.Margin = new System.Windows.Forms.Padding(0);
+            this.radTreeView1.Name = "radTreeView1";
+            this.radTreeView1.Padding = new System.Windows.Forms.Padding(4);
+            this.radTreeView1.ShowLines = true;
+            this.radTreeView1.Size = new System.Drawing.Size(159, 521);
+            this.radTreeView1.TabIndex = 7;
+            this.radTreeView1.Text = "radTreeView1";
+            this.radTreeView1.ThemeName = "ApplicationDefault";
+            this.radTreeView1.NodeMouseUp += new Telerik.WinControls.UI.RadTreeView.TreeViewMouseEventHandler(this.radTreeView1_NodeMouseUp);
+            // 
+            // dtgButtonControl1
+            // 
+            this.dtgButtonControl1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtgButtonControl1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.dtgButtonControl1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.dtgButtonControl1.Button1Enabled = true;
+            this.dtgButtonControl1.Button1Text = "OK";
+            this.dtgButtonControl1.Button2Enabled = true;
+            this.dtgButtonControl1.Button2Text = "BTN_CANCEL";
+            this.dtgButtonControl1.Button3Enabled = true;
+            this.dtgButtonControl1.Button3Text = "Apply";
+            this.dtgButtonControl1.Button4Enabled = false;
+            this.dtgButtonControl1.Button4Text = "DTM_CLOSE";
+            this.dtgButtonControl1.Location = new System.Drawing.Point(0, 489);
+            this.dtgButtonControl1.Margin = new System.Windows.Forms.Padding(4, 0, 0, 4);
+            this.dtgButtonControl1.Name = "dtgButtonControl1";
+            this.dtgButtonControl1.ShowButton1 = true;
+            this.dtgButtonControl1.ShowButton2 = true;
+            this.dtgButtonControl1.ShowButton3 = true;
+            this.dtgButtonControl1.ShowButton4 = false;
+            this.dtgButtonControl1.Size = new System.Drawing.Size(593, 33);
+            this.dtgButtonControl1.TabIndex = 3;
+            this.dtgButtonControl1.Button1Click += new System.EventHandler(this.dtgButtonControl1_OkButtonClick);
+            this.dtgButtonControl1.Button2Click += new System.EventHandler(this.dtgButtonControl1_CancelButtonClick);
+            this.dtgButtonControl1.Button3Click += new System.EventHandler(this.dtgButtonControl1_ApplyButtonClick);
+            // 
+            // panel3
+            // 
+            this.panel3.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel3.AutoScroll = true;
+            this.panel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel3.Controls.Add(this.deviceSetup1);
+            this.panel3.Controls.Add(this.universalInput1);
+            this.panel3.Controls.Add(this.userDefinedCharacteristics1);
+            this.panel3.Location = new System.Drawing.Point(0, 29);
+            this.panel3.Margin = new System.Windows.Forms.Padding(4, 0, 0, 4);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(593, 472);
+            this.panel3.TabIndex = 2;
+            // 
+            // deviceSetup1
+            // 
+            this.deviceSetup1.Location = new System.Drawing.Point(0, 0);
+            this.deviceSetup1.Name = "deviceSetup1";
+            this.deviceSetup1.TabIndex = 0;
+            // 
+            // universalInput1
+            // 
+            this.universalInput1.Location = new System.Drawing.Point(0, 0);
+            this.universalInput1.Name = "universalInput1";
+            this.universalInput1.TabIndex = 1;
+            this.universalInput1.Visible = false;
+            // 
+            // userDefinedCharacteristics1
+            // 
+            this.userDefinedCharacteristics1.Location = new System.Drawing.Point(0, 0);
+            this.userDefinedCharacteristics1.Name = "userDefinedCharacteristics1";
+            this.userDefinedCharacteristics1.TabIndex = 2;
+            this.userDefinedCharacteristics1.Visible = false;
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel2.Controls.Add(this.lblCptParameterize);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel2.Location = new System.Drawing.Point(0, 0);
+            this.panel2.Margin = new System.Windows.Forms.Padding(4, 4, 0, 4);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(593, 25);
+            this.panel2.TabIndex = 0;
+            // 
+            // lblCptParameterize
+            // 
+            this.lblCptParameterize.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCptParameterize.Location = new System.Drawing.Point(14, 3);
+            this.lblCptParameterize.Name = "lblCptParameterize";
+            this.lblCptParameterize.Size = new System.Drawing.Size(542, 17);
+            this.lblCptParameterize.TabIndex = 0;
+            this.lblCptParameterize.Text = "lblCptParameterize";
+            // 
+            // Parameterize
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
+            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.dtgHeaderBar1);
+            this.Controls.Add(this.dtgCtrlItemHandler1);
+            this.Name = "Parameterize";
+            this.Size = new System.Drawing.Size(758, 644);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.radTreeView1)).EndInit();
+            this.panel3.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}
