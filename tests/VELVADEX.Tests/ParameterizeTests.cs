@@ -90,6 +90,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("UniversalAI_outputScaling_1", 100f);
             dtm.Device.Write("UniversalAI_characteristics", 2u);
             dtm.Device.Write("inputCurrent", 8f);
+            dtm.Device.Write("Linearizationpoint_logout_21", 80f);
             string message = null;
             Dlg.Answer = (text, buttons) => { message = text; return DialogResult.OK; };
             try
@@ -127,10 +128,12 @@ namespace VELVADEX.Tests
                     Apply(view);
                     Assert.Equal(18f, dtm.Device.Read("UniversalAI_inputScaling_1", 0f));
 
-                    dtm.Device.Write("Linearizationpoint_logout_21", 80f);
                     Field<Button>(input, "btnEdit").PerformClick();
-                    Assert.True(Field<UserDefinedCharacteristics>(view, "userDefinedCharacteristics1").Visible);
+                    UserDefinedCharacteristics page = Field<UserDefinedCharacteristics>(view, "userDefinedCharacteristics1");
+                    Assert.True(page.Visible);
                     Assert.False(input.Visible);
+                    DataGridView grid = Field<DTGUserCurveNew>(page, "dtgUserCurve").Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(80, double.Parse((string)grid.Rows[21].Cells[1].Value, CultureInfo.CurrentCulture));
                 }
             }
             finally
