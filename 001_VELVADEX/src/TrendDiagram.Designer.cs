@@ -3,12 +3,12 @@ namespace VELVADEX
     partial class TrendDiagram
     {
         private System.ComponentModel.IContainer components = null;
-        private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUTimeFrame;
+        private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUTimeFrame;
         private System.Windows.Forms.GroupBox grpConfigure;
         private System.Windows.Forms.Button btnReset;
         private System.Windows.Forms.Button btnChange;
-        private ABB.DTM500.Library.DTGLabelTextUnit dtgLTUTimeWinSet2;
-        private ABB.DTM500.Library.DTGLabelTextUnit dtgLTUTimeWinSet1;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLTUTimeWinSet2;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLTUTimeWinSet1;
         private EDP300_XYPlot dtgTrendDiagram;
         private System.Windows.Forms.Button btnUpdate;
 
@@ -25,13 +25,13 @@ namespace VELVADEX
 
         private void InitializeComponent()
         {
-            this.dtgLCUTimeFrame = new ABB.DTM500.Library.DTGLblCmbUnit();
+            this.dtgLCUTimeFrame = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
             this.grpConfigure = new System.Windows.Forms.GroupBox();
             this.btnUpdate = new System.Windows.Forms.Button();
             this.btnReset = new System.Windows.Forms.Button();
             this.btnChange = new System.Windows.Forms.Button();
-            this.dtgLTUTimeWinSet2 = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.dtgLTUTimeWinSet1 = new ABB.DTM500.Library.DTGLabelTextUnit();
+            this.dtgLTUTimeWinSet2 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.dtgLTUTimeWinSet1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.dtgTrendDiagram = new EDP300_XYPlot();
             this.grpConfigure.SuspendLayout();
             this.SuspendLayout();
@@ -73,7 +73,7 @@ namespace VELVADEX
             this.dtgLCUTimeFrame.SelectedIndex = -1;
             this.dtgLCUTimeFrame.SelectedItem = null;
             this.dtgLCUTimeFrame.SelectedValue = null;
-            this.dtgLCUTimeFrame.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+            this.dtgLCUTimeFrame.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.dtgLCUTimeFrame.ShowIcon = true;
             this.dtgLCUTimeFrame.Size = new System.Drawing.Size(282, 21);
             this.dtgLCUTimeFrame.Sorted = false;
@@ -167,7 +167,7 @@ namespace VELVADEX
             this.dtgLTUTimeWinSet2.RegisterStatusText = false;
             this.dtgLTUTimeWinSet2.RegisterStatusUnit = false;
             this.dtgLTUTimeWinSet2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLTUTimeWinSet2.SetIcon = ABB.DTM500.Library.ParameterIcon.None;
+            this.dtgLTUTimeWinSet2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLTUTimeWinSet2.SetPrecision = 0;
             this.dtgLTUTimeWinSet2.ShowIcon = true;
             this.dtgLTUTimeWinSet2.Size = new System.Drawing.Size(212, 20);
@@ -220,7 +220,7 @@ namespace VELVADEX
             this.dtgLTUTimeWinSet1.RegisterStatusText = false;
             this.dtgLTUTimeWinSet1.RegisterStatusUnit = false;
             this.dtgLTUTimeWinSet1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLTUTimeWinSet1.SetIcon = ABB.DTM500.Library.ParameterIcon.None;
+            this.dtgLTUTimeWinSet1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLTUTimeWinSet1.SetPrecision = 0;
             this.dtgLTUTimeWinSet1.ShowIcon = true;
             this.dtgLTUTimeWinSet1.Size = new System.Drawing.Size(287, 20);

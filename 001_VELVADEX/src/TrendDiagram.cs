@@ -3,16 +3,16 @@ using System.Windows.Forms;
 
 namespace VELVADEX
 {
-    public sealed partial class TrendDiagram : UserControl, ABB.DTM500.Library.IView
+    public sealed partial class TrendDiagram : UserControl, DRAVEVIO.DTM500.Library.IView
     {
         #region Private Member Variables
         private const int TEXT_WIDTH = 90;
-        private ABB.DTM500.Library.DTGSVItems objSvItems = null;
+        private DRAVEVIO.DTM500.Library.DTGSVItems objSvItems = null;
         private IAlwaysView objAlwaysView = null;
         private int intcurve1 = 0;
         private string strCurve1;
         private int intTimeFrame = 0;
-        private ABB.DTM500.Library.IDlg objDlg;
+        private DRAVEVIO.DTM500.Library.IDlg objDlg;
         #endregion
         #region Constructor
         public TrendDiagram()
@@ -26,23 +26,23 @@ namespace VELVADEX
         /// <summary>
         /// Called when the view is destroyed; nothing to release here
         /// </summary>
-        ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Destroy()
+        DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Destroy()
         {
-            return ABB.DTM500.Library.ViewResult.DTGV_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         /// <summary>
         /// Called when the view is hidden; nothing to do here
         /// </summary>
-        ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Hide()
+        DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Hide()
         {
-            return ABB.DTM500.Library.ViewResult.DTGV_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         /// <summary>
         /// Is called when the Always View program detects a change
         /// </summary>
-        ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+        DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             try
             {
@@ -50,20 +50,20 @@ namespace VELVADEX
                 // is rejected.
                 if (null == objSvItems)
                 {
-                    Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, ABB.DTM500.Library.Severity.eERR, "Failed to retrieve any items using DTGSVItems");
-                    return ABB.DTM500.Library.ViewResult.DTGV_ERROR;
+                    Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DRAVEVIO.DTM500.Library.Severity.Error, "Failed to retrieve any items using DTGSVItems");
+                    return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
                 }
 
-                ABB.DTM500.Library.DTGSVItem objSvItem = objSvItems.GetItemByHandle(lAppletItemHandle);
+                DRAVEVIO.DTM500.Library.DTGSVItem objSvItem = objSvItems.GetItemByHandle(lAppletItemHandle);
                 if (null == objSvItem)
                 {
-                    Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, ABB.DTM500.Library.Severity.eERR, "Failed to retrieve any items using DTGSVItem");
-                    return ABB.DTM500.Library.ViewResult.DTGV_ERROR;
+                    Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DRAVEVIO.DTM500.Library.Severity.Error, "Failed to retrieve any items using DTGSVItem");
+                    return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
                 }
                 int intOldCurveUnit = 0;
                 int intCurveUnitIndex = 0;
 
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, ABB.DTM500.Library.Severity.eTRACE, "Object called is  : " + objSvItem.ItemName);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DRAVEVIO.DTM500.Library.Severity.Information, "Object called is  : " + objSvItem.ItemName);
                 switch (objSvItem.ItemName)
                 {
                     case "dummyTimeFrame":
@@ -166,50 +166,50 @@ namespace VELVADEX
                         }
                         break;
                 }
-                return ABB.DTM500.Library.ViewResult.DTGV_OK;
+                return DRAVEVIO.DTM500.Library.ViewResult.OK;
             }
             catch (Exception)
             {
-                return ABB.DTM500.Library.ViewResult.DTGV_OK;
+                return DRAVEVIO.DTM500.Library.ViewResult.OK;
             }
         }
 
         /// <summary>
         /// Use the Application Item Manager Object methods to register the tags to be polled and uses a method to load all graphical tags
         /// </summary>
-        ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.SetAppletItemManagRef(int lViewHandle,
-               ABB.DTM500.Library.IAppletItemManager clsAppletItemManager)
+        DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.SetAppletItemManagRef(int lViewHandle,
+               DRAVEVIO.DTM500.Library.IAppletItemManager clsAppletItemManager)
         {
             try
             {
                 bool reg_status = true;
-                objDlg = ABB.DTM500.Library.Dlg.GetInstance;
-                objSvItems = new ABB.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
+                objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
+                objSvItems = new DRAVEVIO.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
 
                 #region Register Items
                 // Every item is attempted even after one fails. One failed registration makes the
                 // whole call return DTGV_ERROR.
-                if (null == objSvItems.Register(ABB.DTM500.Library.DataTypeId.DTG_DTInt, "dummyTimeFrame", false, ABB.DTM500.Library.DTGSVItemType.DTG_CYCLIC))
+                if (null == objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, "dummyTimeFrame", false, DRAVEVIO.DTM500.Library.DTGSVItemType.SVItemConfig))
                 {
                     reg_status = false;
                 }
-                if (null == objSvItems.Register(ABB.DTM500.Library.DataTypeId.DTG_DTInt, "dummyTrendDiagram", false, ABB.DTM500.Library.DTGSVItemType.DTG_CYCLIC))
+                if (null == objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, "dummyTrendDiagram", false, DRAVEVIO.DTM500.Library.DTGSVItemType.SVItemConfig))
                 {
                     reg_status = false;
                 }
-                if (null == objSvItems.Register(ABB.DTM500.Library.DataTypeId.DTG_DTInt, "dispDiagramTimeWindowHrs", false, ABB.DTM500.Library.DTGSVItemType.DTG_CYCLIC))
+                if (null == objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, "dispDiagramTimeWindowHrs", false, DRAVEVIO.DTM500.Library.DTGSVItemType.SVItemConfig))
                 {
                     reg_status = false;
                 }
-                if (null == objSvItems.Register(ABB.DTM500.Library.DataTypeId.DTG_DTInt, "dispDiagramTimeWindowDays", false, ABB.DTM500.Library.DTGSVItemType.DTG_CYCLIC))
+                if (null == objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, "dispDiagramTimeWindowDays", false, DRAVEVIO.DTM500.Library.DTGSVItemType.SVItemConfig))
                 {
                     reg_status = false;
                 }
-                if (null == objSvItems.Register(ABB.DTM500.Library.DataTypeId.DTG_DTInt, "diagramTimeWindowHrs", false, ABB.DTM500.Library.DTGSVItemType.DTG_CYCLIC))
+                if (null == objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, "diagramTimeWindowHrs", false, DRAVEVIO.DTM500.Library.DTGSVItemType.SVItemConfig))
                 {
                     reg_status = false;
                 }
-                if (null == objSvItems.Register(ABB.DTM500.Library.DataTypeId.DTG_DTInt, "diagramTimeWindowDays", false,ABB.DTM500.Library.DTGSVItemType.DTG_CYCLIC))
+                if (null == objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, "diagramTimeWindowDays", false,DRAVEVIO.DTM500.Library.DTGSVItemType.SVItemConfig))
                 {
                     reg_status = false;
                 }
@@ -217,23 +217,23 @@ namespace VELVADEX
                 // Runs whether or not registration succeeded.
                 AddTrendCurves();
                 if (reg_status == true)
-                    return ABB.DTM500.Library.ViewResult.DTGV_OK;
+                    return DRAVEVIO.DTM500.Library.ViewResult.OK;
                 else
-                    return ABB.DTM500.Library.ViewResult.DTGV_ERROR; 
+                    return DRAVEVIO.DTM500.Library.ViewResult.ERROR; 
             }
             catch (NullReferenceException ex)
             {
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, ABB.DTM500.Library.Severity.eERR, ex.Message + ex.StackTrace);
-                return ABB.DTM500.Library.ViewResult.DTGV_ERROR;
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DRAVEVIO.DTM500.Library.Severity.Error, ex.Message + ex.StackTrace);
+                return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
             }
         }
 
         /// <summary>
         /// show Trend diagram
         /// </summary>
-        ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Show()
+        DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Show()
         {
-            return ABB.DTM500.Library.ViewResult.DTGV_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
         #endregion
 
@@ -260,8 +260,8 @@ namespace VELVADEX
 
             // The lock state is applied first. View-only and operator users then lose all three
             // buttons whatever the lock state.
-            if ((objAlwaysView.UserLevel == ABB.DTM500.Library.SV4USER.SV4USER_VIEW_ONLY) ||
-                (objAlwaysView.UserLevel == ABB.DTM500.Library.SV4USER.SV4USER_OPERATOR))
+            if ((objAlwaysView.UserLevel == DRAVEVIO.DTM500.Library.SV4USER.Observer) ||
+                (objAlwaysView.UserLevel == DRAVEVIO.DTM500.Library.SV4USER.Operator))
             {
                 btnChange.Enabled = false;
                 btnReset.Enabled = false;
@@ -381,7 +381,7 @@ namespace VELVADEX
             objSvItems.GetItemCurrentUIntValue("dispDiagramTimeWindowHrs", ref intSetHrs);
             //Decrementing the value by one after job starts
             int intHrs = intSetHrs - 1;
-            EDP300Helper.PutItemValue("diagramTimeWindowHrs", intHrs, DataType.BIN_UNSIGNED);
+            EDP300Helper.PutItemValue("diagramTimeWindowHrs", intHrs, DataType.UInt);
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace VELVADEX
             objSvItems.GetItemCurrentUIntValue("dispDiagramTimeWindowDays", ref intSetDays);
             //Decrementing the value by one after job starts
             int intDays = intSetDays - 1;
-            EDP300Helper.PutItemValue("diagramTimeWindowDays", intDays, DataType.BIN_UNSIGNED);
+            EDP300Helper.PutItemValue("diagramTimeWindowDays", intDays, DataType.UInt);
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace VELVADEX
             objSvItems.GetItemCurrentUIntValue("diagramTimeWindowHrs", ref intSetHrs);
             //Incrementing the value by one after job finishes
             int intHrs = intSetHrs + 1;
-            EDP300Helper.PutItemValue("dispDiagramTimeWindowHrs", intHrs, DataType.BIN_UNSIGNED);
+            EDP300Helper.PutItemValue("dispDiagramTimeWindowHrs", intHrs, DataType.UInt);
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace VELVADEX
             objSvItems.GetItemCurrentUIntValue("diagramTimeWindowDays", ref intSetDays);
             //Incrementing the value by one after job the job finishes
             int intDays = intSetDays + 1;
-            EDP300Helper.PutItemValue("dispDiagramTimeWindowDays", intDays, DataType.BIN_UNSIGNED);
+            EDP300Helper.PutItemValue("dispDiagramTimeWindowDays", intDays, DataType.UInt);
         }
         #endregion
 
@@ -433,8 +433,8 @@ namespace VELVADEX
                  MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, new MessageBoxOptions(), objAlwaysView.LoadResString("DTM_TRENDDIAGRAM"),
                  string.Empty, 0) == DialogResult.Yes)
             {
-                ((ABB.DTM500.Library.IRegUnregister)this.dtgLTUTimeWinSet1).CommitParameterChange();
-                ((ABB.DTM500.Library.IRegUnregister)this.dtgLTUTimeWinSet2).CommitParameterChange();
+                ((DRAVEVIO.DTM500.Library.IRegUnregister)this.dtgLTUTimeWinSet1).CommitParameterChange();
+                ((DRAVEVIO.DTM500.Library.IRegUnregister)this.dtgLTUTimeWinSet2).CommitParameterChange();
 
                 // Both time window fields are committed before the write sequence is forced, so
                 // the sequence sends the new values.
@@ -449,7 +449,7 @@ namespace VELVADEX
         {
             // The selector value must be written before the reset sequence runs, because the
             // sequence acts on it.
-            EDP300Helper.PutItemValue("resetDataDiagramSel", 3, DataType.BIN_UNSIGNED);
+            EDP300Helper.PutItemValue("resetDataDiagramSel", 3, DataType.UInt);
             objAlwaysView.ForceSequence("ResetValveDiagHist_Slot2");
         }
 
@@ -468,8 +468,8 @@ namespace VELVADEX
         {
             // Clearing the flag first means the curve is drawn only after the queued sequence sets
             // it again, not from an older value.
-            EDP300Helper.PutItemValue("dummyTrendDiagram", 0, DataType.BIN_UNSIGNED);
-            ((ABB.DTM500.Library.IRegUnregister)this.dtgLCUTimeFrame).CommitParameterChange();
+            EDP300Helper.PutItemValue("dummyTrendDiagram", 0, DataType.UInt);
+            ((DRAVEVIO.DTM500.Library.IRegUnregister)this.dtgLCUTimeFrame).CommitParameterChange();
             AddTrendCurves();
             //Checks for the type of time frame and updates required curve data
             if (intTimeFrame == 0)

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Telerik.WinControls.Primitives;
 using System.Xml;
 using System.IO;
 using System.Drawing.Printing;
-using DTGPrintView;
 using ButterflyDiagnostics;
 
 namespace VELVADEX
@@ -42,11 +40,11 @@ namespace VELVADEX
         private IAlwaysView _objAlwaysView;
         
         /// <summary>
-        /// Curve value to trend day.
+        /// Curve value to trend hour.
         /// </summary>
         private int _intcurve1;
         /// <summary>
-        /// Curve value to trend hour.
+        /// Curve value to trend day.
         /// </summary>
         private int _intcurve2;
         /// <summary>
@@ -82,22 +80,22 @@ namespace VELVADEX
         /// This instance implements the one of the interface IView
         /// method to destroy the instance of the DTM UI.
         /// </summary>
-        /// <returns>Returns ViewResult.VR_OK if successful 
-        /// else returns ViewResult.VR_UNEXPECTED_ERROR</returns>
+        /// <returns>Returns ViewResult.OK if successful 
+        /// else returns ViewResult.ERROR</returns>
         ViewResult IView.Destroy()
         {
-            return ViewResult.VR_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
         /// This instance implements the interface - DRAVEVIO.DTM500.Library.IView
         /// method to Hide the instance of the DTM UI.
         /// </summary>
-        /// <returns>Returns ViewResult.VR_OK if successful 
-        /// else returns ViewResult.VR_UNEXPECTED_ERROR</returns>
+        /// <returns>Returns ViewResult.OK if successful 
+        /// else returns ViewResult.ERROR</returns>
         ViewResult IView.Hide()
         {
-            return ViewResult.VR_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -108,8 +106,8 @@ namespace VELVADEX
         /// <param name="bShadowValue">Boolean value whether it is shadow value</param>
         /// <param name="lStateInfo">Not used.</param>
         /// <param name="lUserlong">Not used.</param>
-        /// <returns>Returns ViewResult.VR_OK if successful 
-        /// else returns ViewResult.VR_UNEXPECTED_ERROR</returns>
+        /// <returns>Returns ViewResult.OK if successful 
+        /// else returns ViewResult.ERROR</returns>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue,
             int lStateInfo, int lUserlong)
         {
@@ -122,7 +120,7 @@ namespace VELVADEX
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error,
                         "Failed to retrieve any items using DTGSVItems");
-                    return ViewResult.VR_UNEXPECTED_ERROR;
+                    return ViewResult.ERROR;
                 }
 
                 // Each handle maps to one registered item. Its name selects the case below.
@@ -131,13 +129,13 @@ namespace VELVADEX
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, "Failed to retrieve any items" +
                         "" + " using DTGSVItem");
-                    return ViewResult.VR_UNEXPECTED_ERROR;
+                    return ViewResult.ERROR;
                 }
                 #endregion
 
                 // Both values start at 0 and are shared by the window cases.
                 int lNewValue, lOldValue = lNewValue = 0;
-                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Info, "Object called is  : " + objSVItem.ItemName);
+                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Information, "Object called is  : " + objSVItem.ItemName);
 #region . ItemName .
 
                 switch (objSVItem.ItemName)
@@ -252,12 +250,12 @@ namespace VELVADEX
                         break;
                 }
 #endregion
-                return ViewResult.VR_OK;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
                 // Any exception is swallowed and still reported as VR_OK.
-                return ViewResult.VR_OK;
+                return ViewResult.OK;
             }
         }
 
@@ -268,8 +266,8 @@ namespace VELVADEX
         /// </summary>
         /// <param name="lViewHandle">updates the Handle</param>
         /// <param name="clsAppletItemManager">instance of DRAVEVIO.DTM500.Library.IAppletItemManager</param>
-        /// <returns>Returns ViewResult.VR_OK if successful 
-        /// else returns ViewResult.VR_UNEXPECTED_ERROR</returns>
+        /// <returns>Returns ViewResult.OK if successful 
+        /// else returns ViewResult.ERROR</returns>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle,
             IAppletItemManager clsAppletItemManager)
         {
@@ -285,33 +283,33 @@ namespace VELVADEX
                 #region register device
                 // All six items are registered on change, so NotifyChanged receives updates for
                 // each of them.
-                if (_objSvItems.Register(DataTypeId.VT_INT,
-                   "dummyTrendHistParamSelection", false, DTGSVItemType.DataTypeOnChanged) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16,
+                   "dummyTrendHistParamSelection", false, DTGSVItemType.SVItemConfig) == null)
                 {
                     result = false;
                 }
-                if (_objSvItems.Register(DataTypeId.VT_INT, "dummyTrendHistogram",
-                    false, DTGSVItemType.DataTypeOnChanged) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16, "dummyTrendHistogram",
+                    false, DTGSVItemType.SVItemConfig) == null)
                 {
                     result = false;
                 }
-                if (_objSvItems.Register(DataTypeId.VT_INT,
-                    "dispHistogramTWHrs", false, DTGSVItemType.DataTypeOnChanged) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16,
+                    "dispHistogramTWHrs", false, DTGSVItemType.SVItemConfig) == null)
                 {
                     result = false;
                 }
-                if (_objSvItems.Register(DataTypeId.VT_INT,
-                    "dispHistogramTWDays", false, DTGSVItemType.DataTypeOnChanged) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16,
+                    "dispHistogramTWDays", false, DTGSVItemType.SVItemConfig) == null)
                 {
                     result = false;
                 }
-                if (_objSvItems.Register(DataTypeId.VT_INT,
-                    "histogramTWHrs", false, DTGSVItemType.DataTypeOnChanged) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16,
+                    "histogramTWHrs", false, DTGSVItemType.SVItemConfig) == null)
                 {
                     result = false;
                 }
-                if (_objSvItems.Register(DataTypeId.VT_INT, "histogramTWDays", false,
-                    DTGSVItemType.DataTypeOnChanged) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16, "histogramTWDays", false,
+                    DTGSVItemType.SVItemConfig) == null)
                 {
                     result = false;
                 }
@@ -320,13 +318,13 @@ namespace VELVADEX
                 AddTrendCurves();
                
 
-                return result ? ViewResult.VR_OK : ViewResult.VR_UNEXPECTED_ERROR;
+                return result ? ViewResult.OK : ViewResult.ERROR;
             }
             catch (NullReferenceException exception)
             {
                 Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error,
                     exception.Message + exception.StackTrace);
-                return ViewResult.VR_UNEXPECTED_ERROR;
+                return ViewResult.ERROR;
             }
         }
 
@@ -334,11 +332,11 @@ namespace VELVADEX
         /// This method implements the interface - DRAVEVIO.DTM500.Library.IView 
         /// method which will Show the instance in full size when invoked.
         /// </summary>
-        /// <returns>Returns ViewResult.VR_OK if successful 
-        /// else returns ViewResult.VR_UNEXPECTED_ERROR</returns>
+        /// <returns>Returns ViewResult.OK if successful 
+        /// else returns ViewResult.ERROR</returns>
         ViewResult IView.Show()
         {
-            return ViewResult.VR_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -366,8 +364,8 @@ namespace VELVADEX
 
             // This needs SetAlwaysViewObject to have been called first, otherwise _objAlwaysView
             // is null here.
-            if (_objAlwaysView.UserLevel == SV4USER.SV4USER_LEVEL_OPERATOR ||
-                _objAlwaysView.UserLevel == SV4USER.SV4USER_LEVEL_SERVICE)
+            if (_objAlwaysView.UserLevel == SV4USER.Operator ||
+                _objAlwaysView.UserLevel == SV4USER.Observer)
             {
                 btnChange.Enabled = false;
                 btnReset.Enabled = false;
@@ -395,9 +393,9 @@ namespace VELVADEX
             dtgLTUTimeWinSet2.CaptionUnit = _objAlwaysView.LoadResString("EDP_DAYS");
 
             //- curve name string
-            _strCurve1 = _objAlwaysView.LoadResString("ENM_DAY");
+            _strCurve1 = _objAlwaysView.LoadResString("ENM_HOUR");
             // The curve names must be loaded before LoadGraphTypes and AddTrendCurves use them.
-            _strCurve2 = _objAlwaysView.LoadResString("ENM_HOUR");
+            _strCurve2 = _objAlwaysView.LoadResString("ENM_DAY");
             _strCurve3 = _objAlwaysView.LoadResString("ENM_ENDLESS");
 
             //Axis title-
@@ -449,7 +447,7 @@ namespace VELVADEX
                 }
                 catch (FileNotFoundException dformException)
                 {
-                    this._objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Info,
+                    this._objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information,
                                          (_objAlwaysView.LoadResString("DTM_PRINTDATA_ERROR_DESC")) + dformException.StackTrace);
                                       _objDlg.DTGMessageBox(_objAlwaysView.LoadResString("DTM_PRINTDATA_ERROR_DESC"),
                        MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
@@ -457,7 +455,7 @@ namespace VELVADEX
                 }
                 catch (Exception exception)
                 {
-                    this._objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Info,
+                    this._objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information,
                         exception.StackTrace);
                 }
             }
@@ -605,7 +603,7 @@ namespace VELVADEX
             // written back as 23. Writing histogramTWHrs raises NotifyChanged for that item, which
             // calls UpdateDispHistogramHours.
             int lIntnewValue = lIntdisp - 1;
-            EDP300Helper.PutItemValue("histogramTWHrs", lIntnewValue, DataType.INTEGER);
+            EDP300Helper.PutItemValue("histogramTWHrs", lIntnewValue, DataType.UInt);
            
         }
 
@@ -618,7 +616,7 @@ namespace VELVADEX
             _objSvItems.GetItemCurrentUIntValue("dispHistogramTWDays", ref lIntdisp);
             // This mirrors UpdateHistogramHours for the days window: a displayed 7 is stored as 6.
             int lIntnewValue = lIntdisp - 1;
-            EDP300Helper.PutItemValue("histogramTWDays", lIntnewValue, DataType.INTEGER);
+            EDP300Helper.PutItemValue("histogramTWDays", lIntnewValue, DataType.UInt);
         }
 
         /// <summary>
@@ -632,7 +630,7 @@ namespace VELVADEX
             // trip 24 -> 23 -> 24 writes the same display value back, so the old/new check in
             // NotifyChanged ends the exchange.
             int lIntnewValue = lIntvalue + 1;
-            EDP300Helper.PutItemValue("dispHistogramTWHrs", lIntnewValue, DataType.INTEGER);
+            EDP300Helper.PutItemValue("dispHistogramTWHrs", lIntnewValue, DataType.UInt);
         }
 
         /// <summary>
@@ -645,7 +643,7 @@ namespace VELVADEX
             // This mirrors UpdateDispHistogramHours for the days window: a stored value of 6 is
             // shown as 7.
             int lIntnewValue = lIntvalue + 1;
-            EDP300Helper.PutItemValue("dispHistogramTWDays", lIntnewValue, DataType.INTEGER);
+            EDP300Helper.PutItemValue("dispHistogramTWDays", lIntnewValue, DataType.UInt);
         }
 
         /// <summary>
@@ -688,7 +686,7 @@ namespace VELVADEX
         {
             // The trailing note says 21 selects the histograms. The selector has to be written
             // before the reset sequence is forced.
-            EDP300Helper.PutItemValue("resetHistogramSel", 21, DataType.INTEGER); //21 - Value for Histograms
+            EDP300Helper.PutItemValue("resetHistogramSel", 21, DataType.UInt); //21 - Value for Histograms
             // As the trailing note says, only slot 1 is reset.
             _objAlwaysView.ForceSequence("ResetValveDiagHist_Slot1"); // Only Slot1
         }
@@ -713,7 +711,7 @@ namespace VELVADEX
             SetPrintData();
             // The trigger is cleared before the upload starts, so that only a later value of 1
             // causes a redraw.
-            EDP300Helper.PutItemValue("dummyTrendHistogram", 0, DataType.INTEGER);
+            EDP300Helper.PutItemValue("dummyTrendHistogram", 0, DataType.UInt);
             // StartSequenceInQueue queues the upload, while the Change and Reset handlers call
             // ForceSequence.
             _objAlwaysView.StartSequenceInQueue("Histogram_Upload");

@@ -16,7 +16,22 @@ namespace DRAVEVIO.DTM500.Library
         public int Handle { get; private set; }
         public DataTypeId? Type { get; internal set; }
         public DTGSVItemType Kind { get; internal set; }
-        public object Value { get; internal set; }
+        /// <summary>The current value; setting a different one keeps the one before as OldValue.</summary>
+        public object Value
+        {
+            get { return _value; }
+            internal set
+            {
+                if (!AppletItemManager.Equal(_value, value))
+                {
+                    OldValue = _value;
+                }
+                _value = value;
+            }
+        }
+        private object _value;
+        /// <summary>The current value before its last change.</summary>
+        public object OldValue { get; private set; }
         public object ShadowValue { get; internal set; }
         internal int[] ResponseCode;
         internal RecordState? Answer;
@@ -26,7 +41,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Items the DTM keeps for itself or derives for display never reach the device.</summary>
         private static readonly System.Text.RegularExpressions.Regex Local = new System.Text.RegularExpressions.Regex(
-            "^&&|dummy|^Iden|_MAX$|_MIN$|_PREC$|_Ma$|_PER$|Deg[CFKR]$|^ActivatedOptions_|^TREND_FILTER$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            "^&&|dummy|^Iden|_MAX$|_MIN$|_PREC$|_Ma$|_PER$|Deg[CFKR]$|^ActivatedOptions_|^TREND_FILTER$|^SelectTrend$|^[SP]VTrend$|^timeStampDiagTrend$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
         public bool IsDeviceParameter
         {

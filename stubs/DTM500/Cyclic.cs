@@ -1,10 +1,17 @@
 // Stand-in for the DTM500 framework library's cyclic reading: items a view registers at with an
-// interval (a cycle time) are read from the device again and again while the device is online, and the
+// interval (a cycle time, CyclicTypesEnum) are read from the device again and again while the device is online, and the
 // views registered at them are told of each read (state: timer communication).
 using System.Collections.Generic;
 
 namespace DRAVEVIO.DTM500.Library
 {
+    /// <summary>Cycle times a view registers an item with (above 0: read cyclically; ON_DEMAND: not).</summary>
+    public enum CyclicTypesEnum : short { ON_DEMAND = 0, FAST = 5, MEDIUM_CYCLIC = 10 }
+
+    /// <summary>Flags of a cyclic registration, handed back to the view as its userLong.</summary>
+    [System.Flags]
+    public enum EnableFlags { CYCLIC_MANUAL_HANDLE = 1, CYCLIC_SV_REQ = 2 }
+
     public partial class AppletItemManager
     {
         /// <summary>Cycle of the reads in milliseconds.</summary>

@@ -114,6 +114,21 @@ namespace DRAVEVIO.DTM500.Library
             return rc;
         }
 
+        /// <summary>The item's value before its last change (0 if it has not changed).</summary>
+        public GeneralCodes GetItemOldUIntValue(string name, ref int value)
+        {
+            AppletItem item = Manager.Item(name);
+            try
+            {
+                value = Convert.ToInt32(item.OldValue ?? 0u, CultureInfo.InvariantCulture);
+                return GeneralCodes.OK;
+            }
+            catch (FormatException)
+            {
+                return GeneralCodes.ERROR;
+            }
+        }
+
         public GeneralCodes PutItemStringValue(string name, string value)
         {
             return Manager.Put(name, value);

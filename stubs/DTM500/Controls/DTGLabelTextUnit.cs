@@ -1,7 +1,7 @@
 // Stand-in for the DTM500 framework library's label-text-unit control (DTGLabelTextUnit): a
 // caption, a text box bound to an item (ObjectNameText, or the display item ObjectNameDispVal
 // when set) and a unit label bound to a unit item (ObjectNameUnit, shown by its DD enumeration
-// text). A value read from the device shows in the box; an edit is put back into the item on
+// text). A value read from the device shows in the box; an edit is put back into the item shown on
 // CommitParameterChange, within MinLimt..MaxLimt when these are set. An enumerated item shows
 // the text of its value.
 using System;
@@ -105,7 +105,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return false;
             }
-            if (!_binding.Put(ObjectNameText, _text.Text))
+            if (!_binding.Put(ShownItem, _text.Text))
             {
                 return false;
             }

@@ -2,7 +2,7 @@
 // caption, a combo box bound to an enumerated item (ObjectNameCombo; its entries are the item's
 // DD enumeration, limited by "&&ObjectLimit&&<item>" when that is set) and a unit label bound to
 // a unit item. The item's value selects its entry; a choice is put back into the item on
-// CommitParameterChange.
+// CommitParameterChange, at once for an item the DTM keeps for itself (a display selection).
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -29,6 +29,10 @@ namespace DRAVEVIO.DTM500.Library
                 if (_binding.Registered && _combo.SelectedIndex != _shown)
                 {
                     _binding.ReportState(ObjectNameCombo, DataState.Modified);
+                    if (_binding.IsLocal(ObjectNameCombo))
+                    {
+                        CommitParameterChange();
+                    }
                 }
             };
             Size = new Size(270, 21);

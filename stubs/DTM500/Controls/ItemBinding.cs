@@ -63,6 +63,13 @@ namespace DRAVEVIO.DTM500.Library
             _names.Clear();
         }
 
+        /// <summary>True for an item the DTM keeps for itself, not a device parameter.</summary>
+        public bool IsLocal(string name)
+        {
+            AppletItemManager manager = _manager as AppletItemManager;
+            return manager != null && !string.IsNullOrEmpty(name) && !manager.Item(name).IsDeviceParameter;
+        }
+
         /// <summary>The item's current value, or null when not registered.</summary>
         public object Value(string name)
         {
