@@ -207,7 +207,7 @@ namespace VELVADEX
             }
             // This check comes last so that SERVICE and OPERATOR users always end with all action
             // buttons disabled, whatever the lock state.
-            if (_objAlwaysView.UserLevel == SV4USER.SERVICE || _objAlwaysView.UserLevel == SV4USER.OPERATOR)
+            if (_objAlwaysView.UserLevel == SV4USER.Observer || _objAlwaysView.UserLevel == SV4USER.Operator)
             {
                 btnClearGraph.Enabled = false;
                 btnStartTest.Enabled = false;
@@ -258,7 +258,7 @@ namespace VELVADEX
             if (comboIndex == 10)
             {
                 _objRegUnregister = dtgLTUCutOffFreq;
-                dtgLTUCutOffFreq.CycleTimeText = (short)FrequencyTimeEnum.FAST;
+                dtgLTUCutOffFreq.CycleTimeText = (short)CyclicTypesEnum.FAST;
                 dtgLTUCutOffFreq.Visible = true;
                 _objRegUnregister.Register(_objAppletItemManager, _objResource);
             }
@@ -284,17 +284,17 @@ namespace VELVADEX
             for (int counter = 1; counter <= 5; counter++)
             {
                 strSVPVName = "PVSV" + counter;
-                _objSvItems.Register(DataTypeId.INT32, strSVPVName, true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), DTGSVItemType.ITEM_TYPE_PARAMETER);
+                _objSvItems.Register(DataTypeId.INTEGER16, strSVPVName, true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), DTGSVItemType.SVItemConfig);
             }
             strSVPVName = "PVSV" + 6;
-            _objSvItems.Register(DataTypeId.INT32, strSVPVName, true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.ITEM_TYPE_PARAMETER);
+            _objSvItems.Register(DataTypeId.INTEGER16, strSVPVName, true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.SVItemConfig);
 
-            _svItemFillingLevel = _objSvItems.Register(DataTypeId.INT32, "bufferFillingLevelTrend", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.ITEM_TYPE_PARAMETER);
-            _svItemBuffState = _objSvItems.Register(DataTypeId.INT32, "bufferStateTrend", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.ITEM_TYPE_PARAMETER);
-            _svItemTimestamp = _objSvItems.Register(DataTypeId.INT32, "timeStampValueTrend", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.ITEM_TYPE_PARAMETER);
+            _svItemFillingLevel = _objSvItems.Register(DataTypeId.INTEGER16, "bufferFillingLevelTrend", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.SVItemConfig);
+            _svItemBuffState = _objSvItems.Register(DataTypeId.INTEGER16, "bufferStateTrend", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.SVItemConfig);
+            _svItemTimestamp = _objSvItems.Register(DataTypeId.INTEGER16, "timeStampValueTrend", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.SVItemConfig);
             // timeValue is read once in NotifyChanged and then unregistered. Registering it again
             // on each trend start gives a fresh time anchor.
-            _objSvItems.Register(DataTypeId.INT32, "timeValue", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.ITEM_TYPE_PARAMETER);
+            _objSvItems.Register(DataTypeId.INTEGER16, "timeValue", true, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.MEDIUM_CYCLIC, DTGSVItemType.SVItemConfig);
         }
 
         /// <summary>
@@ -500,15 +500,15 @@ namespace VELVADEX
             // This removes the handler added in the constructor, so the archive no longer calls
             // into a destroyed view.
             onlineTrendArchive1.OnlineTrendArchiveStarted -= onlineTrendArchive1_OnlineTrendArchiveStarted;
-            return ViewResult.VIEW_OK;
+            return ViewResult.OK;
         }
         /// <summary>
         /// This function is called to Hide this window
         /// </summary>
-        /// <returns>Always returns ViewResult.VIEW_OK</returns>
+        /// <returns>Always returns ViewResult.OK</returns>
         ViewResult IView.Hide()
         {
-            return ViewResult.VIEW_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -527,16 +527,16 @@ namespace VELVADEX
                 int enableDisable = 0;
                 if (_objSvItems == null)
                 {
-                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.CATCH, "Failed to retrieve any items using DTGSVItems");
-                    return ViewResult.VIEW_FAIL;
+                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, "Failed to retrieve any items using DTGSVItems");
+                    return ViewResult.ERROR;
                 }
                 DTGSVItem objsvItemHandle = _objSvItems.GetItemByHandle(lAppletItemHandle);
                 if (objsvItemHandle == null)
                 {
-                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.CATCH, "Failed to retrieve any items using DTGSVItem");
-                    return ViewResult.VIEW_FAIL;
+                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, "Failed to retrieve any items using DTGSVItem");
+                    return ViewResult.ERROR;
                 }
-                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.ILR, "Object called is  : " + objsvItemHandle.ItemName);
+                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Information, "Object called is  : " + objsvItemHandle.ItemName);
                 switch (objsvItemHandle.ItemName)
                 {
                     case "ValveDiag_TestProfile":
@@ -560,7 +560,7 @@ namespace VELVADEX
                     case "timeValue":
                         // Shadow notifications are ignored so the anchor is taken only from a real
                         // device value.
-                        if ((lStateInfo & (int)DTGSVItemState.SVEC_SHADOW) > 0)
+                        if ((lStateInfo & DTGStateFlag.dtgStateShadowCopy) > 0)
                             break;
                         _intTimeValue207 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("timeValue",true),
                             _objAlwaysView.CurrentFrameCulture);
@@ -590,11 +590,11 @@ namespace VELVADEX
                         }
                         break;
                 }
-                return ViewResult.VIEW_OK;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
-                return ViewResult.VIEW_OK;
+                return ViewResult.OK;
             }
         }
 
@@ -621,9 +621,9 @@ namespace VELVADEX
                 _objDlg = Dlg.GetInstance;
                 // Both items are registered before the result is decided. A failure of either one
                 // returns VIEW_FAIL, but the other is still registered.
-                if (_objSvItems.Register(DataTypeId.INT32, "ValveDiag_TestProfile", false, DTGSVItemType.ITEM_TYPE_PARAMETER) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16, "ValveDiag_TestProfile", false, DTGSVItemType.SVItemConfig) == null)
                     blnSuccess = false;
-                if (_objSvItems.Register(DataTypeId.INT32, "SelectTrend", false, DTGSVItemType.ITEM_TYPE_PARAMETER) == null)
+                if (_objSvItems.Register(DataTypeId.INTEGER16, "SelectTrend", false, DTGSVItemType.SVItemConfig) == null)
                     blnSuccess = false;
                 if (InvokeRequired == false)
                 {
@@ -631,22 +631,22 @@ namespace VELVADEX
                 }
                 else
                     BeginInvoke(new MethodInvoker(EnableDisableButtons));
-                return blnSuccess ? ViewResult.VIEW_OK : ViewResult.VIEW_FAIL;
+                return blnSuccess ? ViewResult.OK : ViewResult.ERROR;
             }
             catch (NullReferenceException nullExp)
             {
-                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.CATCH, nullExp.Message + nullExp.StackTrace);
-                return ViewResult.VIEW_FAIL;
+                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, nullExp.Message + nullExp.StackTrace);
+                return ViewResult.ERROR;
             }
         }
 
         /// <summary>
         /// This function is used to show crate interval view
         /// </summary>
-        /// <returns>Always returns ViewResult.VIEW_OK</returns>
+        /// <returns>Always returns ViewResult.OK</returns>
         ViewResult IView.Show()
         {
-            return ViewResult.VIEW_OK;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -687,9 +687,9 @@ namespace VELVADEX
             // The selected profile is committed before the mode writes and the start sequence, so
             // the test runs with the chosen profile.
             dtgLCUSelectedTest.CommitParameterChange();
-            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 0, DataType.INT32);
-            EDP300Helper.PutItemValue("ValveDiag_TestProfileEndless", 1, DataType.INT32);
-            EDP300Helper.PutItemValue("userMode", 19, DataType.INT32);
+            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("ValveDiag_TestProfileEndless", 1, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
             _objAlwaysView.ForceSequence("ONLINECYCLETEST_START1");
 
         }
@@ -709,7 +709,7 @@ namespace VELVADEX
                 _stpWatchDiagTrend.Stop();
                 _stpWatchDiagTrend = null;
             }
-            EDP300Helper.PutItemValue("userMode", 0, DataType.INT32);
+            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
             _objAlwaysView.StartSequenceInQueue("ONLINECYCLETEST_STOP");
             btnStartTest.Enabled = true;
             dtgLCUSelectedTest.Enabled = true;
@@ -855,10 +855,10 @@ namespace VELVADEX
             // items. _blnOnlineCycleTestStarted is set last, so updates only start once everything
             // is registered.
             RegisterCyclicValues();
-            _svItemPVTrend = _objSvItems.Register(DataTypeId.POINTER, "PVTrend", false, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.ON_DEMAND, DTGSVItemType.ITEM_TYPE_PARAMETER);
-            _svItemSvTrend = _objSvItems.Register(DataTypeId.POINTER, "SVTrend", false, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.ON_DEMAND, DTGSVItemType.ITEM_TYPE_PARAMETER);
-            if (_objSvItems.Register(DataTypeId.CHAR, "timeStampDiagTrend", false, DTGSVItemType.ITEM_TYPE_PARAMETER) == null)
-                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.CATCH, "Failed to Register the Object timeStampDiagTrend");
+            _svItemPVTrend = _objSvItems.Register(DataTypeId.FLOAT, "PVTrend", false, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.ON_DEMAND, DTGSVItemType.SVItemConfig);
+            _svItemSvTrend = _objSvItems.Register(DataTypeId.FLOAT, "SVTrend", false, (int)(EnableFlags.CYCLIC_MANUAL_HANDLE | EnableFlags.CYCLIC_SV_REQ), (short)CyclicTypesEnum.ON_DEMAND, DTGSVItemType.SVItemConfig);
+            if (_objSvItems.Register(DataTypeId.VISIBLESTRING, "timeStampDiagTrend", false, DTGSVItemType.SVItemConfig) == null)
+                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, "Failed to Register the Object timeStampDiagTrend");
             _blnOnlineCycleTestStarted = true;
         }
 
@@ -973,7 +973,7 @@ namespace VELVADEX
             this.dtgLCUSelectedTest.SelectedIndex = -1;
             this.dtgLCUSelectedTest.SelectedItem = null;
             this.dtgLCUSelectedTest.SelectedValue = null;
-            this.dtgLCUSelectedTest.SetIcon = ComboParameterIcon.NONE;
+            this.dtgLCUSelectedTest.SetIcon = ComboParameterIcon.None;
             this.dtgLCUSelectedTest.ShowIcon = true;
             this.dtgLCUSelectedTest.Size = new Size(336, 21);
             this.dtgLCUSelectedTest.Sorted = false;
@@ -1000,7 +1000,7 @@ namespace VELVADEX
             this.dtgLTUCutOffFreq.CaptionLabel = "Cut-off-Frequency";
             this.dtgLTUCutOffFreq.CaptionUnit = "Hz";
             this.dtgLTUCutOffFreq.CharacterCasing = CharacterCasing.Normal;
-            this.dtgLTUCutOffFreq.CycleTimeText = (short)FrequencyTimeEnum.FAST;
+            this.dtgLTUCutOffFreq.CycleTimeText = (short)CyclicTypesEnum.FAST;
             this.dtgLTUCutOffFreq.CycleTimeUnit = 0;
             this.dtgLTUCutOffFreq.HideSelection = true;
             this.dtgLTUCutOffFreq.LabelTextId = "EDP_CUTOFF_FREQ";
@@ -1022,7 +1022,7 @@ namespace VELVADEX
             this.dtgLTUCutOffFreq.RegisterStatusText = false;
             this.dtgLTUCutOffFreq.RegisterStatusUnit = false;
             this.dtgLTUCutOffFreq.ScrollBars = ScrollBars.None;
-            this.dtgLTUCutOffFreq.SetIcon = ParameterIcon.NONE;
+            this.dtgLTUCutOffFreq.SetIcon = ParameterIcon.None;
             this.dtgLTUCutOffFreq.SetPrecision = 0;
             this.dtgLTUCutOffFreq.ShowIcon = true;
             this.dtgLTUCutOffFreq.Size = new Size(227, 20);
@@ -1213,7 +1213,7 @@ namespace VELVADEX
             this.cboSelectTrend.SelectedIndex = -1;
             this.cboSelectTrend.SelectedItem = null;
             this.cboSelectTrend.SelectedValue = null;
-            this.cboSelectTrend.SetIcon = ComboParameterIcon.NONE;
+            this.cboSelectTrend.SetIcon = ComboParameterIcon.None;
             this.cboSelectTrend.ShowIcon = false;
             this.cboSelectTrend.Size = new Size(376, 21);
             this.cboSelectTrend.Sorted = false;

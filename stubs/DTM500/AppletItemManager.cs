@@ -90,7 +90,7 @@ namespace DRAVEVIO.DTM500.Library
             AppletItem item;
             if (!_byName.TryGetValue(name, out item))
             {
-                item = new AppletItem(name, _byHandle.Count);
+                item = new AppletItem(name, _byHandle.Count) { Value = StartValue(name) };
                 _byName.Add(name, item);
                 _byHandle.Add(item);
             }

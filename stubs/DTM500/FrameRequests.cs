@@ -1,6 +1,6 @@
 // Stand-in for the DTM500 framework library: what a view asks of the frame through the
 // framework (connect, close its ActiveX, open another ActiveX such as the About view through the
-// FDT items), and the DTM's MDF file (menus, observe objects) the framework reads.
+// FDT items), and the DTM's MDF file (menus, observe objects, start values of DTM-side items) the framework reads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -62,6 +62,18 @@ namespace DRAVEVIO.DTM500.Library
                 OpenActiveXRequested(this, new ActiveXRequestEventArgs(Convert.ToString(Get(FdtInvokeId, false), CultureInfo.InvariantCulture),
                     Convert.ToString(Get(FdtViewName, false), CultureInfo.InvariantCulture)));
             }
+        }
+
+        /// <summary>The start value the MDF gives a DTM-side item (a number), or null.</summary>
+        internal object StartValue(string name)
+        {
+            if (MdfFile == null)
+            {
+                return null;
+            }
+            XElement item = Mdf.Elements("Item").FirstOrDefault(i => (string)i.Attribute("Name") == name);
+            uint value;
+            return item != null && uint.TryParse((string)item.Attribute("Value"), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? (object)value : null;
         }
 
         private XElement _mdf;

@@ -1,6 +1,6 @@
 // Stand-in for the Trend chart library (Trend.Trend): a plain line chart. Its channels (item,
 // caption) come from the DTM's trend configuration file (ConfigFilename, beside the DTM and its MDF file), the
-// ones listed in the item TREND_FILTER ("1;2;5") when that is set. Registered with the applet
+// ones listed in the item TREND_FILTER ("1;2;5") when that is set for a trend bound to its data item (ObjectNameTrend). Registered with the applet
 // item manager, it reads its channels' items cyclically and draws each value it is given
 // against time, the last TimeScopeInSeconds seconds.
 using System;
@@ -69,7 +69,7 @@ namespace Trend
             return _binding.Register(appletItemManager, parent, _channels.Select(c => ItemBinding.Item(c.Key, Cycle)).ToArray());
         }
 
-        /// <summary>The channels of the configuration file, filtered by TREND_FILTER.</summary>
+        /// <summary>The channels of the configuration file, filtered by TREND_FILTER for a trend with a data item.</summary>
         private void LoadChannels(IAppletItemManager manager)
         {
             _channels.Clear();
@@ -82,7 +82,7 @@ namespace Trend
             }
             string filter = string.Empty;
             int handle;
-            if (manager.GetItemHandle("TREND_FILTER", out handle) == GeneralCodes.OK)
+            if (!string.IsNullOrEmpty(ObjectNameTrend) && manager.GetItemHandle("TREND_FILTER", out handle) == GeneralCodes.OK)
             {
                 manager.fncGetAsString(handle, ref filter, false);
             }
