@@ -289,5 +289,29 @@ namespace VELVADEX.Tests
                 Assert.False(archive.Visible);
             }
         }
+
+        [Fact]
+        public void OnlineCycleTest_Start_OutOfControlMode_IsRefusedWithAWarning()
+        {
+            using (OpenCycleTest(out Dtm dtm, out OnlineCycleTest page))
+            {
+                dtm.Device.Write("actualMode", 0u);
+                dtm.Manager.Sequences.Start("Read_DeviceStatus");
+                string warning = null;
+                Dlg.Answer = (text, buttons) => { warning = text; return DialogResult.OK; };
+                try
+                {
+                    Click(page, "btnStartTest");
+                }
+                finally
+                {
+                    Dlg.Answer = null;
+                }
+                Assert.Equal("DTM_NOTINCONTROLMODE", warning);
+                Assert.DoesNotContain("ONLINECYCLETEST_START1", dtm.Manager.Sequences.Started);
+                Assert.Equal(0u, dtm.Device.Read("userMode", 0u));
+                Assert.True(Field<Button>(page, "btnStartTest").Enabled);
+            }
+        }
 }
 }
