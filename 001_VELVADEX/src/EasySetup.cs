@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Telerik.WinControls.UI;
 
@@ -296,8 +296,8 @@ namespace VELVADEX
                         // The result code is fixed to dtOperationFailed, so on a connected device
                         // this branch only logs an error. The changed data is neither committed
                         // nor discarded.
-                        GeneralCodes enmRetCode = GeneralCodes.dtOperationFailed;
-                        if (enmRetCode != GeneralCodes.enmSuccess)
+                        GeneralCodes enmRetCode = GeneralCodes.ERROR;
+                        if (enmRetCode != GeneralCodes.OK)
                         {
                             DebugTrace.LogError(COMPONENT_NAME, "Error in Starting Sequence");
                         }
@@ -419,8 +419,8 @@ namespace VELVADEX
             // The limit list is written to the object-limit item even when the options are
             // unreadable. The item must already be registered, which SetAppletItemManagRef does
             // before calling this method.
-            _enmRetCode = EDP300Helper.PutItemValue("&&ObjectLimit&&selectedPV", intValues, DataType.Char);
-            if (_enmRetCode != GeneralCodes.enmSuccess)
+            _enmRetCode = EDP300Helper.PutItemValue("&&ObjectLimit&&selectedPV", intValues, DataType.Octets);
+            if (_enmRetCode != GeneralCodes.OK)
             {
                 DebugTrace.LogError("Update Selection Combobox", "--Failed");
             }
@@ -573,7 +573,7 @@ namespace VELVADEX
             {
                 // userMode is set to 18 before the start sequence is forced, and StopAutoAdjust
                 // writes it back to 0. Polling begins only after the user confirms with Yes.
-                EDP300Helper.PutItemValue("userMode", 18, DataType.Int);
+                EDP300Helper.PutItemValue("userMode", 18, DataType.UInt);
 
                 _objAlwaysView.ForceSequence("StartAutoAdjust1");
                 btnStopAutoAdjust.Enabled = true;
@@ -593,7 +593,7 @@ namespace VELVADEX
             // buttons are left unchanged.
             if (_objAlwaysView.IsEasySetupFinishClick == false)
             {
-            EDP300Helper.PutItemValue("userMode", 0, DataType.Int);
+            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
 
             _objAlwaysView.ForceSequence("StopAutoAdjust");
             btnStartAutoAdjust.Enabled = true;
@@ -608,12 +608,12 @@ namespace VELVADEX
         ViewResult IView.Destroy()
         {
             Cleanup();
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -624,7 +624,7 @@ namespace VELVADEX
                 // An unknown handle returns PreparedImage rather than Success.
                 if (objSvItem == null)
                 {
-                    return ViewResult.PreparedImage;
+                    return ViewResult.ERROR;
                 }
                 var intItemValue = 0;
                 var fltItemValue = 0f;
@@ -720,16 +720,16 @@ namespace VELVADEX
                         }
                         break;
                 }
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (NullReferenceException exp)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Exception, exp.Message + exp.StackTrace);
-                return ViewResult.PreparedImage;
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, exp.Message + exp.StackTrace);
+                return ViewResult.ERROR;
             }
             catch (Exception)
             {
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
         }
 
@@ -737,7 +737,7 @@ namespace VELVADEX
         {
             try
             {
-                ViewResult enmRetCode = ViewResult.PreparedImage;
+                ViewResult enmRetCode = ViewResult.ERROR;
                 _objAppManager = clsAppletItemManager;
 
                 _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
@@ -754,47 +754,47 @@ namespace VELVADEX
                 if (_objSvItems.RegisterFDTItems())
                 {
                     // Item to know whether the source is from DD Or DTM Or anywhere
-                    if (_objSvItems.Register(DataTypeId.UInt, "&&private&&CurrentSource", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&CurrentSource", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register &&private&&CurrentSource");
                     }
-                    if (_objSvItems.Register(DataTypeId.Bool, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.BOOLEAN, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register &&private&&PreparetoReleaseComm");
                     }
-                    if (_objSvItems.Register(DataTypeId.Bool, "&&private&&PreparetoRelease", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.BOOLEAN, "&&private&&PreparetoRelease", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register &&private&&PreparetoRelease");
                     }
-                    if (_objSvItems.Register(DataTypeId.Bool, "&&private_Fdt&&Locked", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register the Private Applet Item FDT LOCKED");
                     }
-                    if (_objSvItems.Register(DataTypeId.Bool, "&&private&&CommunicationActive", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.BOOLEAN, "&&private&&CommunicationActive", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register &&private&&CommunicationActive");
                     }
-                    if (_objSvItems.Register(DataTypeId.UInt, "autoAdjustState", true, ADJUST_STATE_HDL, 10, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "autoAdjustState", true, ADJUST_STATE_HDL, 10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register autoAdjustState");
                     }
-                    if (_objSvItems.Register(DataTypeId.Float, "autoAdjustProgress", true, AUTO_ADJ_PROGRESS_HDL, 10, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.FLOAT, "autoAdjustProgress", true, AUTO_ADJ_PROGRESS_HDL, 10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register autoAdjustProgress");
                     }
-                    if (_objSvItems.Register(DataTypeId.UInt, "dummyAutoAdjust", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "dummyAutoAdjust", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to Register dummyAutoAdjust");
                     }
-                    if (_objSvItems.Register(DataTypeId.Unknown, "&&ObjectLimit&&selectedPV", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&ObjectLimit&&selectedPV", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to register Object Limit Item selectedPV");
                     }
-                    if (_objSvItems.Register(DataTypeId.UInt, "actuatorType", false, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "actuatorType", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to register Object actuatorType");
                     }
-                    if (_objSvItems.Register(DataTypeId.UInt, "softwareFeatures", true, DTGSVItemType.ObjectValueActiveX) == null)
+                    if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "softwareFeatures", true, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                     {
                         DebugTrace.LogError(COMPONENT_NAME, "Failed to register Object softwareFeatures");
                     }
@@ -819,7 +819,7 @@ namespace VELVADEX
                     // The finish flag is cleared on every successful registration so that
                     // StopAutoAdjust can act again in this view.
                     _objAlwaysView.IsEasySetupFinishClick = false;
-                    enmRetCode = ViewResult.Success;
+                    enmRetCode = ViewResult.OK;
                 }
 
                 // PreparedImage is returned when the FDT items fail to register. The private items
@@ -828,14 +828,14 @@ namespace VELVADEX
             }
             catch (NullReferenceException exp)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Exception, exp.Message + exp.StackTrace);
-                return ViewResult.PreparedImage;
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, exp.Message + exp.StackTrace);
+                return ViewResult.ERROR;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -875,7 +875,7 @@ namespace VELVADEX
 
             _objAppManager = _objFDTManagerRef.FetchAppletItemmanager();
             var enmGenCode = _objAppManager.fncStartFormbyRef(ref _objIView, "VELVADEX.EasySetup");
-            if (enmGenCode != GeneralCodes.enmSuccess)
+            if (enmGenCode != GeneralCodes.OK)
             {
                 return false;
             }

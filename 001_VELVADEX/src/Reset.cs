@@ -95,13 +95,13 @@ namespace VELVADEX
                 }
                 else
                 {
-                    return ViewResult.FAIL;
+                    return ViewResult.ERROR;
                 }
             }
             catch (NullReferenceException COMEx)
             {
-                objDebugHelper.DTGTraceMessage(Name, Severity.Firewall, COMEx.Message + COMEx.StackTrace);
-                return ViewResult.FAIL;
+                objDebugHelper.DTGTraceMessage(Name, Severity.Error, COMEx.Message + COMEx.StackTrace);
+                return ViewResult.ERROR;
             }
         }
 
@@ -119,7 +119,7 @@ namespace VELVADEX
             {
                 // The item is written before its sequence is forced, so the sequence runs with the
                 // command value of 1 already in place.
-                EDP300Helper.PutItemValue("resetDevice", 1, DataType.DEFAULT);
+                EDP300Helper.PutItemValue("resetDevice", 1, DataType.UInt);
                 objAlwaysView.ForceSequence("ResetDevice");
             }
         }
@@ -130,7 +130,7 @@ namespace VELVADEX
             // OK.
             if ((objDlg.DTGMessageBox(objAlwaysView.LoadResString("EDP_LOAD_FAC_SETTINGS_MESSAGE"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, objAlwaysView.LoadResString("EDP_LOAD_FAC_SETTINGS"), "", 0L) == DialogResult.OK))
             {
-                EDP300Helper.PutItemValue("resetToDefaults", 1, DataType.DEFAULT);
+                EDP300Helper.PutItemValue("resetToDefaults", 1, DataType.UInt);
                 objAlwaysView.ForceSequence("ResetfactorySettings");
             }
         }
@@ -141,28 +141,28 @@ namespace VELVADEX
         /// </summary>
         private void btnResetMovementCounter_Click(object sender, EventArgs e)
         {
-            EDP300Helper.PutItemValue("resetMovementCounter", 1, DataType.DEFAULT);
+            EDP300Helper.PutItemValue("resetMovementCounter", 1, DataType.UInt);
             objAlwaysView.ForceSequence("ResetMovementCounter");
             
         }
 
         private void btnResetTravelCounter_Click(object sender, EventArgs e)
         {
-            EDP300Helper.PutItemValue("resetTravelCounter", 1, DataType.DEFAULT);
+            EDP300Helper.PutItemValue("resetTravelCounter", 1, DataType.UInt);
             objAlwaysView.ForceSequence("ResetTravelCounter");
             
         }
 
         private void btnResetDiagHistory_Click(object sender, EventArgs e)
         {
-            EDP300Helper.PutItemValue("clearDeviceStatus", 1, DataType.DEFAULT);
+            EDP300Helper.PutItemValue("clearDeviceStatus", 1, DataType.UInt);
             objAlwaysView.ForceSequence("ResetDiagnosisStatus");
             
         }
 
         private void btnResetAlarmHistory_Click(object sender, EventArgs e)
         {
-            EDP300Helper.PutItemValue("clearAlarmHistory", 1, DataType.DEFAULT);
+            EDP300Helper.PutItemValue("clearAlarmHistory", 1, DataType.UInt);
             objAlwaysView.ForceSequence("ClearAlarmHistory");
         }
 
@@ -171,7 +171,7 @@ namespace VELVADEX
         {
             // This writes 0 instead of 1. The value itself is cleared here, unlike the other
             // buttons, which send a command value of 1.
-            EDP300Helper.PutItemValue("confChangeCounterValue", 0, DataType.DEFAULT);
+            EDP300Helper.PutItemValue("confChangeCounterValue", 0, DataType.UInt);
             objAlwaysView.ForceSequence("ResetConfigurationChangedFlag");
         }
         // Added Tooltip support for the reset widgets.

@@ -1,5 +1,5 @@
 using DRAVEVIO.DTM500.Library;
-using VELVADEXSAV;
+using VELVADEX;
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -18,7 +18,7 @@ namespace VELVADEX
         private IFDTManagerCallback _fdtManagerRef;
         private IAppletItemManager _appManager;
         private IAlwaysView _alwaysView;
-        private SV4USER _userLevel = SV4USER.SV4USER_NO_ACCESS;
+        private SV4USER _userLevel = SV4USER.Observer;
        
 		private DTGSVItems _svItems;
         private readonly IDlgHelp _help;
@@ -146,9 +146,9 @@ namespace VELVADEX
         private void DtgHeaderBar1PrintButtonClick(object sender, EventArgs e)
         {
             // The print view is shown only when the applet item manager accepts its registration.
-            IView printView = new DTMPrintView();
+            IView printView = new PrintComponent.PrintPreviewBrowser();
             this._retCode = this._appManager.fncRegisterView(printView);
-            if (this._retCode == GeneralCodes.DTG_SUCCESS)
+            if (this._retCode == GeneralCodes.OK)
             {
                 printView.Show();
             }
@@ -166,9 +166,9 @@ namespace VELVADEX
         private void DTmAboutToolStripMenuItemClick(object sender, EventArgs e)
         {
             // The return code of each write is overwritten, so only the last one is kept.
-            this._retCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", this._invokeID, DataType.STRING);
-            this._retCode = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.STRING);
-            this._retCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.STRING);
+            this._retCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", this._invokeID, DataType.String);
+            this._retCode = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.String);
+            this._retCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.String);
         }
 
         private void DTmToolBarToolStripMenuItemClick(object sender, EventArgs e)
@@ -224,8 +224,8 @@ namespace VELVADEX
             }
             catch (NullReferenceException ex)
             {
-                this._dlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.CATASTROPHIC, this._alwaysView.LoadResString("ERROR_HELP"));
-                this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, ex.Message + ex.StackTrace);
+                this._dlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.FatalError, this._alwaysView.LoadResString("ERROR_HELP"));
+                this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);
             }
         }
         #endregion
@@ -238,12 +238,12 @@ namespace VELVADEX
             // Destroy and PrepareToRelease both end in Cleanup; Cleanup returns early for a second
             // call once _disposed is set.
             this.Cleanup();
-            return ViewResult.DTG_SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.DTG_SUCCESS;
+            return ViewResult.OK;
         }
 
         
@@ -263,20 +263,20 @@ namespace VELVADEX
                 // reading the item.
                 if ((lStateInfo & 16) > 0)
                 {
-                    return ViewResult.DTG_SUCCESS;
+                    return ViewResult.OK;
                 }
                 // Notifications can arrive before SetAppletItemManagRef has created _svItems, or
                 // after Cleanup has released it.
                 if (this._svItems == null)
                 {
-                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.DTG_FAILURE;
+                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to retrieve any items using DTGSVItems ");
+                    return ViewResult.ERROR;
                 }
 
                 DTGSVItem item = this._svItems.GetItemByHandle(lAppletItemHandle);
                 if (item == null)
                 {
-                    return ViewResult.DTG_FAILURE;
+                    return ViewResult.ERROR;
                 }
 
                 switch (item.ItemName)
@@ -286,7 +286,7 @@ namespace VELVADEX
                             int stateConnect = 0;
                             this._svItems.GetItemCurrentUIntValue("&&private&&Connect", ref stateConnect);
                             ConnectState state = (ConnectState)stateConnect;
-                            bool connectState = state == ConnectState.CONNECT_SUCCESSS;
+                            bool connectState = state == ConnectState.Connected;
                             // Notifications may arrive on a non-UI thread, so control state is
                             // changed through BeginInvoke.
                             if (this.InvokeRequired)
@@ -321,7 +321,7 @@ namespace VELVADEX
                         this._userLevel = (SV4USER)(int)userLevel;
                         // Only engineer and expert levels may edit; ApplyUserAccess also takes the
                         // FDT lock into account.
-                        if ((this._userLevel == SV4USER.SV4USER_ENGINEER) || (this._userLevel == SV4USER.SV4USER_EXPERT))
+                        if ((this._userLevel == SV4USER.Planning) || (this._userLevel == SV4USER.Administrator))
                         {
                             this._userlevel = true;
                         }
@@ -356,16 +356,16 @@ namespace VELVADEX
                         break;
                 }
 
-                return ViewResult.DTG_SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
-                this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, ex.Message + ex.StackTrace);    
-                return ViewResult.DTG_FAILURE;
+                this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);    
+                return ViewResult.ERROR;
             }
             catch (Exception)
             {
-                return ViewResult.DTG_SUCCESS;
+                return ViewResult.OK;
             }
         }
 
@@ -391,41 +391,41 @@ namespace VELVADEX
                 // once.
                 if (!this._svItems.RegisterFDTItems())
                 {
-                    return ViewResult.DTG_FAILURE;
+                    return ViewResult.ERROR;
                 }
-                if (this._svItems.Register(DataTypeId.LongString, "&&private&&Connect", false, DTGSVItemType.APPLET_ITEM_PRIVATE) == null)
+                if (this._svItems.Register(DataTypeId.VISIBLESTRING, "&&private&&Connect", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 				{
-					this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "PRIV_APPLETITEM_CONNECT registration failed");
+					this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "PRIV_APPLETITEM_CONNECT registration failed");
                     returnValue = false;
 				}
 
-                if (this._svItems.Register(DataTypeId.Bool, "&&private_Fdt&&Locked", false, DTGSVItemType.APPLET_ITEM_PRIVATE) == null)
+                if (this._svItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "PRIV_APPLETITEM_FDT_LOCKED registration failed");
+                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "PRIV_APPLETITEM_FDT_LOCKED registration failed");
                     returnValue = false;
                 }
 
-                if (this._svItems.Register(DataTypeId.LongString, "&&private&&UserLevel", false, DTGSVItemType.APPLET_ITEM_PRIVATE) == null)
+                if (this._svItems.Register(DataTypeId.VISIBLESTRING, "&&private&&UserLevel", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "PRIV_APPLETITEM_USERLEVEL registration failed");
+                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "PRIV_APPLETITEM_USERLEVEL registration failed");
                     returnValue = false;
                 }
 	
 
-                if (this._svItems.Register(DataTypeId.Bool, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.APPLET_ITEM_PRIVATE) == null)
+                if (this._svItems.Register(DataTypeId.BOOLEAN, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 				{
-					this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM registration failed");
+					this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM registration failed");
                     returnValue = false;
 				}
 	
-                if (this._svItems.Register(DataTypeId.Bool, "&&private&&PreparetoRelease", false, DTGSVItemType.APPLET_ITEM_PRIVATE) == null)
+                if (this._svItems.Register(DataTypeId.BOOLEAN, "&&private&&PreparetoRelease", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 				{
-					this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "PRIV_APPLETITEM_PREPARE_TO_RELEASE registration failed");
+					this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "PRIV_APPLETITEM_PREPARE_TO_RELEASE registration failed");
                     returnValue = false;
 				}
-                if (this._svItems.Register(DataTypeId.LongString, "ENM_UNIVERSAL_AI", false, DTGSVItemType.APPLET_ITEM_PRIVATE) == null)
+                if (this._svItems.Register(DataTypeId.VISIBLESTRING, "ENM_UNIVERSAL_AI", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "Registration Failed for ENM_UNIVERSAL_AI");
+                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Registration Failed for ENM_UNIVERSAL_AI");
                     returnValue = false;
                 }
                 // EndInvoke blocks until InitSimulationGUI has run on the UI thread, so the
@@ -442,18 +442,18 @@ namespace VELVADEX
                 }
                 
 
-                return returnValue ? ViewResult.DTG_SUCCESS : ViewResult.DTG_FAILURE;
+                return returnValue ? ViewResult.OK : ViewResult.ERROR;
             }
             catch (NullReferenceException ex)
             {
                 this.CloseOnError(ex);
-                return ViewResult.DTG_FAILURE;
+                return ViewResult.ERROR;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.DTG_SUCCESS;
+            return ViewResult.OK;
         }
         #endregion
 
@@ -572,12 +572,12 @@ namespace VELVADEX
 
                 if (!this._fdtManagerRef.InvokeSVAppletRegisterView(ref this._iView, invokeId, functionCall))
                 {
-                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.CATASTROPHIC, "IDtmActiveXControl.Init failed");
+                    this.DebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "IDtmActiveXControl.Init failed");
                     return false;
                 }
                 this._appManager = this._fdtManagerRef.FetchAppletItemmanager();
                 this._retCode = this._appManager.fncStartFormbyRef(ref this._iView, "VELVADEX.Simulation");
-                if (this._retCode != GeneralCodes.DTG_SUCCESS)
+                if (this._retCode != GeneralCodes.OK)
                 {
                     return false;
                 }
@@ -720,7 +720,7 @@ namespace VELVADEX
             this.dtgLTUUniversalInput.Enabled = checkMode;
             // The universal input switch is written straight to the device item as 1 or 0, along
             // with enabling its value field.
-            EDP300Helper.PutItemValue("UniversalAI_SimFunction", checkMode == true ? 1 : 0, DataType.UINT);
+            EDP300Helper.PutItemValue("UniversalAI_SimFunction", checkMode == true ? 1 : 0, DataType.UInt);
         }
 
         private void ChkAlarmViaAnlogFeedBackCheckStateChanged(object sender, EventArgs e)
@@ -822,7 +822,7 @@ namespace VELVADEX
 
             // The main simulation switch follows the frame's current user level, not the
             // _userlevel flag.
-            if (this._alwaysView.UserLevel == SV4USER.SV4USER_NO_ACCESS || this._alwaysView.UserLevel == SV4USER.SV4USER_VIEW)
+            if (this._alwaysView.UserLevel == SV4USER.Observer || this._alwaysView.UserLevel == SV4USER.Observer)
             {
                 this.chkSimulationMode.Enabled = false;
             }
@@ -1011,7 +1011,7 @@ namespace VELVADEX
         private void CloseOnError(Exception ex)
         {
             // Shows a fatal error and then closes through the same path as the Cancel button.
-            this._dlg.DTGErrorMsg(this._alwaysView.LoadResString("DTM_SIMULATION1"), SeverityLevel.FATAL, this._alwaysView.LoadResString("DTM_FATAL_ERROR"));
+            this._dlg.DTGErrorMsg(this._alwaysView.LoadResString("DTM_SIMULATION1"), SeverityLevel.FatalError, this._alwaysView.LoadResString("DTM_FATAL_ERROR"));
             this.DtgButtonControl1CancelButtonClick(new object(), new EventArgs());
         }
 
@@ -1049,11 +1049,11 @@ namespace VELVADEX
         {
             // These writes clear only the local items; they reach the device when the data is
             // committed and WriteSimulation runs.
-            EDP300Helper.PutItemValue("Sim_Universal_Check", false, DataType.BOOL);
-            EDP300Helper.PutItemValue("Switch_Point_0_Chk", false, DataType.BOOL);
-            EDP300Helper.PutItemValue("Switch_Point_1_Chk", false, DataType.BOOL);
-            EDP300Helper.PutItemValue("Analog_FeedBack_Chk", false, DataType.BOOL);
-            EDP300Helper.PutItemValue("Alarm_Output_Chk", false, DataType.BOOL);
+            EDP300Helper.PutItemValue("Sim_Universal_Check", false, DataType.Boolean);
+            EDP300Helper.PutItemValue("Switch_Point_0_Chk", false, DataType.Boolean);
+            EDP300Helper.PutItemValue("Switch_Point_1_Chk", false, DataType.Boolean);
+            EDP300Helper.PutItemValue("Analog_FeedBack_Chk", false, DataType.Boolean);
+            EDP300Helper.PutItemValue("Alarm_Output_Chk", false, DataType.Boolean);
         }
 
         /// <summary>
@@ -1062,11 +1062,11 @@ namespace VELVADEX
         private static void GetBackDefaultValues()
         {
             // All simulated values return to 0, which CheckIfSimulationOn reads as inactive.
-            EDP300Helper.PutItemValue("UniversalAI_SimulationValue", 0, DataType.INT);
-            EDP300Helper.PutItemValue("ProcessIO_switchSimulation_0", 0, DataType.UINT);
-            EDP300Helper.PutItemValue("ProcessIO_switchSimulation_1", 0, DataType.UINT);
-            EDP300Helper.PutItemValue("ProcessIO_aoSimFunction", 0, DataType.UINT);
-            EDP300Helper.PutItemValue("ProcessIO_BinaryOutputSimulation", 0, DataType.UINT);
+            EDP300Helper.PutItemValue("UniversalAI_SimulationValue", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("ProcessIO_switchSimulation_0", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("ProcessIO_switchSimulation_1", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("ProcessIO_aoSimFunction", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("ProcessIO_BinaryOutputSimulation", 0, DataType.UInt);
             
         }
 
@@ -1199,7 +1199,7 @@ namespace VELVADEX
             EDP300Helper.GetUIntValue("UniversalAI_SimFunction", true, out currentValue);
             if (currentValue == 1)
             {
-                EDP300Helper.PutItemValue("Sim_Universal_Check", true, DataType.BOOL);
+                EDP300Helper.PutItemValue("Sim_Universal_Check", true, DataType.Boolean);
             }
             
             // Commits the Sim_Universal_Check value written just above so the check box shows the
@@ -1967,7 +1967,7 @@ namespace VELVADEX
 			this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.Undefined;
 			this.dtgStatusBar1.CustomSequenceRegiser = false;
 			this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.Device;
-			this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.DiagnosticsOk;
+			this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.Normal;
 			this.dtgStatusBar1.DirectMode = false;
 			this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.None;

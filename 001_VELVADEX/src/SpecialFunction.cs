@@ -35,6 +35,8 @@ namespace VELVADEX
 
         private bool blnDisposed;
         private bool blnFdtLocked;
+        /// <summary>The Reset page, shown when the view opens as the "Resets" function.</summary>
+        private Reset reset1;
         private bool blnConnected;
 
         #endregion constructor
@@ -275,8 +277,8 @@ namespace VELVADEX
         /// <param name="e">Event arguments</param>
         private void dtgHeaderBar1_PrintButtonClick(object sender, EventArgs e)
         {
-            GeneralCodes RetVal = GeneralCodes.Error;
-            IView ViewObject = new DTMPrintView();
+            GeneralCodes RetVal = GeneralCodes.ERROR;
+            IView ViewObject = new PrintComponent.PrintPreviewBrowser();
             // The print view is shown only when the applet item manager accepts its registration.
             RetVal = objAppManager.fncRegisterView(ViewObject);
             if (RetVal == GeneralCodes.OK)
@@ -308,15 +310,15 @@ namespace VELVADEX
             // The invoke ID, view name and operation are written as three private FDT items. The
             // frame acts on the operation item, so it is written last, after the other two are in
             // place.
-            RetVal = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", this.strInvokeID, DataType.DataType_VisibleString);
-            RetVal = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.DataType_VisibleString);
-            RetVal = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.DataType_VisibleString);
+            RetVal = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", this.strInvokeID, DataType.String);
+            RetVal = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.String);
+            RetVal = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.String);
         }
 
         //To Display error message
         private void CloseOnError(Exception ex)
         {
-            objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error_Critical, objAlwaysView.LoadResString("FATAL_ERROR"));
+            objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.FatalError, objAlwaysView.LoadResString("FATAL_ERROR"));
             objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);
             // Cancel is reused to discard changes and close the view after a fatal error.
             dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
@@ -368,6 +370,8 @@ namespace VELVADEX
 
                 if (dtgCtrlItemHandler1 != null)
                     dtgCtrlItemHandler1.UnRegister();
+                if (reset1 != null)
+                    objAppManager.fncUnRegisterView(reset1);
 
                 objFDTManagerRef = null;
                 objAlwaysView = null;
@@ -470,6 +474,21 @@ namespace VELVADEX
         }
 
         /// <summary>
+        /// Shows the Reset page in place of the special functions, under the "Resets" navigation tree
+        /// </summary>
+        private void ShowResets()
+        {
+            reset1 = new Reset();
+            reset1.Dock = DockStyle.Fill;
+            grpSpecialFunctions.Visible = false;
+            panel3.Controls.Add(reset1);
+            reset1.SetAlwaysView(objAlwaysView);
+            objAppManager.fncRegisterView(reset1);
+            reset1.RefreshStrings();
+            MakeTree();
+        }
+
+        /// <summary>
         /// Radtreeview nodes Mouseup event Handler
         /// </summary>
         /// <param name="sender"></param>
@@ -520,7 +539,7 @@ namespace VELVADEX
             // An unlocked frame lets developer and service users use the special functions.
             if (blnFdtLocked == false)
             {
-                if (objAlwaysView.UserLevel == SV4USER.DEVELOPER || objAlwaysView.UserLevel == SV4USER.SERVICE)
+                if (objAlwaysView.UserLevel == SV4USER.Planning || objAlwaysView.UserLevel == SV4USER.Administrator)
                 {
                     grpSpecialFunctions.Enabled = true;
                 }
@@ -528,7 +547,7 @@ namespace VELVADEX
             // This check runs after the unlock branch, so a locked frame, an operator or a
             // maintenance user always ends with the group disabled. Any other level keeps the
             // group's previous state.
-            if (objAlwaysView.UserLevel == SV4USER.OPERATOR || objAlwaysView.UserLevel == SV4USER.MAINTENANCE || blnFdtLocked)
+            if (objAlwaysView.UserLevel == SV4USER.Operator || objAlwaysView.UserLevel == SV4USER.Maintenance || blnFdtLocked)
             {
                 grpSpecialFunctions.Enabled = false;
             }
@@ -722,7 +741,7 @@ namespace VELVADEX
                         // The text is written to the item that dtgLTULockDevice is bound to, so
                         // the label updates through the item handler rather than being set
                         // directly.
-                        EDP300Helper.PutItemValue("dummylockDeviceSelection", strlockDeviceStatus, DataType.DataType_VisibleString);
+                        EDP300Helper.PutItemValue("dummylockDeviceSelection", strlockDeviceStatus, DataType.String);
 
                         break;
 
@@ -751,7 +770,7 @@ namespace VELVADEX
 
                 // The frame's own items must register first, or the view reports an error at once.
                 if (!objSvItems.RegisterFDTItems())
-                    return ViewResult.Error;
+                    return ViewResult.ERROR;
 
                 // Strings are loaded only once objAlwaysView is set by Init, because every caption
                 // comes from it.
@@ -759,34 +778,34 @@ namespace VELVADEX
 
                 // Each item registered here is what NotifyChanged later receives by name. An item
                 // that fails to register never produces a notification.
-                if (objSvItems.Register(DataTypeId.DataTypeInt8, "&&private&&Connect", false, DTGSVItemType.UI) == null)
+                if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&Connect", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     blnFailedToRegister = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.DataTypeInt32, "&&private_Fdt&&Locked", false, DTGSVItemType.UI) == null)
+                if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     blnFailedToRegister = false;
                 }
 
 
-                if (objSvItems.Register(DataTypeId.DataTypeInt32, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.UI) == null)
+                if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     blnFailedToRegister = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.DataTypeInt32, "&&private&&PreparetoRelease", false, DTGSVItemType.UI) == null)
+                if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&PreparetoRelease", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     blnFailedToRegister = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.DataTypeInt8, "univCmdRev", false, DTGSVItemType.UI) == null)
+                if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "univCmdRev", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     objDebugHelper.DTGTraceMessage(this.Name, Severity.Error, "Failed to register univCmdRev");
                     blnFailedToRegister = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.DataTypeInt8, "lockDeviceStatus", false, DTGSVItemType.UI) == null)
+                if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "lockDeviceStatus", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     blnFailedToRegister = false;
                 }
@@ -815,12 +834,12 @@ namespace VELVADEX
                 // sequences and connect request above have already been issued.
                 if (blnFailedToRegister)
                     return ViewResult.OK;
-                return ViewResult.Error;
+                return ViewResult.ERROR;
             }
             catch (NullReferenceException nEx)
             {
                 CloseOnError(nEx);
-                return ViewResult.Error;
+                return ViewResult.ERROR;
             }
         }
 
@@ -840,7 +859,7 @@ namespace VELVADEX
             if (objAlwaysView == null)
                 return ResourceId;
             else
-                return objAlwaysView.GetTextFromResource(ResourceId);
+                return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
         }
         //*****************************************
         //Event handler for handling Resource
@@ -896,7 +915,7 @@ namespace VELVADEX
             if (objAlwaysView == null)
                 return null;
             else
-                return objAlwaysView.GetIconFromResource(ResourceId);
+                return ((IResource)objAlwaysView).GetIconFromResource(ResourceId);
         }
 
         Image IResource.GetImageFromResource(string ResourceId)
@@ -904,7 +923,7 @@ namespace VELVADEX
             if (objAlwaysView == null)
                 return null;
             else
-                return objAlwaysView.GetImageFromResource(ResourceId);
+                return ((IResource)objAlwaysView).GetImageFromResource(ResourceId);
         }
 
         void IResource.IsLaunchedFromEasySetUp()
@@ -961,6 +980,11 @@ namespace VELVADEX
                 EDP300Helper.ObjAlwaysView = objAlwaysView;
                 EDP300Helper.ObjSvItems = objSvItems;
                 EDP300Helper.ObjDlg = objDlg;
+                // The frame's "Resets" function is this view with its Reset page.
+                if (functionCall == "Resets")
+                {
+                    ShowResets();
+                }
 
                 //To Handle events on controls
                 if (this.InvokeRequired)
@@ -1056,7 +1080,7 @@ namespace VELVADEX
             }
             else if (RetVal == System.Windows.Forms.DialogResult.Yes)
             {
-                ((IRegUnregister)this.cboDeviceWriteProtection).CommitParameterChange();
+                ((IRegUnregister)this.cboHARTCommunication).CommitParameterChange();
                 objAlwaysView.ForceSequence("HARTCommunication_Download");
             }
         }

@@ -125,6 +125,20 @@ namespace DRAVEVIO.DTM500.Library
             return Manager.GetFloat(handle, ref value, false);
         }
 
+        public GeneralCodes GetItemCurrentBoolValue(string name, ref bool value)
+        {
+            int handle;
+            Manager.GetItemHandle(name, out handle);
+            return Manager.fncGetBoolean(handle, ref value, false);
+        }
+
+        public GeneralCodes GetItemCurrentDoubleValue(string name, ref double value)
+        {
+            int handle;
+            Manager.GetItemHandle(name, out handle);
+            return Manager.fncGetUIntValue(handle, ref value);
+        }
+
         public GeneralCodes PutItemValue(string name, object value)
         {
             return Manager.Put(name, value);

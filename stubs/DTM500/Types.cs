@@ -42,7 +42,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>User levels the frame hands the DTM.</summary>
     public enum SV4USER { Observer, Operator, Maintenance, Planning, Administrator }
 
-    public enum DataState { Unchanged, Modified }
+    public enum DataState { Unchanged, Modified, Invalid }
 
     /// <summary>Flags of the state information passed to IView.NotifyChanged.</summary>
     public static class DTGStateFlag

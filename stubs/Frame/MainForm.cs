@@ -110,10 +110,18 @@ namespace Frame
             }
         }
 
+        /// <summary>The menus whose view class has another name (the MDF's function names).</summary>
+        private static readonly Dictionary<string, string> FunctionClasses = new Dictionary<string, string>
+        {
+            { "EasySetUp", "EasySetup" },
+            { "Resets", "SpecialFunction" },
+        };
+
         /// <summary>Creates the function's view and starts it as the framework does, in a frame window.</summary>
         public Control OpenFunction(string name)
         {
-            Type type = Type.GetType("VELVADEX." + name + ", VELVADEX");
+            string className;
+            Type type = Type.GetType("VELVADEX." + (FunctionClasses.TryGetValue(name, out className) ? className : name) + ", VELVADEX");
             if (type == null || !typeof(Jigfdt.Fdt100.IDtmActiveXControl).IsAssignableFrom(type))
             {
                 Log("Function " + name + " is not in this build.");

@@ -118,7 +118,7 @@ namespace DRAVEVIO.DTM500.Library
             return ((AppletItemManager)_manager).Put(name, value) == GeneralCodes.OK;
         }
 
-        /// <summary>The DD enumeration of the item (limited to the values in "&amp;&amp;ObjectLimit&amp;&amp;name" when set).</summary>
+        /// <summary>The DD enumeration of the item (limited by "&amp;&amp;ObjectLimit&amp;&amp;name", one byte per entry, when set).</summary>
         public Enum_struct[] Enumeration(string name)
         {
             AppletItemManager manager = _manager as AppletItemManager;
@@ -128,7 +128,8 @@ namespace DRAVEVIO.DTM500.Library
                 return new Enum_struct[0];
             }
             int[] limit = manager.Get("&&ObjectLimit&&" + name, false) as int[];
-            return limit == null ? entries : Array.FindAll(entries, e => Array.IndexOf(limit, e.Value) >= 0);
+            // The limit holds one byte per entry, in the entries' order: 0 takes the entry out.
+            return limit == null ? entries : Array.FindAll(entries, e => { int i = Array.IndexOf(entries, e); return i >= limit.Length || limit[i] != 0; });
         }
 
         /// <summary>The text of the enumeration entry for the item's value, or null.</summary>

@@ -164,13 +164,13 @@ namespace VELVADEX
         private void dtgHeaderBar1_PrintButtonClick(object sender, System.EventArgs e)
         {
 
-            DRAVEVIO.DTM500.Library.GeneralCodes lngReturnValue = DRAVEVIO.DTM500.Library.GeneralCodes.GC_FAIL;
+            DRAVEVIO.DTM500.Library.GeneralCodes lngReturnValue = DRAVEVIO.DTM500.Library.GeneralCodes.ERROR;
 
-            DRAVEVIO.DTM500.Library.IView objPrintview = new DRAVEVIO.DTM500.Library.DTMPrintView();
+            DRAVEVIO.DTM500.Library.IView objPrintview = new PrintComponent.PrintPreviewBrowser();
 
             lngReturnValue = objAppManager.fncRegisterView(objPrintview);
 
-            if (lngReturnValue == DRAVEVIO.DTM500.Library.GeneralCodes.GC_OK)
+            if (lngReturnValue == DRAVEVIO.DTM500.Library.GeneralCodes.OK)
             {
                 objPrintview.Show();
             }
@@ -183,9 +183,9 @@ namespace VELVADEX
         private void dTMAboutToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             DRAVEVIO.DTM500.Library.GeneralCodes genCode;
-            genCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", this.strInvokeID, DataType.STRING);
-            genCode = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.STRING);
-            genCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.STRING);
+            genCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", this.strInvokeID, DataType.String);
+            genCode = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout", DataType.String);
+            genCode = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::OpenActiveXControlRequest", DataType.String);
         }
         private void dTMToolBarToolStripMenuItem_Click(object sender, System.EventArgs e)
         {            
@@ -280,8 +280,8 @@ namespace VELVADEX
             }
             catch (NullReferenceException NullRefEx)
             {
-                objDlg.DTGErrorMsg(COMPONENT_NAME, DRAVEVIO.DTM500.Library.SeverityLevel.SEV_ERROR, objAlwaysView.LoadResString("ERROR_HELP"));
-                objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR,
+                objDlg.DTGErrorMsg(COMPONENT_NAME, DRAVEVIO.DTM500.Library.SeverityLevel.Error, objAlwaysView.LoadResString("ERROR_HELP"));
+                objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error,
                     NullRefEx.Message + NullRefEx.StackTrace);
             }
         }
@@ -362,12 +362,12 @@ namespace VELVADEX
         DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Destroy()
         {
             Cleanup();
-            return DRAVEVIO.DTM500.Library.ViewResult.VR_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Hide()
         {
-            return DRAVEVIO.DTM500.Library.ViewResult.VR_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -377,21 +377,21 @@ namespace VELVADEX
 
                 if ((lStateInfo & (int)DRAVEVIO.DTM500.Library.StateInfo.SI_DOWNLOAD) > 0)
                 {
-                    return DRAVEVIO.DTM500.Library.ViewResult.VR_OK;
+                    return DRAVEVIO.DTM500.Library.ViewResult.OK;
                 }
 
                 if (objSvItems == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR,
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error,
                         "Failed to retrieve any items using DTGSVItems ");
-                    return DRAVEVIO.DTM500.Library.ViewResult.VR_FAIL;
+                    return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
                 }
 
                 DRAVEVIO.DTM500.Library.DTGSVItem objItem = objSvItems.GetItemByHandle(lAppletItemHandle);
 
                 if (objItem == null)
                 {
-                    return DRAVEVIO.DTM500.Library.ViewResult.VR_FAIL;
+                    return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
                 }
 
                 switch (objItem.ItemName)
@@ -402,7 +402,7 @@ namespace VELVADEX
                             objSvItems.GetItemCurrentUIntValue("&&private&&Connect", ref intConnect);
                             DRAVEVIO.DTM500.Library.ConnectState lngConnectState = (DRAVEVIO.DTM500.Library.ConnectState)intConnect;
 
-                            if (lngConnectState == DRAVEVIO.DTM500.Library.ConnectState.CONN_AUTOCOMM)
+                            if (lngConnectState == DRAVEVIO.DTM500.Library.ConnectState.Connected)
                             {
                                 this.Enabled = true;
                             }
@@ -433,8 +433,8 @@ namespace VELVADEX
                             objSvItems.GetItemCurrentDoubleValue("&&private&&UserLevel", ref dblUserLevel);
                             enmUserLevel = (DRAVEVIO.DTM500.Library.SV4USER)(((int)(dblUserLevel)));
 
-                            if (enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.SV4USR_L1_USER ||
-                                enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.SV4USR_L2_MAINT_SV4USR_L2_MAINT)
+                            if (enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.Operator ||
+                                enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.Maintenance)
                             {
                                 blnUserlevel = true;
                             }
@@ -466,8 +466,8 @@ namespace VELVADEX
                             double dblUserLevel = 0;
                             objSvItems.GetItemCurrentDoubleValue("&&private&&UserLevel", ref dblUserLevel);
                             enmUserLevel = (DRAVEVIO.DTM500.Library.SV4USER)(((int)(dblUserLevel)));
-                            if (enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.SV4USR_L1_USER ||
-                                enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.SV4USR_L2_MAINT_SV4USR_L2_MAINT)
+                            if (enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.Operator ||
+                                enmUserLevel == DRAVEVIO.DTM500.Library.SV4USER.Maintenance)
                             {
                                 blnUserlevel = true;
                             }
@@ -513,17 +513,17 @@ namespace VELVADEX
                         }
                 }
 
-                return DRAVEVIO.DTM500.Library.ViewResult.VR_OK;
+                return DRAVEVIO.DTM500.Library.ViewResult.OK;
             }
             catch (NullReferenceException NullEx)
             {
-                objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR,
+                objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error,
                     NullEx.Message + NullEx.StackTrace);
-                return DRAVEVIO.DTM500.Library.ViewResult.VR_FAIL;
+                return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
             }
             catch (Exception)
             {
-                return DRAVEVIO.DTM500.Library.ViewResult.VR_OK;
+                return DRAVEVIO.DTM500.Library.ViewResult.OK;
             }
 
         }
@@ -533,7 +533,7 @@ namespace VELVADEX
             try
             {
                 bool blnItemsRegistered = true;
-                DRAVEVIO.DTM500.Library.ViewResult retVal = DRAVEVIO.DTM500.Library.ViewResult.VR_FAIL;
+                DRAVEVIO.DTM500.Library.ViewResult retVal = DRAVEVIO.DTM500.Library.ViewResult.ERROR;
 
                 objAppManager = clsAppletItemManager;
 
@@ -554,73 +554,73 @@ namespace VELVADEX
 
                 string strName = "&&private&&Connect";
 
-                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_INT, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGPRIVATE) == null)
+                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "PRIV_APPLETITEM_CONNECT registration failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "PRIV_APPLETITEM_CONNECT registration failed");
                     blnItemsRegistered = false;
                 }
 
                 strName = "&&private_Fdt&&Locked";
 
-                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_BOOLEAN, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGPRIVATE) == null)
+                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "PRIV_APPLETITEM_FDT_LOCKED registration failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "PRIV_APPLETITEM_FDT_LOCKED registration failed");
                     blnItemsRegistered = false;
                 }
 
                 strName = "&&private&&UserLevel";
 
-                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_INT, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGPRIVATE) == null)
+                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "PRIV_APPLETITEM_USERLEVEL registration failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "PRIV_APPLETITEM_USERLEVEL registration failed");
                     blnItemsRegistered = false;
                 }
 
                 strName = "&&private&&PreparetoReleaseComm";
 
-                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_BOOLEAN, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGPRIVATE) == null)
+                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM registration failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM registration failed");
                     blnItemsRegistered = false;
                 }
 
                 strName = "&&private&&PreparetoRelease";
 
-                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_BOOLEAN, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGPRIVATE) == null)
+                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "PRIV_APPLETITEM_PREPARE_TO_RELEASE registration failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "PRIV_APPLETITEM_PREPARE_TO_RELEASE registration failed");
                     blnItemsRegistered = false;
                 }
 
                 strName = "ENM_PRESSURE";
-                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_INT, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGPRIVATE) == null)
+                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "ENM_PRESSURE registration failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "ENM_PRESSURE registration failed");
                     blnItemsRegistered = false;
                 }
 
                 strName = "ipType";
-                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.VT_INT, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGPRIVATE) == null)
+                if (objSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.INTEGER16, strName, false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "ipType registration failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "ipType registration failed");
                     blnItemsRegistered = false;
                 }
                 objAlwaysView.AdjustPressureSensors += new EventHandler<LoadArchiveArgs>(objAlwaysView_AdjustPressureSensors);
 
                 if (blnItemsRegistered)
                 {
-                    return DRAVEVIO.DTM500.Library.ViewResult.VR_OK;
+                    return DRAVEVIO.DTM500.Library.ViewResult.OK;
                 }
                 else
                 {
-                    return DRAVEVIO.DTM500.Library.ViewResult.VR_FAIL;
+                    return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
                 }
 
             }
             catch (NullReferenceException NullEx)
             {
                 CloseOnError(NullEx);
-                return DRAVEVIO.DTM500.Library.ViewResult.VR_FAIL;
+                return DRAVEVIO.DTM500.Library.ViewResult.ERROR;
             }
         }
 
@@ -648,7 +648,7 @@ namespace VELVADEX
 
                 EDP300Helper.GetUIntValue("VentilatePressure", false, out uintVentilatePressure);
 
-                EDP300Helper.PutItemValue("serviceMode", 0, DataType.DOUBLE);
+                EDP300Helper.PutItemValue("serviceMode", 0, DataType.Float);
 
                 if (uintVentilatePressure == 1)
                     objAlwaysView.ForceSequence("Calib_PressureY1");
@@ -662,17 +662,17 @@ namespace VELVADEX
                 EDP300Helper.GetUIntValue("serviceMode", false, out serviceMode);
                 if (serviceMode == 34)
                 {
-                    EDP300Helper.PutItemValue("serviceMode", 0, DataType.DOUBLE);
+                    EDP300Helper.PutItemValue("serviceMode", 0, DataType.Float);
                     objAlwaysView.ForceSequence("Cancel_Calibration");
                 }
             }
 
-            EDP300Helper.PutItemValue("VentilatePressure", 0, DataType.DOUBLE);
+            EDP300Helper.PutItemValue("VentilatePressure", 0, DataType.Float);
         }
 
         DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Show()
         {
-            return DRAVEVIO.DTM500.Library.ViewResult.VR_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         #endregion
@@ -779,7 +779,7 @@ namespace VELVADEX
 
                 if (!flag)
                 {
-                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "IDtmActiveXControl.Init failed");
+                    objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "IDtmActiveXControl.Init failed");
                     return false;
                 }
 
@@ -787,7 +787,7 @@ namespace VELVADEX
                 DRAVEVIO.DTM500.Library.GeneralCodes lngReturnStat;
                 lngReturnStat = objAppManager.fncStartFormbyRef(ref objIView, "VELVADEX.Calibration");
 
-                if (lngReturnStat != DRAVEVIO.DTM500.Library.GeneralCodes.GC_OK)
+                if (lngReturnStat != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
                     return false;
                 }
@@ -807,6 +807,9 @@ namespace VELVADEX
                     RegisterEvent();
                 }
 
+                // The lock, user level and pressure option in force at the start, as their changes are told.
+                ((DRAVEVIO.DTM500.Library.IView)this).NotifyChanged(objSvItems.GetItemByName("&&private_Fdt&&Locked").ItemHandle, false, 0, 0);
+                ((DRAVEVIO.DTM500.Library.IView)this).NotifyChanged(objSvItems.GetItemByName("ipType").ItemHandle, false, 0, 0);
                 if (this.InvokeRequired)
                 {
                     this.BeginInvoke(new System.Windows.Forms.MethodInvoker(ApplyUserAccess));
@@ -866,9 +869,9 @@ namespace VELVADEX
         {
 
             // Displays Resource Id Error Msg
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION1"), DRAVEVIO.DTM500.Library.SeverityLevel.SEV_WARNING, objAlwaysView.LoadResString(messageID));
-            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "Exception:" + ex.Message);
-            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "Stack Trace :" + ex.StackTrace);
+            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION1"), DRAVEVIO.DTM500.Library.SeverityLevel.Warning, objAlwaysView.LoadResString(messageID));
+            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "Exception:" + ex.Message);
+            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "Stack Trace :" + ex.StackTrace);
 
             this.dtgButtonControl1_CancelButtonClick(new object(), new System.EventArgs());
         }
@@ -876,9 +879,9 @@ namespace VELVADEX
         private void CloseOnError(System.Exception ex)
         {
             // Displays an Generic Error Msg
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION1"), DRAVEVIO.DTM500.Library.SeverityLevel.SEV_WARNING, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
-            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "Exception:" + ex.Message);
-            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "Stack Trace :" + ex.StackTrace);
+            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION1"), DRAVEVIO.DTM500.Library.SeverityLevel.Warning, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "Exception:" + ex.Message);
+            objDebugHelper.DTGTraceMessage(COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.Error, "Stack Trace :" + ex.StackTrace);
 
             this.dtgButtonControl1_CancelButtonClick(new object(), new System.EventArgs());
         }
@@ -940,7 +943,7 @@ namespace VELVADEX
         {
           
 
-            EDP300Helper.PutItemValue("serviceMode", 0, DataType.DOUBLE);
+            EDP300Helper.PutItemValue("serviceMode", 0, DataType.Float);
 
             objAlwaysView.ForceSequence("Calib_PressureY1");
         }
@@ -948,7 +951,7 @@ namespace VELVADEX
         private void btnCalibrateY2_Click(object sender, System.EventArgs e)
         {
           
-            EDP300Helper.PutItemValue("serviceMode", 0, DataType.DOUBLE);
+            EDP300Helper.PutItemValue("serviceMode", 0, DataType.Float);
             objAlwaysView.ForceSequence("Calib_PressureY2");
         }
 
@@ -959,7 +962,7 @@ namespace VELVADEX
 
             if (serviceMode == 34)
             {   
-                EDP300Helper.PutItemValue("serviceMode", 0, DataType.DOUBLE);
+                EDP300Helper.PutItemValue("serviceMode", 0, DataType.Float);
 
                 objAlwaysView.ForceSequence("Cancel_Calibration");
             }
@@ -968,25 +971,25 @@ namespace VELVADEX
         private void btnVentilateY1_Click(object sender, System.EventArgs e)
         {
            
-            EDP300Helper.PutItemValue("serviceMode", 34, DataType.DOUBLE);
+            EDP300Helper.PutItemValue("serviceMode", 34, DataType.Float);
 
-            EDP300Helper.PutItemValue("directSetDiameter", -100d, DataType.INT);
+            EDP300Helper.PutItemValue("directSetDiameter", -100d, DataType.Float);
+
+            EDP300Helper.PutItemValue("VentilatePressure", 1, DataType.Float);
 
             objAlwaysView.ForceSequence("Ventilate_PressureY1Y2");
-
-            EDP300Helper.PutItemValue("VentilatePressure", 1, DataType.DOUBLE);
         }
 
         private void btnVentilateY2_Click(object sender, System.EventArgs e)
         {
             
-            EDP300Helper.PutItemValue("serviceMode", 34, DataType.DOUBLE);
+            EDP300Helper.PutItemValue("serviceMode", 34, DataType.Float);
 
-            EDP300Helper.PutItemValue("directSetDiameter", 100d, DataType.INT);
+            EDP300Helper.PutItemValue("directSetDiameter", 100d, DataType.Float);
+
+            EDP300Helper.PutItemValue("VentilatePressure", 2, DataType.Float);
 
             objAlwaysView.ForceSequence("Ventilate_PressureY1Y2");
-
-            EDP300Helper.PutItemValue("VentilatePressure", 2, DataType.DOUBLE);
         }
 
         #endregion "Events"

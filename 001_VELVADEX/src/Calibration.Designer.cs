@@ -609,13 +609,13 @@ namespace VELVADEX
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.CS_OFFLINE;
+            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.Disconnected;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
-            this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.DS_DEVICE;
-            this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.DDS_PENDING;
+            this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.Device;
+            this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.None;
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.IDS_EQUAL;
+            this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.Valid;
             this.dtgStatusBar1.IsCommunicationSet = false;
             this.dtgStatusBar1.Location = new System.Drawing.Point(0, 622);
             this.dtgStatusBar1.Margin = new System.Windows.Forms.Padding(0);
