@@ -957,6 +957,7 @@ namespace VELVADEX
                 bool RetValue = false;
                 IDTMStartAlwaysCallback clsStartAlways = objFDTManagerRef.FetchStartAlwaysView();
                 objAlwaysView = (IAlwaysView)(clsStartAlways);
+                EDP300Helper.ObjAlwaysView = objAlwaysView;
                 objIView = this;
                 // Registering the view passes objIView by reference, so the frame can call back
                 // into this control through IView.
@@ -977,7 +978,6 @@ namespace VELVADEX
                 // The static helper is given the shared objects that its PutItemValue and MakeTree
                 // calls use. objSvItems is only set in SetAppletItemManagRef, so these values are
                 // whatever that call has left.
-                EDP300Helper.ObjAlwaysView = objAlwaysView;
                 EDP300Helper.ObjSvItems = objSvItems;
                 EDP300Helper.ObjDlg = objDlg;
                 // The frame's "Resets" function is this view with its Reset page.

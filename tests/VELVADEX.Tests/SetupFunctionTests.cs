@@ -20,10 +20,11 @@ namespace VELVADEX.Tests
         }
 
         /// <summary>Connects, opens the function from the frame's menu name and lets the frame run its queued work.</summary>
-        private static Frame.MainForm Open<T>(Dtm dtm, string function, out T view)
+        private static Frame.MainForm Open<T>(Dtm dtm, string function, out T view, System.Action sinceUpload = null)
         {
             dtm.Connect();
             dtm.Upload();
+            sinceUpload?.Invoke();
             Frame.MainForm form = new Frame.MainForm(dtm);
             form.Show();
             view = (T)(object)form.OpenFunction(function);
@@ -66,6 +67,84 @@ namespace VELVADEX.Tests
 
                     Click(view, "btnAdjust2");
                     Assert.Equal(6f, dtm.Device.Read("PressureY2", 0f));
+                }
+            }
+            finally
+            {
+                Dlg.Answer = null;
+            }
+        }
+
+        private static void Choose(DTGLblCmbUnit combo, string entry)
+        {
+            combo.SelectedIndex = combo.Items.IndexOf(entry);
+        }
+
+        [Fact]
+        public void SpecialFunction_ShowsTheLock_DownloadsWriteProtectionAndHartRevision_AndSquawks()
+        {
+            Dtm dtm = Device(SV4USER.Planning, "univCmdRev", 7u);
+            Dlg.Answer = (text, buttons) => DialogResult.Yes;
+            try
+            {
+                // Locked from another host since the last upload: the view reads the device as it opens.
+                using (Open(dtm, "SpecialFunction", out SpecialFunction view, () => dtm.Device.Write("lockDeviceStatus", 3u)))
+                {
+                    Assert.Contains("ReadSpecialFunction", dtm.Manager.Sequences.Started);
+                    DTGLabelTextUnit lockText = Field<DTGLabelTextUnit>(view, "dtgLTULockDevice");
+                    Assert.Equal("Device locked, Lock permanent", lockText.Text);
+
+                    Choose(Field<DTGLblCmbUnit>(view, "cboDeviceWriteProtection"), "Lock all");
+                    Click(view, "btnDownloadWriteProtection");
+                    Assert.Equal(5u, dtm.Device.Read("lockDeviceStatus", 0u));
+                    Assert.Equal("Device locked, Locked by all hosts", lockText.Text);
+
+                    Click(view, "btnSquak");
+                    Assert.Equal(1u, dtm.Device.Read("squawkCount", 0u));
+
+                    Choose(Field<DTGLblCmbUnit>(view, "cboHARTCommunication"), "HART 5");
+                    Click(view, "btnDownloadHARTCommunication");
+                    Assert.Equal(5u, dtm.Device.Read("HART_Communication", 0u));
+                    Assert.Equal(5u, dtm.Device.Read("univCmdRev", 0u));
+                    Assert.False(Field<Button>(view, "btnSquak").Enabled);
+                }
+            }
+            finally
+            {
+                Dlg.Answer = null;
+            }
+        }
+
+        [Fact]
+        public void Resets_ShowsTheResetPage_AndEachResetReachesTheDevice()
+        {
+            Dtm dtm = Device(SV4USER.Maintenance, "valveTravelCounter", 1200u, "valveCycleCounter", 340u, "alarmHistory", 9u,
+                "deviceStatus5", new[] { 0, 4, 0, 0, 0, 0 }, "confChangeCounterValue", 3u);
+            Dlg.Answer = (text, buttons) => DialogResult.OK;
+            try
+            {
+                using (Open(dtm, "Resets", out SpecialFunction view))
+                {
+                    Reset page = Field<Reset>(view, "reset1");
+                    Assert.True(page.Visible);
+                    Assert.False(Field<GroupBox>(view, "grpSpecialFunctions").Visible);
+                    foreach (string button in new[] { "btnResetTravelCounter", "btnResetMovementCounter", "btnResetDiagHistory",
+                        "btnResetAlarmHistory", "btnConfigChange", "btnResetDevice", "btnLoadFactorySettings" })
+                    {
+                        Click(page, button);
+                    }
+                    Assert.Equal(new[] { "ResetTravelCounter", "ResetMovementCounter", "ResetDiagnosisStatus", "ClearAlarmHistory",
+                        "ResetConfigurationChangedFlag", "ResetDevice", "ResetfactorySettings" }, dtm.Manager.Sequences.Started.Skip(dtm.Manager.Sequences.Started.Count - 7));
+                    foreach (string command in new[] { "resetTravelCounter", "resetMovementCounter", "clearDeviceStatus", "clearAlarmHistory", "resetDevice", "resetToDefaults" })
+                    {
+                        Assert.Equal(1u, dtm.Device.Read(command, 0u));
+                    }
+                    Assert.Equal(0u, dtm.Device.Read("valveTravelCounter", 0u));
+                    Assert.Equal(0u, dtm.Device.Read("valveCycleCounter", 0u));
+                    Assert.Equal(0u, dtm.Device.Read("alarmHistory", 0u));
+                    Assert.Equal(new int[6], dtm.Device.Read("deviceStatus5", new int[6]));
+                    Assert.Equal(0u, dtm.Device.Read("confChangeCounterValue", 0u));
+                    Assert.Equal(1u, dtm.Device.Read("resetCount", 0u));
                 }
             }
             finally
