@@ -622,6 +622,8 @@ namespace VELVADEX
                 {
                     this.ReadSimulation();
                 }               
+                // The user level in force at the start, as its changes are told.
+                ((IView)this).NotifyChanged(this._svItems.GetItemByName("&&private&&UserLevel").ItemHandle, false, 0, 0);
                 return true;
             }
             catch (NullReferenceException ex)

@@ -152,5 +152,38 @@ namespace VELVADEX.Tests
                 Dlg.Answer = null;
             }
         }
+
+        [Fact]
+        public void Simulation_IsAppliedToTheDevice_ReadBackOnOpening_AndSwitchedOffOnClose()
+        {
+            Dtm dtm = Device(SV4USER.Planning, "ENM_UNIVERSAL_AI", 1u, "ProcessIO_switchSimulation_0", 2u);
+            Dlg.Answer = (text, buttons) => buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+            try
+            {
+                using (Frame.MainForm form = Open(dtm, "Simulation", out Simulation view))
+                {
+                    // The device already simulates a switch point: ReadSimulation's upload switches the view on.
+                    Assert.Contains("ReadSimulation", dtm.Manager.Sequences.Started);
+                    Assert.True(Field<CheckBox>(view, "chkSimulationMode").Checked);
+
+                    // As a click does (under Mono, Checked alone does not raise CheckStateChanged).
+                    Field<DTGCheckBox>(view, "dtgChkUniversalInput").CheckState = CheckState.Checked;
+                    Field<DTGLabelTextUnit>(view, "dtgLTUUniversalInput").Text = 7.5.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                    Field<DTGButtonControl>(view, "dtgButtonControl1").Button(2).PerformClick();
+                    Assert.Equal("WriteSimulation", dtm.Manager.Sequences.Started.Last());
+                    Assert.Equal(1u, dtm.Device.Read("UniversalAI_SimFunction", 0u));
+                    Assert.Equal(7.5f, dtm.Device.Read("UniversalAI_scaledOutValue", 0f));
+
+                    view.FindForm().Close();
+                    Application.DoEvents();
+                    Assert.Equal(0u, dtm.Device.Read("UniversalAI_SimFunction", 0u));
+                    Assert.Equal(0u, dtm.Device.Read("ProcessIO_switchSimulation_0", 0u));
+                }
+            }
+            finally
+            {
+                Dlg.Answer = null;
+            }
+        }
     }
 }

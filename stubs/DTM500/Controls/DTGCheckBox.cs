@@ -45,7 +45,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             object value = _binding.Value(name);
             _shown = value is bool ? (bool)value : value != null && !(value is string) && !(value is int[]) && Convert.ToDouble(value, CultureInfo.InvariantCulture) != 0;
-            Checked = _shown;
+            // Through CheckState, so that CheckStateChanged is raised under Mono as well.
+            CheckState = _shown ? CheckState.Checked : CheckState.Unchecked;
         }
 
         public bool CommitParameterChange()

@@ -11,6 +11,12 @@ namespace DRAVEVIO.DTM500.Library
     {
         private readonly List<IRegUnregister> _registered = new List<IRegUnregister>();
 
+        public DTGCtrlItemHandler()
+        {
+            // A view's designer may give it a transparent background.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public bool RegisterStatus { get; set; }
 
         /// <summary>Registers the item-bound controls of <paramref name="owner"/> (a Control, normally also the IResource).</summary>
