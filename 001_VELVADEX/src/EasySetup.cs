@@ -293,10 +293,9 @@ namespace VELVADEX
                     // Check whether the device is in online mode
                     if (_objAlwaysView.IsConnected)
                     {
-                        // The result code is fixed to dtOperationFailed, so on a connected device
-                        // this branch only logs an error. The changed data is neither committed
-                        // nor discarded.
-                        GeneralCodes enmRetCode = GeneralCodes.ERROR;
+                        // The changed data is committed and written to the device by the easy setup download.
+                        dtgCtrlItemHandler1.CommitDataChanges();
+                        GeneralCodes enmRetCode = _objAlwaysView.ForceSequence("EasySetup_Download");
                         if (enmRetCode != GeneralCodes.OK)
                         {
                             DebugTrace.LogError(COMPONENT_NAME, "Error in Starting Sequence");
@@ -551,7 +550,8 @@ namespace VELVADEX
 
         private void DtgButtonControl1OkButtonClick(object sender, EventArgs e)
         {
-            // OK closes the view without committing or discarding the data.
+            // OK saves the changes as Apply does, then closes the view.
+            SaveChanges();
             _objSvItems.CloseActivex(_strInvokeID);
         }
 

@@ -185,5 +185,54 @@ namespace VELVADEX.Tests
                 Dlg.Answer = null;
             }
         }
+
+        [Fact]
+        public void EasySetup_ShowsTheDeviceSetup_RunsTheAutoAdjustment_AndWritesOnApplyAndOk()
+        {
+            // The helper keeps the AlwaysView of the first view in the process: one DTM per process, as in the frame.
+            typeof(Operate).Assembly.GetType("VELVADEX.EDP300Helper").GetField("ObjAlwaysView").SetValue(null, null);
+            Dtm dtm = Device(SV4USER.Maintenance, "actuatorType", 1u, "out1ExhaustPosition", 1u, "selectedPV", 7u, "pressureUnit", 7u,
+                "autoAdjustScope", 1u, "ENM_PRESSURE", 1u);
+            Dlg.Answer = (text, buttons) => DialogResult.Yes;
+            try
+            {
+                using (Open(dtm, "EasySetUp", out EasySetup view))
+                {
+                    System.Func<string, DTGLblCmbUnit> combo = name => Field<DTGLblCmbUnit>(view, name);
+                    Assert.Equal(new object[] { "Rotary", "Open", "Supply pressure", "bar", "Stroke only" },
+                        new[] { "dtgLCUActuatorType", "dtgLCUVentPosition", "dtgLCUDisplayValue", "dtgLCUUnitPressure", "dtgLCUAutoAdjMode" }.Select(n => combo(n).SelectedItem));
+                    // Without the universal input option its value is not offered.
+                    Assert.DoesNotContain("Universal input", combo("dtgLCUDisplayValue").Items.Cast<string>());
+
+                    Click(view, "btnStartAutoAdjust");
+                    Assert.Equal("StartAutoAdjust1", dtm.Manager.Sequences.Started.Last());
+                    Assert.True(Field<Button>(view, "btnStopAutoAdjust").Enabled);
+                    dtm.Manager.ReadCyclicItems();
+                    Assert.Equal("Upload_EasySetup", dtm.Manager.Sequences.Started.Last());
+                    Assert.Equal(100f, dtm.Device.Read("autoAdjustProgress", 0f));
+                    Assert.Equal("Completed", Field<DTGLabelTextUnit>(view, "dtgLTUAutoAdjStatus").Text);
+                    Assert.True(Field<Button>(view, "btnStartAutoAdjust").Enabled);
+
+                    Click(view, "btnStartAutoAdjust");
+                    Click(view, "btnStopAutoAdjust");
+                    Assert.Equal("StopAutoAdjust", dtm.Manager.Sequences.Started.Last());
+                    Assert.Equal(0u, dtm.Device.Read("userMode", 0u));
+
+                    DTGButtonControl buttons = Field<DTGButtonControl>(view, "dtgButtonControl1");
+                    combo("dtgLCUActuatorType").SelectedIndex = 0;
+                    buttons.Button(1).PerformClick();
+                    Assert.Equal(0u, dtm.Device.Read("actuatorType", 1u));
+                    Assert.Equal("Upload_EasySetup", dtm.Manager.Sequences.Started.Last());
+
+                    combo("dtgLCUVentPosition").SelectedIndex = 0;
+                    buttons.Button(0).PerformClick();
+                    Assert.Equal(0u, dtm.Device.Read("out1ExhaustPosition", 1u));
+                }
+            }
+            finally
+            {
+                Dlg.Answer = null;
+            }
+        }
     }
 }

@@ -44,7 +44,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
         {
-            GeneralCodes rc = _binding.Register(appletItemManager, parent, ItemBinding.Item(ObjectNameCombo, CycleTimeCombo), ItemBinding.Item(ObjectNameUnit, 0));
+            GeneralCodes rc = _binding.Register(appletItemManager, parent, ItemBinding.Item(ObjectNameCombo, CycleTimeCombo), ItemBinding.Item(ObjectNameUnit, 0),
+                ItemBinding.Item(string.IsNullOrEmpty(ObjectNameCombo) ? string.Empty : Limit, 0));
             RefreshResourceString();
             return rc;
         }
@@ -55,8 +56,15 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
+        /// <summary>The item that limits the entries offered.</summary>
+        private string Limit { get { return "&&ObjectLimit&&" + ObjectNameCombo; } }
+
         private void Changed(string name)
         {
+            if (name == Limit)
+            {
+                name = ObjectNameCombo;
+            }
             if (name == ObjectNameCombo)
             {
                 _entries = _binding.Enumeration(name);
