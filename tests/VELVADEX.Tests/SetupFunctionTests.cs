@@ -234,5 +234,29 @@ namespace VELVADEX.Tests
                 Dlg.Answer = null;
             }
         }
+
+        [Fact]
+        public void Calibration_ButtonsFollowThePressureOptionAndModule_AndAreLockedByUserLevelAndFdtLock()
+        {
+            Dtm dtm = Device(SV4USER.Operator, "ENM_PRESSURE", 1u, "ipType", 1u);
+            using (Open(dtm, "Calibration", out Calibration view))
+            {
+                GroupBox group = Field<GroupBox>(view, "grpDiagPressueSensor");
+                Assert.True(group.Enabled);
+                Assert.True(Field<Button>(view, "btnVentilateY1").Enabled);
+                Assert.False(Field<Button>(view, "btnVentilateY2").Enabled);
+
+                dtm.Device.Write("ENM_PRESSURE", 0u);
+                dtm.Upload();
+                Assert.False(Field<Button>(view, "btnAdjust1").Enabled);
+
+                dtm.SetFdtLock(true);
+                Assert.False(group.Enabled);
+                dtm.SetFdtLock(false);
+                Assert.True(group.Enabled);
+                dtm.SetUserLevel(SV4USER.Observer);
+                Assert.False(group.Enabled);
+            }
+        }
     }
 }
