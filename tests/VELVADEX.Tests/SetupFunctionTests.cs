@@ -165,6 +165,9 @@ namespace VELVADEX.Tests
                     // The device already simulates a switch point: ReadSimulation's upload switches the view on.
                     Assert.Contains("ReadSimulation", dtm.Manager.Sequences.Started);
                     Assert.True(Field<CheckBox>(view, "chkSimulationMode").Checked);
+                    // The sources the device offers: no digital feedback, so no switch points.
+                    Assert.False(Field<DTGCheckBox>(view, "dtgChkSwitchPt1").Enabled);
+                    Assert.True(Field<DTGCheckBox>(view, "dtgChkAlarmViaOutput").Enabled);
 
                     // As a click does (under Mono, Checked alone does not raise CheckStateChanged).
                     Field<DTGCheckBox>(view, "dtgChkUniversalInput").CheckState = CheckState.Checked;
@@ -256,6 +259,29 @@ namespace VELVADEX.Tests
                 Assert.True(group.Enabled);
                 dtm.SetUserLevel(SV4USER.Observer);
                 Assert.False(group.Enabled);
+            }
+        }
+
+        [Fact]
+        public void Calibration_VentilationPromptCancelled_LeavesServiceModeWithoutCalibrating()
+        {
+            Dtm dtm = Device(SV4USER.Maintenance, "ENM_PRESSURE", 1u, "ipType", 3u, "PressureZ", 6f, "PressureY1ZeroError", 0.1f, "PressureY2ZeroError", 0.3f);
+            Dlg.Answer = (text, buttons) => DialogResult.Cancel;
+            try
+            {
+                using (Open(dtm, "Calibration", out Calibration view))
+                {
+                    Click(view, "btnVentilateY2");
+                    Application.DoEvents();
+                    Assert.Equal("Cancel_Calibration", dtm.Manager.Sequences.Started.Last());
+                    Assert.Equal(0f, dtm.Device.Read("serviceMode", 0f));
+                    Assert.Equal(0.3f, dtm.Device.Read("PressureY2", 0f));
+                    Assert.Equal(0.3f, dtm.Device.Read("PressureY2ZeroError", 0f));
+                }
+            }
+            finally
+            {
+                Dlg.Answer = null;
             }
         }
     }
