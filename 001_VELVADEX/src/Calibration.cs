@@ -300,6 +300,7 @@ namespace VELVADEX
 
                 objAlwaysView.FrameCultureChanged -= new EventHandler<FrameCultureArgs>(objAlwaysView_CultureChanged);
                 objAlwaysView.UserLevelUpdate -= new EventHandler<UserLevelArgs>(objAlwaysView_UserLevelUpdate);
+                objAlwaysView.AdjustPressureSensors -= new EventHandler<LoadArchiveArgs>(objAlwaysView_AdjustPressureSensors);
 
                 #endregion
 

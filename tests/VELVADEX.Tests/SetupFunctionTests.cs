@@ -269,6 +269,11 @@ namespace VELVADEX.Tests
             Dlg.Answer = (text, buttons) => DialogResult.Cancel;
             try
             {
+                // A Calibration view opened and closed before no longer answers the ventilation.
+                using (Open(dtm, "Calibration", out Calibration closed))
+                {
+                    closed.FindForm().Close();
+                }
                 using (Open(dtm, "Calibration", out Calibration view))
                 {
                     Click(view, "btnVentilateY2");
