@@ -77,7 +77,7 @@ namespace VELVADEX
             // whatever the lock flag says, so the user-level check must come after this
             // assignment. The alarm-bell checkbox is not affected here.
             radTreeViewConfig.Enabled = !blnFdtLocked;
-            if (_objAlwaysView.UserLevel == SV4USER.USER_LEVEL_OBSERVER || _objAlwaysView.UserLevel == SV4USER.USER_LEVEL_MAINTENANCE)
+            if (_objAlwaysView.UserLevel == SV4USER.Observer || _objAlwaysView.UserLevel == SV4USER.Maintenance)
             {
                 radTreeViewConfig.Enabled = false;
             }
@@ -200,7 +200,7 @@ namespace VELVADEX
         ViewResult IView.Destroy()
         {
             _objAlwaysView.UpdateNamurConfig -= ObjAlwaysViewUpdateNamurConfig;
-            return ViewResult.View_Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace VELVADEX
         /// </summary>
         ViewResult IView.Hide()
         {
-            return ViewResult.View_Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -227,11 +227,11 @@ namespace VELVADEX
                 // Only device-side changes rebuild the tree.
                 if ((lStateInfo & (int)NotifyChangeValues.NOTIFY_CHANGED_BY_OTHER_VIEW) != 0)
                 {
-                    return ViewResult.View_Success;
+                    return ViewResult.OK;
                 }
                 if ((lStateInfo & (int)NotifyChangeValues.NOTIFY_CHANGED_BY_THIS_VIEW) != 0)
                 {
-                    return ViewResult.View_Success;
+                    return ViewResult.OK;
                 }
                 DTGSVItem objSvHelperItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
 
@@ -239,8 +239,8 @@ namespace VELVADEX
                 // exception is swallowed and reported as success.
                 if (objSvHelperItem == null)
                 {
-                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.DBG_FATAL, "Failed to retrieve any items using DTGSVItem ");
-                    return ViewResult.View_Failed;
+                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, "Failed to retrieve any items using DTGSVItem ");
+                    return ViewResult.ERROR;
                 }
                 if (objSvHelperItem.ItemName == "alarmMasking")
                 {
@@ -259,11 +259,11 @@ namespace VELVADEX
                         UpdateConfigTree();
                     }
                 }
-                return ViewResult.View_Success;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
-                return ViewResult.View_Success;
+                return ViewResult.OK;
             }
         }
 
@@ -285,16 +285,16 @@ namespace VELVADEX
                 _objCurrentCulture = new CultureInfo(_objAlwaysView.GetCountryCode);
                 if (_objDtgItems == null)
                 {
-                    return ViewResult.View_Failed;
+                    return ViewResult.ERROR;
                 }
-                if (_objDtgItems.Register(DataTypeId.VISIBLESTRING, "&&private&&Connect", false, DTGSVItemType.SVITEM_READ_WRITE) == null)
+                if (_objDtgItems.Register(DataTypeId.VISIBLESTRING, "&&private&&Connect", false, DTGSVItemType.SVItemConfig) == null)
                 {
                     blnSuccess = false;
                 }
                 // The handler is detached in Destroy. Each call to this method adds one more
                 // subscription.
                 _objAlwaysView.UpdateNamurConfig += ObjAlwaysViewUpdateNamurConfig;
-                _objDtgItems.Register(DataTypeId.BINARY, "ALARM_BELL_ENABLE", false, DTGSVItemType.SVITEM_READ_WRITE);
+                _objDtgItems.Register(DataTypeId.BOOLEAN, "ALARM_BELL_ENABLE", false, DTGSVItemType.SVItemConfig);
                 // The guard must be raised before Checked is set, because setting Checked fires
                 // DtgchkAlarmBellCheckedChanged.
                 _blnAlarmValueUpdated = true;
@@ -303,7 +303,7 @@ namespace VELVADEX
                 _blnAlarmValueUpdated = false;
                 // A failed registration of "Connect" or "alarmMasking" only marks the result as
                 // failed. The view is still built below.
-                if (_objDtgItems.Register(DataTypeId.OCTETSTRING, "alarmMasking", false, DTGSVItemType.SVITEM_READ_WRITE) == null)
+                if (_objDtgItems.Register(DataTypeId.DS_UNSIGNED, "alarmMasking", false, DTGSVItemType.SVItemConfig) == null)
                 {
                     blnSuccess = false;
                 }
@@ -321,13 +321,13 @@ namespace VELVADEX
                 }
                 if (blnSuccess)
                 {
-                    return ViewResult.View_Success;
+                    return ViewResult.OK;
                 }
-                return ViewResult.View_Failed;
+                return ViewResult.ERROR;
             }
             catch (NullReferenceException)
             {
-                return ViewResult.View_Failed;
+                return ViewResult.ERROR;
             }
         }
 
@@ -336,7 +336,7 @@ namespace VELVADEX
         /// </summary>
         ViewResult IView.Show()
         {
-            return ViewResult.View_Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -587,7 +587,7 @@ namespace VELVADEX
                 }
             }
             GeneralCodes oStatus = _objDtgItems.PutItemValue("alarmMasking", intParamValue);
-            if (oStatus == GeneralCodes.DTM_OK)
+            if (oStatus == GeneralCodes.OK)
             {
                 // The write sequence only starts when the value was accepted locally.
                 _objAlwaysView.StartSequenceInQueue("WriteDiagnosisMasking");
@@ -684,12 +684,12 @@ namespace VELVADEX
 
         Icon IResource.GetIconFromResource(string resourceId)
         {
-            return _objAlwaysView.LoadResIcon(resourceId);
+            return (Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         Image IResource.GetImageFromResource(string resourceId)
         {
-            return _objAlwaysView.LoadResImage(resourceId);
+            return (Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         string IResource.GetTextFromResource(string resourceId)

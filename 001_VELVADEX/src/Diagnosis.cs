@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Microsoft.Win32;
 using Telerik.WinControls.UI;
@@ -117,7 +117,7 @@ namespace VELVADEX
             // The wiring here only hooks menu events and hides database and file options. No
             // device access happens until Init.
             _objDebugHelper = DTGDebuggerHelper.GetInstance;
-            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.LevelWarning,"Inside Diagbosis Constructor");
+            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information,"Inside Diagbosis Constructor");
             InitializeComponent();
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += DTmIdentficationToolStripMenuItemClick;
             dtgHeaderBar1.NavigationToolStripMenuItem.Click += DTmNaviagationToolStripMenuItemClick;
@@ -155,7 +155,7 @@ namespace VELVADEX
             HelpRequested += DtgHeaderBar1HelpButtonClick;
             dtgHeaderBar1.CheckIdentificationButton = false;
             dtgHeaderBar1.AboutToolStripMenuItem.Click += DTmAboutToolStripMenuItemClick;
-            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.LevelWarning, "End of Diagnosis Constructor");
+            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "End of Diagnosis Constructor");
         }
 
         #endregion
@@ -197,7 +197,7 @@ namespace VELVADEX
 
                 if (!blnReturn)
                 {
-                    ObjDebugger.DTGTraceMessage(Name, Severity.LevelError, "IDtmActiveXControl.Init failed");
+                    ObjDebugger.DTGTraceMessage(Name, Severity.Error, "IDtmActiveXControl.Init failed");
                     return false;
                 }
 
@@ -283,7 +283,7 @@ namespace VELVADEX
                 // Resets the shared "NamurUpdated" flag to 0 before the upload. ShowControl later
                 // sets it to 3 for the overview and to 2 for the slot configuration, and
                 // ConditionalDownload clears it again before the Namur download.
-                EDP300Helper.PutItemValue("NamurUpdated", 0, DataType.INTEGER);
+                EDP300Helper.PutItemValue("NamurUpdated", 0, DataType.UInt);
 
                 
 
@@ -442,11 +442,11 @@ namespace VELVADEX
             // Opening About is requested through three private FDT items. The operation item is
             // written last because it carries the request that uses the other two; the return
             // values are not checked.
-            var aboutResult = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", _strInvokeID, DataType.STRING);
-            aboutResult = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "ABB.DTM500.Library.DTGAbout",
-                DataType.STRING);
+            var aboutResult = EDP300Helper.PutItemValue("&&private_FDT&&FDT_InvokeId", _strInvokeID, DataType.String);
+            aboutResult = EDP300Helper.PutItemValue("&&private_FDT&&ActiveX_Viewname", "DRAVEVIO.DTM500.Library.DTGAbout",
+                DataType.String);
             aboutResult = EDP300Helper.PutItemValue("&&private_FDT&&FDT_Operation",
-                "IFdtActiveX::OpenActiveXControlRequest", DataType.STRING);
+                "IFdtActiveX::OpenActiveXControlRequest", DataType.String);
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace VELVADEX
         {
             // The print view is shown only if the manager accepts its registration; otherwise the
             // click does nothing.
-            IView objDTMPrintView = new DTMPrintView();
+            IView objDTMPrintView = new PrintComponent.PrintPreviewBrowser();
 
             var objRegisterViewError = _objAppletItemManager.fncRegisterView(objDTMPrintView);
 
@@ -571,7 +571,7 @@ namespace VELVADEX
                 {
                     // The flag is cleared before the download sequence starts, so the sequence
                     // sees the reset value.
-                    EDP300Helper.PutItemValue("NamurUpdated", 0, DataType.INTEGER);
+                    EDP300Helper.PutItemValue("NamurUpdated", 0, DataType.UInt);
                     _objAlwaysView.StartSequence("NamurConfiguration_DownLoad");
                     break;
                 }
@@ -604,7 +604,7 @@ namespace VELVADEX
                 case "DTM_PARTSTKETEST":
                 {
                     partialStrokeTest1.CommitDataChanges();
-                    EDP300Helper.PutItemValue("ValveDiag_partialStrokeState", 32, DataType.INTEGER);
+                    EDP300Helper.PutItemValue("ValveDiag_partialStrokeState", 32, DataType.UInt);
                     _objAlwaysView.StartSequence("PartialStrokeTest_Start");
                     break;
                 }
@@ -698,7 +698,7 @@ namespace VELVADEX
                         {
                             diagnosisOverview1.RegisterCyclicobjects();
                             diagnosisOverview1.Visible = true;
-                            EDP300Helper.PutItemValue("NamurUpdated", 3, DataType.INTEGER);
+                            EDP300Helper.PutItemValue("NamurUpdated", 3, DataType.UInt);
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_DIAG_OVERVIEW");
                             _intHelpIndex = 1061;
@@ -760,7 +760,7 @@ namespace VELVADEX
                     case "DIA_NECONFIG":
                         {
                             slotConfiguration1.Visible = true;
-                            EDP300Helper.PutItemValue("NamurUpdated", 2, DataType.INTEGER);
+                            EDP300Helper.PutItemValue("NamurUpdated", 2, DataType.UInt);
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DIA_NECONFIG");
                             _intHelpIndex = 1078;
@@ -882,16 +882,16 @@ namespace VELVADEX
             dtgHeaderBar1.PrintToolStripMenuItem.Enabled = true;
 
             if (!_blnFdtLocked &&
-                ((_objAlwaysView.UserLevel == SV4USER.ENGINEERING) ||
-                 (_objAlwaysView.UserLevel == SV4USER.MAINTENANCE)))
+                ((_objAlwaysView.UserLevel == SV4USER.Planning) ||
+                 (_objAlwaysView.UserLevel == SV4USER.Maintenance)))
             {
                 dtgButtonControl1.ShowButton1 = true;
                 dtgButtonControl1.ShowButton2 = true;
                 dtgButtonControl1.ShowButton3 = true;
                 dtgButtonControl1.ShowButton4 = false;
             }
-            else if ((_objAlwaysView.UserLevel == SV4USER.OPERATOR) ||
-                     ((_blnFdtLocked) && (_objAlwaysView.UserLevel != SV4USER.SERVICE)))
+            else if ((_objAlwaysView.UserLevel == SV4USER.Operator) ||
+                     ((_blnFdtLocked) && (_objAlwaysView.UserLevel != SV4USER.Administrator)))
             {
                 dtgButtonControl1.ShowButton1 = false;
                 dtgButtonControl1.ShowButton2 = false;
@@ -905,7 +905,7 @@ namespace VELVADEX
                 dtgHeaderBar1.PrintToolStripMenuItem.Enabled = false;
                 dtgHeaderBar1.HeaderBarToolStripPrintButton.Enabled = false;
             }
-            else if (_objAlwaysView.UserLevel == SV4USER.SERVICE)
+            else if (_objAlwaysView.UserLevel == SV4USER.Administrator)
             {
                 dtgButtonControl1.ShowButton1 = false;
                 dtgButtonControl1.ShowButton2 = false;
@@ -976,8 +976,8 @@ namespace VELVADEX
         private void CheckAccess()
         {
             if (_objAlwaysView.GetFDTLockStatus ||
-                ((_objAlwaysView.UserLevel != SV4USER.ENGINEERING) &&
-                 (_objAlwaysView.UserLevel != SV4USER.MAINTENANCE)))
+                ((_objAlwaysView.UserLevel != SV4USER.Planning) &&
+                 (_objAlwaysView.UserLevel != SV4USER.Maintenance)))
             {
                 dtgButtonControl1.ShowButton1 = false;
                 dtgButtonControl1.ShowButton2 = false;
@@ -1144,13 +1144,13 @@ namespace VELVADEX
         /// </summary>
         private void CloseOnError(Exception ex, string messageID)
         {
-            _objDlg.DTGErrorMsg(_objAlwaysView.LoadResString("DTM_DIAGNOSTICS"), SeverityLevel.LevelError, _objAlwaysView.LoadResString(messageID));
+            _objDlg.DTGErrorMsg(_objAlwaysView.LoadResString("DTM_DIAGNOSTICS"), SeverityLevel.Error, _objAlwaysView.LoadResString(messageID));
             DtgButtonControl1CancelButtonClick(new object(), new EventArgs());
         }
 
         private void CloseOnError(Exception ex)
         {
-            _objDlg.DTGErrorMsg(_objAlwaysView.LoadResString("DTM_DIAGNOSTICS"), SeverityLevel.LevelError, _objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            _objDlg.DTGErrorMsg(_objAlwaysView.LoadResString("DTM_DIAGNOSTICS"), SeverityLevel.Error, _objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
             DtgButtonControl1CancelButtonClick(new object(), new EventArgs());
         }
         #endregion
@@ -1196,18 +1196,18 @@ namespace VELVADEX
             {
                 if (_objSvItems == null)
                 {
-                    ObjDebugger.DTGTraceMessage(Name, Severity.LevelError,
+                    ObjDebugger.DTGTraceMessage(Name, Severity.Error,
                         "Failed to retrieve any items using DTGSVItems");
                     return ViewResult.ERROR;
                 }
                 var objDtgSvItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
                 if (objDtgSvItem == null)
                 {
-                    ObjDebugger.DTGTraceMessage(Name, Severity.LevelError,
+                    ObjDebugger.DTGTraceMessage(Name, Severity.Error,
                         "Failed to retrieve any items using DTGSVItem");
                     return ViewResult.ERROR;
                 }
-                ObjDebugger.DTGTraceMessage(Name, Severity.LevelWarning, "Object called is  : " + objDtgSvItem.ItemName);
+                ObjDebugger.DTGTraceMessage(Name, Severity.Information, "Object called is  : " + objDtgSvItem.ItemName);
                 switch (objDtgSvItem.ItemName)
                 {
                     case "&&private&&Connect":
@@ -1217,7 +1217,7 @@ namespace VELVADEX
                         // ConnectedToDD enables the control; every other state, including values
                         // outside the enum, disables it.
                         var objConnectState = (ConnectState) intConnect;
-                        _blnConnected = objConnectState == ConnectState.ConnectedToDD;
+                        _blnConnected = objConnectState == ConnectState.Connected;
 
                         if (InvokeRequired)
                         {
@@ -1367,36 +1367,36 @@ namespace VELVADEX
                 }
 
                 if (
-                    _objSvItems.Register(DataTypeId.UIntType, "&&private&&Connect", false, DTGSVItemType.USER_DEFINED) ==
+                    _objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&Connect", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) ==
                     null)
                 {
                     blnResult = false;
                 }
 
-                if (_objSvItems.Register(DataTypeId.BoolType, "&&private&&PreparetoReleaseComm", false,
-                    DTGSVItemType.USER_DEFINED) ==
-                    null)
-                {
-                    blnResult = false;
-                }
-
-                if (
-                    _objSvItems.Register(DataTypeId.BoolType, "&&private&&PreparetoRelease", false,
-                        DTGSVItemType.USER_DEFINED) ==
+                if (_objSvItems.Register(DataTypeId.BOOLEAN, "&&private&&PreparetoReleaseComm", false,
+                    DTGSVItemType.DTGSVITEM_TYPE_LOCAL) ==
                     null)
                 {
                     blnResult = false;
                 }
 
                 if (
-                    _objSvItems.Register(DataTypeId.UIntType, "ENM_UNIVERSAL_AI", false, DTGSVItemType.USER_DEFINED) ==
+                    _objSvItems.Register(DataTypeId.BOOLEAN, "&&private&&PreparetoRelease", false,
+                        DTGSVItemType.DTGSVITEM_TYPE_LOCAL) ==
                     null)
                 {
                     blnResult = false;
                 }
 
                 if (
-                    _objSvItems.Register(DataTypeId.UIntType, "ENM_PRESSURE", false, DTGSVItemType.USER_DEFINED) ==
+                    _objSvItems.Register(DataTypeId.DS_UNSIGNED, "ENM_UNIVERSAL_AI", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) ==
+                    null)
+                {
+                    blnResult = false;
+                }
+
+                if (
+                    _objSvItems.Register(DataTypeId.DS_UNSIGNED, "ENM_PRESSURE", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) ==
                     null)
                 {
                     blnResult = false;
@@ -1405,14 +1405,14 @@ namespace VELVADEX
                 // 0x0A and with the flag set to true. Keep them together if the registration
                 // changes.
                 if (
-                    _objSvItems.Register(DataTypeId.UIntType, "actualMode", true, 0xE9, 0x0A, DTGSVItemType.USER_DEFINED
+                    _objSvItems.Register(DataTypeId.DS_UNSIGNED, "actualMode", true, 0xE9, 0x0A, DTGSVItemType.DTGSVITEM_TYPE_LOCAL
                         ) == null)
                 {
                     blnResult = false;
                 }
 
                 if (
-                    _objSvItems.Register(DataTypeId.BoolType, "&&private_Fdt&&Locked", false, DTGSVItemType.USER_DEFINED
+                    _objSvItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL
                         ) == null)
                 {
                     blnResult = false;

@@ -405,13 +405,13 @@ namespace VELVADEX
             }
             catch (NullReferenceException ex)
             {
-                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Exception, "Exception Occured in DiagOverview:" + ex.Message);
-                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Exception, "Stack Trace :" + ex.StackTrace);
+                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Error, "Exception Occured in DiagOverview:" + ex.Message);
+                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Error, "Stack Trace :" + ex.StackTrace);
             }
             catch (IndexOutOfRangeException ex)
             {
-                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Exception, "Exception Occured in DiagOverview:" + ex.Message);
-                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Exception, "Stack Trace :" + ex.StackTrace);
+                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Error, "Exception Occured in DiagOverview:" + ex.Message);
+                Diagnosis.ObjDebugger.DTGTraceMessage("DiagnosisHistory", Severity.Error, "Stack Trace :" + ex.StackTrace);
             }
             return null;
         }
@@ -480,13 +480,13 @@ namespace VELVADEX
             }
             catch (NullReferenceException ex)
             {
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Exception, "Exception Occured in DiagOverview:" + ex.Message);
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Exception, "Stack Trace :" + ex.StackTrace);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Exception Occured in DiagOverview:" + ex.Message);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Stack Trace :" + ex.StackTrace);
             }
             catch (IndexOutOfRangeException ex)
             {
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Exception, "Exception Occured in DiagOverview:" + ex.Message);
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Exception, "Stack Trace :" + ex.StackTrace);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Exception Occured in DiagOverview:" + ex.Message);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Stack Trace :" + ex.StackTrace);
             }
         }
 
@@ -522,15 +522,15 @@ namespace VELVADEX
 
             // DateTime.Now is read separately for each field, so a call around midnight can mix
             // parts of two days.
-            EDP300Helper.PutItemValue("hostTimeStamp_day", DateTime.Now.Day, VELVADEXSAV.DataType.Integer);
-            EDP300Helper.PutItemValue("hostTimeStamp_month", DateTime.Now.Month, VELVADEXSAV.DataType.Integer);
+            EDP300Helper.PutItemValue("hostTimeStamp_day", DateTime.Now.Day, DataType.UInt);
+            EDP300Helper.PutItemValue("hostTimeStamp_month", DateTime.Now.Month, DataType.UInt);
             // Year is sent as offset from 1900 to match how the device reports alarm dates.
-            EDP300Helper.PutItemValue("hostTimeStamp_year", DateTime.Now.Year - 1900, VELVADEXSAV.DataType.Integer);
+            EDP300Helper.PutItemValue("hostTimeStamp_year", DateTime.Now.Year - 1900, DataType.UInt);
             // Milliseconds times 32 gives 1/32 ms ticks, the unit ReadAlarmCounterAndTimeStamp
             // divides back out; e.g. 10:00:00 -> 1,152,000,000. A float holds about 7 significant
             // digits, so the tick value is rounded.
             fTimeOfDay = (float)(DateTime.Now.TimeOfDay.TotalMilliseconds / 0.03125);
-            EDP300Helper.PutItemValue("hostTimeStamp_time", fTimeOfDay, VELVADEXSAV.DataType.Integer);
+            EDP300Helper.PutItemValue("hostTimeStamp_time", fTimeOfDay, DataType.UInt);
             // The values above are only staged; this sequence sends them to the device.
             _objAlwaysView.ForceSequence("WriteHostTimeStamp");
 

@@ -160,7 +160,7 @@ namespace VELVADEX
                 objDtgItems.Dispose();
             }
 
-            return DTM500.Library.ViewResult.DTM500_OK;           
+            return DTM500.Library.ViewResult.OK;           
         }
 
         /***************************************************************************************
@@ -174,7 +174,7 @@ namespace VELVADEX
         /// <returns></returns>
         DTM500.Library.ViewResult IView.Hide()
         {
-            return DTM500.Library.ViewResult.DTM500_OK;
+            return DTM500.Library.ViewResult.OK;
         }
 
         /***************************************************************************************
@@ -201,15 +201,15 @@ namespace VELVADEX
                 // Notifications are ignored while the view builds itself or writes its own items,
                 // so they cannot redraw a tree that is half built.
                 if (blnInitialising == true)
-                    return DTM500.Library.ViewResult.DTM500_OK;
+                    return DTM500.Library.ViewResult.OK;
 
                 if (objDtgItems == null)
-                    return DTM500.Library.ViewResult.DTM500_ERROR;
+                    return DTM500.Library.ViewResult.ERROR;
 
                 DTGSVItem objTemp = objDtgItems.GetItemByHandle(lAppletItemHandle);
 
                 if (objTemp == null)
-                    return DTM500.Library.ViewResult.DTM500_ERROR;
+                    return DTM500.Library.ViewResult.ERROR;
 
                 objDtgItems.GetItemCurrentValue(objTemp);
 
@@ -323,7 +323,7 @@ namespace VELVADEX
                         switch (stateMode)
                         {
                             // switch from lower layers online
-                            case ConnectState.csOnline:
+                            case ConnectState.Connected:
 
                                 if (InvokeRequired)
                                 {
@@ -337,9 +337,9 @@ namespace VELVADEX
 
                                 break;
                             // switch from lower layers to offline
-                            case ConnectState.csOffline:
+                            case ConnectState.Disconnected:
                                 // On going offline the shared diagnosis status is reset to NONE.
-                                EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_NONE, DataType.Enumerated);
+                                EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.None, DataType.UInt);
                                 break;
                             default: break;
                         }
@@ -367,10 +367,10 @@ namespace VELVADEX
             }
             catch (Exception)
             {
-                return DTM500.Library.ViewResult.DTM500_OK;
+                return DTM500.Library.ViewResult.OK;
             }
 
-            return DTM500.Library.ViewResult.DTM500_OK;
+            return DTM500.Library.ViewResult.OK;
         }
 
 
@@ -403,7 +403,7 @@ namespace VELVADEX
                 objDtgItems = new DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
                 if (objDtgItems == null)
                 {
-                    return DTM500.Library.ViewResult.DTM500_ERROR;
+                    return DTM500.Library.ViewResult.ERROR;
                 }
 
                 // Until this point the culture is the constructor's 1033 (en-US). From here on XML
@@ -411,14 +411,14 @@ namespace VELVADEX
                 objCurrentCulture = new System.Globalization.CultureInfo(objAlwaysView.GetCountryCode);
                 objDlg = DTM500.Library.Dlg.GetInstance;
 
-                if (objDtgItems.Register(DTM500.Library.DataTypeId.eT_UI2, "&&private&&Connect", false, DTM500.Library.DTGSVItemType.Parameter) == null)
+                if (objDtgItems.Register(DTM500.Library.DataTypeId.DS_UNSIGNED, "&&private&&Connect", false, DTM500.Library.DTGSVItemType.SVItemConfig) == null)
                     blnRet = false;
-                if (objDtgItems.Register(DTM500.Library.DataTypeId.eT_UI2, "diagnosisSimulationStatus", false, DTM500.Library.DTGSVItemType.Parameter) == null)
+                if (objDtgItems.Register(DTM500.Library.DataTypeId.DS_UNSIGNED, "diagnosisSimulationStatus", false, DTM500.Library.DTGSVItemType.SVItemConfig) == null)
                     blnRet = false;
 
-                if (objDtgItems.Register(DTM500.Library.DataTypeId.eT_UI4, "diagnosisSimulation", false, intDiagSimHandle, DIAG_UPDATEINTERVAL, DTM500.Library.DTGSVItemType.Parameter) == null)
+                if (objDtgItems.Register(DTM500.Library.DataTypeId.DS_UNSIGNED, "diagnosisSimulation", false, intDiagSimHandle, DIAG_UPDATEINTERVAL, DTM500.Library.DTGSVItemType.SVItemConfig) == null)
                     blnRet = false;
-                if (objDtgItems.Register(DTM500.Library.DataTypeId.eT_UI2, "NamurUpdated", false, DTM500.Library.DTGSVItemType.Parameter) == null)
+                if (objDtgItems.Register(DTM500.Library.DataTypeId.DS_UNSIGNED, "NamurUpdated", false, DTM500.Library.DTGSVItemType.SVItemConfig) == null)
                     blnRet = false;
 
                 // These handlers stay attached until CleanUp removes them.
@@ -441,13 +441,13 @@ namespace VELVADEX
                 blnInitialising = false;
 
                 if (blnRet == true)
-                    return DTM500.Library.ViewResult.DTM500_OK;
+                    return DTM500.Library.ViewResult.OK;
                 else
-                    return DTM500.Library.ViewResult.DTM500_ERROR;
+                    return DTM500.Library.ViewResult.ERROR;
             }
             catch (NullReferenceException)
             {
-                return DTM500.Library.ViewResult.DTM500_ERROR;
+                return DTM500.Library.ViewResult.ERROR;
             }
 
         }
@@ -483,7 +483,7 @@ namespace VELVADEX
         /// <returns></returns>
         DTM500.Library.ViewResult IView.Show()
         {
-            return DTM500.Library.ViewResult.DTM500_OK;
+            return DTM500.Library.ViewResult.OK;
         }
 
         #endregion
@@ -527,14 +527,14 @@ namespace VELVADEX
                 radSimlnDiagnosisTree.Nodes.Clear();                
             }
 
-            EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_NONE, DataType.Enumerated);
+            EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.None, DataType.UInt);
         }
 
         internal void WriteSimulation()
         {
             string strNamurObjectname;
             bool blnChecked = false;
-            GeneralCodes gen_code = GeneralCodes.DTM500_ERROR;
+            GeneralCodes gen_code = GeneralCodes.ERROR;
             int[] ParamValues = new int[6];	// reserved memory space for returning the contents of the parameter
             int lngPos = 0, lngBit = 0;
 
@@ -565,7 +565,7 @@ namespace VELVADEX
             ParamValues[5] = ParamValues[5] | 2; //second bit high to represent simulation mode
 
             gen_code = this.objDtgItems.PutItemValue("diagnosisSimulation", ParamValues);
-            if (gen_code == GeneralCodes.DTM500_OK)
+            if (gen_code == GeneralCodes.OK)
             {
                 objAlwaysView.StartSequenceInQueue("WRITE_DIAG_SIMLN");
             }
@@ -591,12 +591,12 @@ namespace VELVADEX
 
         internal void WriteSimulationValue()
         {
-            GeneralCodes gen_code = GeneralCodes.DTM500_ERROR;
+            GeneralCodes gen_code = GeneralCodes.ERROR;
 
             // Sends the SimulationValue of the checked leaf, or 0 when none is checked.
-            gen_code = EDP300Helper.PutItemValue("diagnosisSimulation", GetValueOfCheckedNode(), DataType.Unsigned);
+            gen_code = EDP300Helper.PutItemValue("diagnosisSimulation", GetValueOfCheckedNode(), DataType.UInt);
 
-            if (gen_code == GeneralCodes.DTM500_OK)
+            if (gen_code == GeneralCodes.OK)
             {                
                 objAlwaysView.StartSequenceInQueue("WRITE_DIAG_SIMLN");
             }
@@ -652,7 +652,7 @@ namespace VELVADEX
 
         internal void SwitchOffSimulation()
         {
-            GeneralCodes gen_code = GeneralCodes.DTM500_ERROR;
+            GeneralCodes gen_code = GeneralCodes.ERROR;
 
             // Only the result of the status write decides whether the off-sequence starts and
             // blnSimlnMode is cleared. The result of the value write is ignored.
@@ -661,7 +661,7 @@ namespace VELVADEX
 
             // The simulation tree is emptied even when the device write fails.
             radSimlnDiagnosisTree.Nodes.Clear();
-            if (gen_code == GeneralCodes.DTM500_OK)
+            if (gen_code == GeneralCodes.OK)
             {
                 objAlwaysView.StartSequence("WRITE_DIAG_SIMLN_OFF");
                 blnSimlnMode = false;
@@ -677,14 +677,14 @@ namespace VELVADEX
             // deviceStatus7. Both use the same handle and update interval.
             if (objAlwaysView.EdphartSupport == 5)
             {
-                if (objDtgItems.Register(DTM500.Library.DataTypeId.eT_UI4, "deviceStatus5", true, intDiagExtHandle, DIAG_UPDATEINTERVAL, DTM500.Library.DTGSVItemType.Parameter) == null)
+                if (objDtgItems.Register(DTM500.Library.DataTypeId.DS_UNSIGNED, "deviceStatus5", true, intDiagExtHandle, DIAG_UPDATEINTERVAL, DTM500.Library.DTGSVItemType.SVItemConfig) == null)
                 {
                     return;
                 }
             }
             else
             {
-                objDtgItems.Register(DTM500.Library.DataTypeId.eT_UI4, "deviceStatus7", true, intDiagExtHandle, DIAG_UPDATEINTERVAL, DTM500.Library.DTGSVItemType.Parameter);
+                objDtgItems.Register(DTM500.Library.DataTypeId.DS_UNSIGNED, "deviceStatus7", true, intDiagExtHandle, DIAG_UPDATEINTERVAL, DTM500.Library.DTGSVItemType.SVItemConfig);
             }
 
         }
@@ -697,7 +697,7 @@ namespace VELVADEX
 
             // Guest and operator users never get save, print or delete, even when the panel is not
             // locked.
-            if (objAlwaysView.UserLevel == SV4USER.SV4USER_GUEST || objAlwaysView.UserLevel == SV4USER.SV4USER_OPERATOR)
+            if (objAlwaysView.UserLevel == SV4USER.Observer || objAlwaysView.UserLevel == SV4USER.Operator)
             {
                 btnSave.Enabled = false;
                 btnPrint.Enabled = false;
@@ -815,12 +815,12 @@ namespace VELVADEX
                 ulong bitValue = 1;
                 
                 radSimlnDiagnosisTree.BeginUpdate();
-                radCategory1.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                radCategory2.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                radCategory3.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                radCategory4.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                radCategory5.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                radCategory6.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                radCategory1.ImageIndex = (int)ImageListIconIndex.Ok;
+                radCategory2.ImageIndex = (int)ImageListIconIndex.Ok;
+                radCategory3.ImageIndex = (int)ImageListIconIndex.Ok;
+                radCategory4.ImageIndex = (int)ImageListIconIndex.Ok;
+                radCategory5.ImageIndex = (int)ImageListIconIndex.Ok;
+                radCategory6.ImageIndex = (int)ImageListIconIndex.Ok;
 
                 bool blnChecked;
                 Hashtable htNodeData = new Hashtable();                
@@ -908,8 +908,8 @@ namespace VELVADEX
                                                 {
                                                     resultNode.Nodes.Clear();
                                                 }
-                                                resultNode.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Namur_OK;
+                                                resultNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                                             }
                                         }
                                         break;
@@ -957,8 +957,8 @@ namespace VELVADEX
                                                 {
                                                     resultNode.Nodes.Clear();
                                                 }
-                                                resultNode.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Namur_OK;
+                                                resultNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                                             }
                                         }
                                         break;
@@ -1007,8 +1007,8 @@ namespace VELVADEX
                                                 {
                                                     resultNode.Nodes.Clear();
                                                 }
-                                                resultNode.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Namur_OK;
+                                                resultNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                                             }
                                         }
                                         break;
@@ -1057,8 +1057,8 @@ namespace VELVADEX
                                                 {
                                                     resultNode.Nodes.Clear();
                                                 }
-                                                resultNode.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Namur_OK;
+                                                resultNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                                             }
 
                                         }
@@ -1107,8 +1107,8 @@ namespace VELVADEX
                                                 {
                                                     resultNode.Nodes.Clear();
                                                 }
-                                                resultNode.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Namur_OK;
+                                                resultNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                                             }
                                         }
 
@@ -1157,8 +1157,8 @@ namespace VELVADEX
                                                 {
                                                     resultNode.Nodes.Clear();
                                                 }
-                                                resultNode.ImageIndex = (int)ImageListIconIndex.Namur_OK;
-                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Namur_OK;
+                                                resultNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                                                resultNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                                             }
                                         }
                                         
@@ -1200,7 +1200,7 @@ namespace VELVADEX
         {
             // Simulation and recording are enabled only for maintenance or specialist users, and
             // only while FDT is not locked.
-            if (objAlwaysView.GetFDTLockStatus || ((objAlwaysView.UserLevel != SV4USER.SV4USER_MAINTENANCE) && (objAlwaysView.UserLevel != SV4USER.SV4USER_SPECIALIST)))
+            if (objAlwaysView.GetFDTLockStatus || ((objAlwaysView.UserLevel != SV4USER.Maintenance) && (objAlwaysView.UserLevel != SV4USER.Planning)))
             {
                 chkSimulationMode.Enabled = false;
                 gbxDiagnosisRecording.Enabled = false;
@@ -1223,39 +1223,39 @@ namespace VELVADEX
             {
 
                 radActiveDiagnosisTree.BeginUpdate();
-                radRootNode.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                radRootNode.ImageIndex = (int)ImageListIconIndex.Ok;
                 // Condition nodes are rebuilt from scratch on every change. A category icon is
                 // reset only if it had children, because a category without children is still at
                 // OK.
                 if (radCategory1.Nodes.Count > 0)
                 {
                     radCategory1.Nodes.Clear();
-                    radCategory1.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                    radCategory1.ImageIndex = (int)ImageListIconIndex.Ok;
                 }
                 if (radCategory2.Nodes.Count > 0)
                 {
                     radCategory2.Nodes.Clear();
-                    radCategory2.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                    radCategory2.ImageIndex = (int)ImageListIconIndex.Ok;
                 }
                 if (radCategory3.Nodes.Count > 0)
                 {
                     radCategory3.Nodes.Clear();
-                    radCategory3.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                    radCategory3.ImageIndex = (int)ImageListIconIndex.Ok;
                 }
                 if (radCategory4.Nodes.Count > 0)
                 {
                     radCategory4.Nodes.Clear();
-                    radCategory4.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                    radCategory4.ImageIndex = (int)ImageListIconIndex.Ok;
                 }
                 if (radCategory5.Nodes.Count > 0)
                 {
                     radCategory5.Nodes.Clear();
-                    radCategory5.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                    radCategory5.ImageIndex = (int)ImageListIconIndex.Ok;
                 }
                 if (radCategory6.Nodes.Count > 0)
                 {
                     radCategory6.Nodes.Clear();
-                    radCategory6.ImageIndex = (int)ImageListIconIndex.Namur_OK;
+                    radCategory6.ImageIndex = (int)ImageListIconIndex.Ok;
                 }
 
                 Hashtable htNodeData = new Hashtable();
@@ -1458,31 +1458,31 @@ namespace VELVADEX
             switch (intindex)
 
             {
-                case ImageListIconIndex.Namur_OK:
+                case ImageListIconIndex.Ok:
 
                     radRootNode.Text = strDeviceHealth + " : " + objAlwaysView.LoadResString("DTM_NAMUR_OK");
-                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_OK, DataType.Enumerated);
+                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Normal, DataType.UInt);
                     
                     break;                
-                case ImageListIconIndex.Namur_Failure:
+                case ImageListIconIndex.Fail:
 
                     radRootNode.Text = strDeviceHealth + " : " + objAlwaysView.LoadResString("DTM_NAMUR_FAILURE");
-                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_FAILURE, DataType.Enumerated);
+                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Failure, DataType.UInt);
                     
                     break;
-                case ImageListIconIndex.Namur_Maint_Required:
+                case ImageListIconIndex.Maintenance:
 
                     radRootNode.Text = strDeviceHealth + " : " + objAlwaysView.LoadResString("DTM_NAMUR_MAINTENANCE_REQUEST");
-                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_Maint_Required, DataType.Enumerated);
+                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.MaintenanceRequired, DataType.UInt);
                     break;
 
-                case ImageListIconIndex.Namur_Out_Of_Spec:
+                case ImageListIconIndex.OutOfSpecs:
                     radRootNode.Text = strDeviceHealth + " : " + objAlwaysView.LoadResString("DTM_NAMUR_OUT_OF_SPECIFICATION");                    
-                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_Out_Of_Specs, DataType.Enumerated);
+                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.OutOfSpecification, DataType.UInt);
                     break;
-                case ImageListIconIndex.Namur_Check_Function:
+                case ImageListIconIndex.Test:
                     radRootNode.Text = strDeviceHealth + " : " + objAlwaysView.LoadResString("DTM_DEV_TEST");                    
-                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_Check_Function, DataType.Enumerated);
+                    EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.CheckFunction, DataType.UInt);
 
                     break;
 
@@ -1657,7 +1657,7 @@ namespace VELVADEX
                                     possition = 3; //ImageListIconIndex.Namur_Maintence
                                     break;
                                 case 4:
-                                    possition = 6; //ImageListIconIndex.Namur_Failure
+                                    possition = 6; //ImageListIconIndex.Fail
                                     break;
                                 case 0:
                                     possition = 0;
@@ -1722,25 +1722,25 @@ namespace VELVADEX
                 radSimlnDiagnosisTree.BeginUpdate();
 
                 strDeviceHealth = objAlwaysView.LoadResString("DTM_HEALTH");
-                radRootNode = new RadTreeNode(objAlwaysView.LoadResString(strDeviceHealth), (int)ImageListIconIndex.Namur_Check_Function, (int)ImageListIconIndex.Namur_Check_Function);
+                radRootNode = new RadTreeNode(objAlwaysView.LoadResString(strDeviceHealth), (int)ImageListIconIndex.Test, (int)ImageListIconIndex.Test);
 
                 radRootNode.Text = strDeviceHealth + " : " + objAlwaysView.LoadResString("DTM_DEV_TEST");  
       
                 radSimlnDiagnosisTree.Nodes.Add(radRootNode);
-                radCategory1 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_SENSOR"), (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory1 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_SENSOR"), (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory1);
 
-                radCategory2 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ACTUATOR"),  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory2 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ACTUATOR"),  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory2);
-                radCategory3 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ELECTRONICS"), (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory3 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ELECTRONICS"), (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory3);
 
-                radCategory4 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_CONFIGURATION"),  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory4 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_CONFIGURATION"),  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory4);
-                radCategory5 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_PROCESS"), (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory5 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_PROCESS"), (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory5);
 
-                radCategory6 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_OPERATION"), (int)ImageListIconIndex.Namur_OK,  (int)ImageListIconIndex.Namur_OK);
+                radCategory6 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_OPERATION"), (int)ImageListIconIndex.Ok,  (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory6);
 
                 Hashtable htNodeData = new Hashtable();
@@ -1759,7 +1759,7 @@ namespace VELVADEX
                             switch (htNodeData["Category"].ToString())
                             {
                                 case "DIAG_SENSOR":
-                                    newNode = new RadTreeNode(actionName, (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                                    newNode = new RadTreeNode(actionName, (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                                     // Each leaf's Tag holds its SimulationValue.
                                     // WriteSimulationValue sends it, and handlers treat nodes with
                                     // a null Tag as categories.
@@ -1768,31 +1768,31 @@ namespace VELVADEX
                                     break;
 
                                 case "DIAG_ACTUATOR":
-                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                                     newNode.Tag = intBitOffset;
                                     radCategory2.Nodes.Add(newNode);
                                     break;
 
                                 case "DIAG_ELECTRONICS":
-                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                                     newNode.Tag = intBitOffset;
                                     radCategory3.Nodes.Add(newNode);
                                     break;
 
                                 case "DIAG_CONFIGURATION":
-                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                                     newNode.Tag = intBitOffset;
                                     radCategory4.Nodes.Add(newNode);
                                     break;
 
                                 case "DIAG_PROCESS":
-                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                                    newNode = new RadTreeNode(actionName,  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                                     newNode.Tag = intBitOffset;
                                     radCategory5.Nodes.Add(newNode);
                                     break;
 
                                 case "DIAG_OPERATION":
-                                    newNode = new RadTreeNode(actionName, (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                                    newNode = new RadTreeNode(actionName, (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                                     newNode.Tag = intBitOffset;
                                     radCategory6.Nodes.Add(newNode);
                                     break;
@@ -1809,7 +1809,7 @@ namespace VELVADEX
                 radSimlnDiagnosisTree.EndUpdate();
                 // Building the simulation tree sets the shared status to "check function".
                 // Building the active tree sets it to OK.
-                EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_Check_Function, DataType.Enumerated);
+                EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.CheckFunction, DataType.UInt);
             }
             catch (IndexOutOfRangeException)
             { }
@@ -1826,26 +1826,26 @@ namespace VELVADEX
             {
                 strDeviceHealth = objAlwaysView.LoadResString("DTM_HEALTH");
                 radActiveDiagnosisTree.BeginUpdate();
-                radRootNode = new RadTreeNode(objAlwaysView.LoadResString(strDeviceHealth),  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radRootNode = new RadTreeNode(objAlwaysView.LoadResString(strDeviceHealth),  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
 
                 radRootNode.Text = strDeviceHealth + " : " + objAlwaysView.LoadResString("DTM_NAMUR_OK");
                 radActiveDiagnosisTree.Nodes.Add(radRootNode);
-                radCategory1 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_SENSOR"), (int)ImageListIconIndex.Namur_OK,  (int)ImageListIconIndex.Namur_OK);
+                radCategory1 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_SENSOR"), (int)ImageListIconIndex.Ok,  (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory1);
-                radCategory2 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ACTUATOR"), (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory2 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ACTUATOR"), (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory2);
-                radCategory3 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ELECTRONICS"), (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory3 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_ELECTRONICS"), (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory3);
-                radCategory4 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_CONFIGURATION"), (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory4 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_CONFIGURATION"), (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory4);
-                radCategory5 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_PROCESS"),  (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory5 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_PROCESS"),  (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory5);
-                radCategory6 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_OPERATION"), (int)ImageListIconIndex.Namur_OK, (int)ImageListIconIndex.Namur_OK);
+                radCategory6 = new RadTreeNode(objAlwaysView.LoadResString("DIAG_OPERATION"), (int)ImageListIconIndex.Ok, (int)ImageListIconIndex.Ok);
                 radRootNode.Nodes.Add(radCategory6);
                 
                 radRootNode.ExpandAll();
                 radActiveDiagnosisTree.EndUpdate();
-                EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Diagnosis_OK, DataType.Enumerated);
+                EDP300Helper.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.Normal, DataType.UInt);
             }
             catch (IndexOutOfRangeException)
             { }
@@ -1886,14 +1886,14 @@ namespace VELVADEX
         }
         void SetSimulationMode()
         {
-            GeneralCodes gen_code = GeneralCodes.DTM500_ERROR;           
+            GeneralCodes gen_code = GeneralCodes.ERROR;           
             // Own-write notifications are suppressed while the status is written. The tree
             // switches only after a successful write.
             blnInitialising = true;
-            gen_code = EDP300Helper.PutItemValue("diagnosisSimulationStatus", 1, DataType.Enumerated);            
+            gen_code = EDP300Helper.PutItemValue("diagnosisSimulationStatus", 1, DataType.UInt);            
 
             blnInitialising = false;
-            if (gen_code == GeneralCodes.DTM500_OK)
+            if (gen_code == GeneralCodes.OK)
             {
                 ChangeTreeToSimulationMode();
             }
@@ -1958,19 +1958,19 @@ namespace VELVADEX
             ImageListIconIndex iconindex = (ImageListIconIndex)iconValue;
             switch (iconindex)
             {
-                case ImageListIconIndex.Namur_OK:
+                case ImageListIconIndex.Ok:
                     return (objAlwaysView.LoadResString("DTM_NAMUR_OK"));
 
-                case ImageListIconIndex.Namur_Out_Of_Spec:
+                case ImageListIconIndex.OutOfSpecs:
                     return (objAlwaysView.LoadResString("DTM_NAMUR_OUT_OF_SPECIFICATION"));
 
-                case ImageListIconIndex.Namur_Check_Function:
+                case ImageListIconIndex.Test:
                     return (objAlwaysView.LoadResString("DTM_DEV_TEST"));
 
-                case ImageListIconIndex.Namur_Maint_Required:
+                case ImageListIconIndex.Maintenance:
                     return (objAlwaysView.LoadResString("DTM_NAMUR_MAINTENANCE_REQUEST"));
 
-                case ImageListIconIndex.Namur_Failure:
+                case ImageListIconIndex.Fail:
                     return (objAlwaysView.LoadResString("DTM_NAMUR_FAILURE"));
                     
                 default:
@@ -2270,8 +2270,8 @@ namespace VELVADEX
             }
             catch (NullReferenceException ex1)
             {
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.DTM500DEBUG_ERROR, "Exception Occured in DiagOverview:" + ex1.Message);
-                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.DTM500DEBUG_ERROR, "Stack Trace :" + ex1.StackTrace);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.Error, "Exception Occured in DiagOverview:" + ex1.Message);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.Error, "Stack Trace :" + ex1.StackTrace);
             }
         }
 

@@ -165,7 +165,7 @@ namespace VELVADEX
             lblTvDown.Text = objAlwaysView.LoadResString("DIAG_TV_DN");
 
             lblUnit.Text = objAlwaysView.LoadResString("DTM_UNIT");
-            grpPressure.Text = objAlwaysView.LoadResString(AB.StringsResKeys.DIAG_INPUT_PRESSURE);
+            grpPressure.Text = objAlwaysView.LoadResString("DIAG_INPUT_PRESSURE");
             lblPressLowLimit.Text = objAlwaysView.LoadResString("DIAG_LOW_LIMIT");
             lblPressureHighLimit.Text = objAlwaysView.LoadResString("DIAG_HIGH_LIMIT");
             lblPressureActual.Text = objAlwaysView.LoadResString("DIAG_ACTUAL");
@@ -240,12 +240,12 @@ namespace VELVADEX
 
         ViewResult IView.Destroy()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -261,13 +261,13 @@ namespace VELVADEX
                 // Do nothing and return Ok if the item is informed to save its data or the application requests the HART Item to disable the updating of its real time data.
                 if (((lStateInfo & DTG_EVSV_ASA_NOTIFY_INFO_ASKSAVE) > 0) || ((lStateInfo & DTG_EVSV_ASA_NOTIFY_INFO_DISABLED) > 0))
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
 
                 // Serious Error
                 if (objSvItems == null)
                 {
-                    return ViewResult.Error;
+                    return ViewResult.ERROR;
                 }
 
                 // The handle is resolved to its item name, which picks one reference and its two
@@ -384,16 +384,16 @@ namespace VELVADEX
 
                 }  // switch ends       
              
-                return ViewResult.Ok;
+                return ViewResult.OK;
 
             }
             catch (NullReferenceException)
             {
-                return ViewResult.Error;
+                return ViewResult.ERROR;
             }
             catch (Exception)
             {
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
 
         }//end of NotifyChanged
@@ -418,16 +418,16 @@ namespace VELVADEX
                 if (objSvItems == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Error;
+                    return ViewResult.ERROR;
                 }
 
                 // Every reference and every limit named in the NotifyChanged cases must be
                 // registered here. An item left out would never raise the event, and its range
                 // would stop following its reference.
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                 "ipvmReference_0",
                                 false,
-                                DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                                DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmReference_0");
                     // A failed registration is logged, and the method carries on with the rest.
@@ -435,46 +435,46 @@ namespace VELVADEX
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                 "ipvmReference_1",
                                 false,
-                                DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                                DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmReference_1");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                               "ipvmReference_2",
                               false,
-                              DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                              DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmReference_2");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                 "ipvmReference_3",
                                 false,
-                                DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                                DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmReference_3");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                 "ipvmReference_4",
                                 false,
-                                DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                                DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmReference_4");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                 "ipvmReference_5",
                                 false,
-                                DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                                DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmReference_5");
                     result = false;
@@ -482,118 +482,118 @@ namespace VELVADEX
 
                 // PressureZ is registered, but NotifyChanged has no case for it, so its changes
                 // only return Ok.
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "PressureZ",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register PressureZ");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmUpKpHighLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmUpKpHighLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmUpKpLowLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmUpKpLowLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                               "ipvmDnKpHighLimit",
                               false,
-                              DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                              DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmDnKpHighLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmDnKpLowLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmDnKpLowLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmUpOffsetHighLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmUpOffsetHighLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmUpOffsetLowLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmUpOffsetLowLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmDnOffsetHighLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmDnOffsetHighLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                               "ipvmDnOffsetLowLimit",
                               false,
-                              DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                              DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmDnOffsetLowLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmUpTvHighLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmUpTvHighLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmUpTvLowLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmUpTvLowLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                                "ipvmDnTvHighLimit",
                                false,
-                               DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                               DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmDnTvHighLimit");
                     result = false;
                 }
 
-                if (objSvItems.Register(DataTypeId.IMeDataTypeFloat,
+                if (objSvItems.Register(DataTypeId.FLOAT,
                               "ipvmDnTvLowLimit",
                               false,
-                              DTGSVItemType.InformOnModifiedValuesOfDeviceOrAppletItem) == null)
+                              DTGSVItemType.SVItemConfig) == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register ipvmDnTvLowLimit");
                     result = false;
@@ -602,24 +602,24 @@ namespace VELVADEX
                 // The result is Ok only if all registrations succeeded.
                 if (result)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
                 else
                 {
-                    return ViewResult.Error;
+                    return ViewResult.ERROR;
                 }
 
             }
             catch (NullReferenceException ex)
             {
                 Diagnosis.ObjDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);
-                return ViewResult.Error;
+                return ViewResult.ERROR;
             }
         }//End of SetAppletItemManagRef
 
         ViewResult IView.Show()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         #endregion

@@ -1,6 +1,7 @@
 namespace VELVADEX
 {
     using System.Windows.Forms;
+    using DRAVEVIO.DTM500.Library;
 
     public sealed partial class EventHistory
     {

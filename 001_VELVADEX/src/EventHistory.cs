@@ -9,7 +9,7 @@ namespace VELVADEX
     using System.Text;
     using System.Windows.Forms;
     using System.Reflection;    
-    using Diagnosis;    
+    using static VELVADEX.Diagnosis;
 
     /// <summary>
     /// Displays the Event History
@@ -61,8 +61,8 @@ namespace VELVADEX
 
             // This check runs after the lock check, so supervisory and operator users keep these
             // buttons disabled whether or not the FDT is locked.
-            if ((byte)this._alwaysView.UserLevel == (int)SV4USER.SUPERVISORY ||
-                (byte)this._alwaysView.UserLevel == (int)SV4USER.OPERATOR)
+            if ((byte)this._alwaysView.UserLevel == (int)SV4USER.Observer ||
+                (byte)this._alwaysView.UserLevel == (int)SV4USER.Operator)
             {
                 this.btnDelete.Enabled = false;
                 this.btnPrint.Enabled = false;

@@ -33,6 +33,8 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The current value before its last change.</summary>
         public object OldValue { get; private set; }
         public object ShadowValue { get; internal set; }
+        /// <summary>The value before the last change.</summary>
+        public object Previous { get; internal set; }
         internal int[] ResponseCode;
         internal RecordState? Answer;
         internal readonly List<KeyValuePair<int, bool>> Views = new List<KeyValuePair<int, bool>>();
@@ -122,6 +124,10 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.ERROR;
             }
             bool changed = !Equal(item.Value, converted);
+            if (changed)
+            {
+                item.Previous = item.Value;
+            }
             item.Value = converted;
             if (changed)
             {
@@ -140,6 +146,10 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             bool changed = !Equal(item.Value, converted);
+            if (changed)
+            {
+                item.Previous = item.Value;
+            }
             item.Value = converted;
             item.ShadowValue = converted;
             if (changed)

@@ -125,6 +125,21 @@ namespace DRAVEVIO.DTM500.Library
             return Manager.GetFloat(handle, ref value, false);
         }
 
+        /// <summary>The value the item had before its last change.</summary>
+        public GeneralCodes GetItemOldFloatValue(string name, ref float value)
+        {
+            object previous = Manager.Item(name).Previous;
+            value = previous == null ? 0f : Convert.ToSingle(previous, CultureInfo.InvariantCulture);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes GetItemCurrentBoolValue(string name, ref bool value)
+        {
+            int handle;
+            Manager.GetItemHandle(name, out handle);
+            return Manager.fncGetBoolean(handle, ref value, false);
+        }
+
         public GeneralCodes PutItemValue(string name, object value)
         {
             return Manager.Put(name, value);
@@ -182,7 +197,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>The text of the entry with that value in an enumeration string of FncEnumFromDdm2String, or "".</summary>
-        public static string FncStringValFromEnmString(ref string enumeration, int value)
+        public static string FncStringValFromEnmString(ref string enumeration, long value)
         {
             foreach (string entry in (enumeration ?? string.Empty).Split('|'))
             {

@@ -71,6 +71,7 @@ namespace DRAVEVIO.DTM500.Library
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
             MessageBoxOptions options, string caption, string helpFile = null, long helpId = 0);
         IAppletItemManager AppletItemMngRef { set; }
+        ICComDlg ComDlg { get; }
         string GetInstallationRoot { get; }
         void DTGErrorMsg(string component, SeverityLevel level, string message);
     }

@@ -18,6 +18,9 @@ namespace DRAVEVIO.DTM500.Library
     {
         public IAppletItemManager AppletItemMngRef { get; set; }
 
+        /// <summary>The file dialog.</summary>
+        public ICComDlg ComDlg { get { return new ComDlg(); } }
+
         /// <summary>The folder the DTM is installed in, with a trailing separator.</summary>
         public string GetInstallationRoot
         {
@@ -66,8 +69,14 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The DTM's help file, relative to the installation root.</summary>
         public string FetchHelpFileName()
         {
+            return FetchGeneralFileName("HelpFile");
+        }
+
+        /// <summary>A file the DTM's general entries name (e.g. "HelpFile"), relative to the installation root.</summary>
+        public string FetchGeneralFileName(string key)
+        {
             string fileName;
-            Manager.DDManagInst.GetGeneralFilename("HelpFile", out fileName);
+            Manager.DDManagInst.GetGeneralFilename(key, out fileName);
             return fileName;
         }
     }

@@ -16,12 +16,13 @@ namespace Frame
         public static Dtm CreateDtm()
         {
             Dtm dtm = new Dtm(new Positioner());
-            // The frame's language, as the framework hands it to the DTM's views.
-            dtm.SetCountryCode(1033);
             if (!dtm.Start(StartAlwaysView))
             {
                 throw new InvalidOperationException("The StartAlways view did not start.");
             }
+            // The frame's language, as the framework hands it to the DTM's views (AlwaysView follows
+            // the item once it has registered at it).
+            dtm.SetCountryCode(1033);
             return dtm;
         }
 

@@ -85,6 +85,15 @@ namespace Telerik.WinControls.UI
 
         public bool ShowCheckBox { get; set; }
 
+        private bool _enabled = true;
+
+        /// <summary>A disabled node is greyed.</summary>
+        public bool Enabled
+        {
+            get { return _enabled; }
+            set { _enabled = value; ForeColor = value ? Color.Empty : SystemColors.GrayText; }
+        }
+
         public ToggleState CheckState
         {
             get { return Checked ? ToggleState.On : ToggleState.Off; }
@@ -117,6 +126,14 @@ namespace Telerik.WinControls.UI
         public int Count { get { return _nodes.Count; } }
 
         public void Add(RadTreeNode node) { _nodes.Add(node); }
+
+        /// <summary>Adds a node with that text and returns it.</summary>
+        public RadTreeNode Add(string text)
+        {
+            RadTreeNode node = new RadTreeNode(text);
+            _nodes.Add(node);
+            return node;
+        }
 
         public void Remove(RadTreeNode node) { _nodes.Remove(node); }
 

@@ -53,6 +53,33 @@ namespace VELVADEX.Properties
             set { resourceCulture = value; }
         }
 
+        internal static System.Drawing.Bitmap btnDelete_BackgroundImage
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("btnDelete_BackgroundImage", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap btnPrint_BackgroundImage
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("btnPrint_BackgroundImage", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap btnSave_BackgroundImage
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("btnSave_BackgroundImage", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap CharCurve2
         {
             get

@@ -15,7 +15,7 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum DataSource { None, Device }
 
-    public enum DeviceDiagnosisStatus { None, Normal }
+    public enum DeviceDiagnosisStatus { None, Normal, Failure, MaintenanceRequired, OutOfSpecification, CheckFunction }
 
     public enum InstanceDataSet { None, Valid }
 
@@ -44,5 +44,8 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>Masks of the state information passed to IView.NotifyChanged.</summary>
+    /// <summary>Flags of the state information telling a view who changed an item.</summary>
+    public enum NotifyChangeValues { NOTIFY_CHANGED_BY_THIS_VIEW = 8, NOTIFY_CHANGED_BY_OTHER_VIEW = 16 }
+
     public enum SVItemState { VALIDSTATES = DTGStateFlag.dtgStateApplication | DTGStateFlag.dtgStateTimerCommunication | DTGStateFlag.dtgStateShadowCopy }
 }

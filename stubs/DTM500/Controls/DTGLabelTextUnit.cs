@@ -18,6 +18,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public int TextWidth { get { return _textWidth; } set { _textWidth = value; Arrange(); } }
 
+        public abstract string CaptionLabel { get; set; }
+
         protected abstract void Arrange();
     }
 
@@ -146,7 +148,7 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Captions and layout
-        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
+        public override string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
         public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
         public string LabelTextId { get; set; }
         public string UnitTextId { get; set; }

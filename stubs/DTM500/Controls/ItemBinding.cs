@@ -122,6 +122,15 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 return _manager.fncPutFloatValue(handle, number) == GeneralCodes.OK;
             }
+            if (text != null && current is uint)
+            {
+                uint whole;
+                if (!uint.TryParse(text, NumberStyles.Integer, CultureInfo.CurrentCulture, out whole))
+                {
+                    return false;
+                }
+                return _manager.fncPutUIntValueEx(handle, whole) == GeneralCodes.OK;
+            }
             return ((AppletItemManager)_manager).Put(name, value) == GeneralCodes.OK;
         }
 
