@@ -1,0 +1,333 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace VELVADEX.Tests
+{
+    /// <summary>The Diagnosis function as the frame opens it, on the device stand-in.</summary>
+    public class DiagnosisTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(owner);
+        }
+
+        private static void Call(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, arguments);
+        }
+
+        /// <summary>Connects, opens Diagnosis in the frame and lets the frame run its queued work.</summary>
+        private static Frame.MainForm Open(Dtm dtm, out Diagnosis view)
+        {
+            dtm.Connect();
+            dtm.SetUserLevel(SV4USER.Planning);
+            Frame.MainForm form = new Frame.MainForm(dtm);
+            form.Show();
+            view = (Diagnosis)form.OpenFunction("Diagnosis");
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void ShowPage(Diagnosis view, string node)
+        {
+            RadTreeView tree = Field<RadTreeView>(view, "radTreeView1");
+            tree.ClickNode(tree.Nodes[0].Nodes.Single(n => n.Text == node));
+        }
+
+        private static void Apply(Diagnosis view)
+        {
+            Field<DTGButtonControl>(view, "dtgButtonControl1").Button(2).PerformClick();
+        }
+
+        private static int[] Bits(params int[] bits)
+        {
+            int[] octets = new int[6];
+            foreach (int bit in bits)
+            {
+                octets[bit / 8] |= 1 << (bit % 8);
+            }
+            return octets;
+        }
+
+        [Fact]
+        public void Open_ShowsTheOverview_AndEachTreeNodeShowsItsPage()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            using (Open(dtm, out Diagnosis view))
+            {
+                Assert.Contains("ReadDiagnosisSettings", dtm.Manager.Sequences.Started);
+                RadTreeView tree = Field<RadTreeView>(view, "radTreeView1");
+                Assert.Equal("DTM_DIAGNOSTICS", tree.Nodes[0].Text);
+                Assert.True(Field<Control>(view, "diagnosisOverview1").Visible);
+                var pages = new[]
+                {
+                    Tuple.Create("DTM_CONFIGURATION", "diagConfiguration1"), Tuple.Create("DIA_NECONFIG", "slotConfiguration1"),
+                    Tuple.Create("DTM_ALARMMASKING", "alarmMasking1"), Tuple.Create("DTM_GENERALSETTINGS", "diagnosisSetting1"),
+                    Tuple.Create("DTM_DATACOUNT", "dataCounters1"), Tuple.Create("DTM_DRAGIND", "diagDragIndicator1"),
+                    Tuple.Create("DTM_PARTSTKETEST", "partialStrokeTest1"), Tuple.Create("DTM_EVENTHISTORY", "eventHistory1"),
+                    Tuple.Create("DTM_DIAGHISTORY", "diagnosisHistory1"), Tuple.Create("DTM_TRENDHIST", "trendHistogram1"),
+                    Tuple.Create("DTM_TRENDDIAGRAM", "trendDiagram1"), Tuple.Create("DTM_ONLINETREND", "onlineCycleTest1"),
+                    Tuple.Create("DTM_BUTTERFLYDIAG", "butterflyDiagnosis1"), Tuple.Create("DTM_DIAG_TESTS", "valveHealth1"),
+                    Tuple.Create("DTM_DIAG_OVERVIEW", "diagnosisOverview1"),
+                };
+                Assert.Equal(pages.Select(p => p.Item1).OrderBy(p => p), tree.Nodes[0].Nodes.Select(n => n.Text).OrderBy(n => n));
+                foreach (var page in pages)
+                {
+                    ShowPage(view, page.Item1);
+                    Assert.Equal(new[] { page.Item2 }, pages.Select(p => p.Item2).Where(p => Field<Control>(view, p).Visible));
+                }
+            }
+        }
+
+        [Fact]
+        public void Overview_HealthTreeFollowsTheDeviceStatus_AndTheRecordingIsSavedAndDeleted()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            string csv = Path.GetTempFileName();
+            using (Open(dtm, out Diagnosis view))
+            {
+                DiagnosisOverview overview = Field<DiagnosisOverview>(view, "diagnosisOverview1");
+                RadTreeView tree = Field<RadTreeView>(overview, "radActiveDiagnosisTree");
+                Field<CheckBox>(overview, "chkDiagnosisRecording").CheckState = CheckState.Checked;
+                dtm.Device.Write("deviceStatus7", Bits(1, 7));
+                dtm.Manager.ReadCyclicItems();
+
+                RadTreeNode root = tree.Nodes[0];
+                Assert.Equal("DTM_HEALTH : DTM_NAMUR_FAILURE", root.Text);
+                Assert.Equal(new[] { "Position sensor failure" }, root.Nodes[0].Nodes.Select(n => n.Text));
+                Assert.Equal(new[] { "Travel counter limit exceeded" }, root.Nodes[5].Nodes.Select(n => n.Text));
+                Assert.Equal((uint)DeviceDiagnosisStatus.Failure, dtm.Manager.Get("&&private&&DiagnosisStatus", false));
+
+                dtm.Device.Write("deviceStatus7", Bits(7));
+                dtm.Manager.ReadCyclicItems();
+                Assert.Equal("DTM_HEALTH : DTM_NAMUR_MAINTENANCE_REQUEST", tree.Nodes[0].Text);
+                Assert.Empty(tree.Nodes[0].Nodes[0].Nodes);
+
+                PrintableListView recording = Field<PrintableListView>(overview, "printableListView1");
+                Assert.Equal(new[] { "Travel counter limit exceeded", "Travel counter limit exceeded", "Position sensor failure" },
+                    recording.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                ComDlg.Answer = d => csv;
+                Dlg.Answer = (text, buttons) => DialogResult.Yes;
+                try
+                {
+                    Field<Button>(overview, "btnSave").PerformClick();
+                    Field<Button>(overview, "btnDelete").PerformClick();
+                }
+                finally
+                {
+                    ComDlg.Answer = null;
+                    Dlg.Answer = null;
+                }
+                string[] lines = File.ReadAllLines(csv);
+                File.Delete(csv);
+                Assert.Equal("DTM_DIAG_SEVERITY,DTM_DIAG_COND,DTM_DIAG_POSS_CAUSE,DTM_DIAG_SUGG_ACT,DTM_DIAG_TIMESTAMP", lines[0]);
+                Assert.StartsWith("3,Travel counter limit exceeded,DIAG_CAUSE_OPERATION,DIAG_ACTION_OPERATION,", lines[1]);
+                Assert.Equal(4, lines.Length);
+                Assert.Empty(recording.Items);
+            }
+        }
+
+        [Fact]
+        public void Overview_SimulationWritesTheChosenConditions_AndSwitchingOffClearsThem()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            using (Open(dtm, out Diagnosis view))
+            {
+                DiagnosisOverview overview = Field<DiagnosisOverview>(view, "diagnosisOverview1");
+                CheckBox simulation = Field<CheckBox>(overview, "chkSimulationMode");
+                Dlg.Answer = (text, buttons) => buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                try
+                {
+                    simulation.CheckState = CheckState.Checked;
+                    RadTreeView tree = Field<RadTreeView>(overview, "radSimlnDiagnosisTree");
+                    tree.Nodes[0].Nodes[4].Nodes.Single(n => n.Text == "Supply pressure low").Checked = true;
+                    Apply(view);
+                    Assert.Contains("WRITE_DIAG_SIMLN", dtm.Manager.Sequences.Started);
+                    Assert.Equal(Bits(3, 41), dtm.Device.Read("diagnosisSimulation", new int[6]));
+                    Assert.Equal(1u, dtm.Device.Read("diagnosisSimulationStatus", 0u));
+
+                    simulation.CheckState = CheckState.Unchecked;
+                }
+                finally
+                {
+                    Dlg.Answer = null;
+                }
+                Assert.Equal(new int[6], dtm.Device.Read("diagnosisSimulation", new int[6]));
+                Assert.Equal(0u, dtm.Device.Read("diagnosisSimulationStatus", 0u));
+            }
+        }
+
+        [Fact]
+        public void Configuration_ShowsTheDeviceAlarmMasking_AndApplyWritesIt_AndTheBellSwitches()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("alarmMasking", Bits(2));
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_CONFIGURATION");
+                DiagConfiguration configuration = Field<DiagConfiguration>(view, "diagConfiguration1");
+                RadTreeView tree = Field<RadTreeView>(configuration, "radTreeViewConfig");
+                Func<string, RadTreeNode> leaf = text => tree.Nodes[0].Nodes.SelectMany(c => c.Nodes).Single(n => n.Text == text);
+                Assert.False(leaf("I/P module failure").Checked);
+                Assert.True(leaf("Seat leakage").Checked);
+
+                leaf("Seat leakage").Checked = false;
+                Apply(view);
+                Assert.Contains("WriteDiagnosisMasking", dtm.Manager.Sequences.Started);
+                Assert.Equal(Bits(2, 10), dtm.Device.Read("alarmMasking", new int[6]));
+
+                Field<DTGCheckBox>(configuration, "dtgchkAlarmBell").Checked = true;
+                Assert.Equal(true, dtm.Manager.Get("ALARM_BELL_ENABLE", false));
+            }
+        }
+
+        private static void Edit(object page, string control, string text)
+        {
+            Field<DTGLabelTextUnit>(page, control).Text = text;
+        }
+
+        private static string Shown(object page, string control)
+        {
+            return Field<DTGLabelTextUnit>(page, control).Text;
+        }
+
+        [Fact]
+        public void GeneralSettings_ShowTheDeviceValues_AndApplyWritesThem()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("ipvmUpKpLowLimit", 1.5f);
+            dtm.Device.Write("ValveDiag_positioningTimeLimit", 30f);
+            dtm.Device.Write("PressureZ", 4.25f);
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_GENERALSETTINGS");
+                dtm.Manager.ReadCyclicItems();
+                DiagnosisSetting page = Field<DiagnosisSetting>(view, "diagnosisSetting1");
+                Assert.Equal(1.5f.ToString(), Shown(page, "dtgLTUkpUpLowLim"));
+                Assert.Equal(4.25f.ToString(), Shown(page, "dtgSupplyPressure"));
+
+                Edit(page, "dtgLTUkpUpLowLim", 2.5f.ToString());
+                Edit(page, "dtgLTUPosTimeout", 45f.ToString());
+                Apply(view);
+                Assert.Equal("WriteDiagnosisSettings", dtm.Manager.Sequences.Started.Last());
+                Assert.Equal(2.5f, dtm.Device.Read("ipvmUpKpLowLimit", 0f));
+                Assert.Equal(45f, dtm.Device.Read("ValveDiag_positioningTimeLimit", 0f));
+            }
+        }
+
+        [Fact]
+        public void DataCounters_ShowTheDeviceCounters_AndApplyWritesLimitsAndResets()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("valveTravelCounter", 1200u);
+            dtm.Device.Write("valveTravelCounterLimit", 5000u);
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_DATACOUNT");
+                DataCounters page = Field<DataCounters>(view, "dataCounters1");
+                Assert.Equal("1200", Shown(page, "dtgLTUTravelCounter"));
+                Assert.Equal("5000", Shown(page, "dtgLTUTravelCounterLimit"));
+
+                Edit(page, "dtgLTUTravelCounterLimit", "8000");
+                Field<DTGCheckBox>(page, "dtgChkResetTravelCounter").Checked = true;
+                Apply(view);
+                Assert.Equal("WriteDataAndCounters", dtm.Manager.Sequences.Started.Last());
+                Assert.Equal(8000u, dtm.Device.Read("valveTravelCounterLimit", 0u));
+                Assert.Equal(0u, dtm.Device.Read("valveTravelCounter", 0u));
+                Assert.Equal("0", Shown(page, "dtgLTUTravelCounter"));
+                Assert.Equal("1", Shown(page, "dtgLTUConfigChanges"));
+            }
+        }
+
+        [Fact]
+        public void DragIndicators_ShowTheLowestAndHighestValuesTheDeviceRecorded()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("electronicTemperature", 30f);
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_DRAGIND");
+                DiagDragIndicator page = Field<DiagDragIndicator>(view, "diagDragIndicator1");
+                dtm.Device.Write("electronicTemperature", 42f);
+                Field<Button>(page, "btnRead").PerformClick();
+                Assert.Equal(30f.ToString(), Field<DTGLabelTextUnit[]>(page, "dtgLTULowest")[0].Text);
+                Assert.Equal(42f.ToString(), Field<DTGLabelTextUnit[]>(page, "dtgLTUHighest")[0].Text);
+            }
+        }
+
+        [Fact]
+        public void PartialStrokeTest_ApplyWritesTheSettings_AndTheDeviceRunsTheTest()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("totalOperationTimeSinceProduction", 7200u);
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_PARTSTKETEST");
+                PartialStrokeTest page = Field<PartialStrokeTest>(view, "partialStrokeTest1");
+                Edit(page, "dtgLTUInterval", "24");
+                Edit(page, "dtgLTUMovement", "10");
+                Edit(page, "dtgLTUTimeOut", "5");
+                Apply(view);
+                Assert.Equal("PartialStrokeTest_Start", dtm.Manager.Sequences.Started.Last());
+                Assert.Equal(10f, dtm.Device.Read("ValveDiag_partialStrokeMovement", 0f));
+                Assert.Equal("1", Shown(page, "dtgLTUState"));
+                Assert.Equal(26f.ToString(), Shown(page, "dtgLTUNextTest"));
+
+                Edit(page, "dtgLTUTimeOut", "1");
+                Apply(view);
+                Assert.Equal("2", Shown(page, "dtgLTUState"));
+                Assert.Equal(Bits(11), dtm.Device.Read("deviceStatus7", new int[6]));
+            }
+        }
+
+        [Fact]
+        public void SlotConfiguration_ShowsTheNamurClasses_AndApplyWritesThem()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DIA_NECONFIG");
+                SlotConfiguration page = Field<SlotConfiguration>(view, "slotConfiguration1");
+                var classes = Field<System.Collections.Generic.List<DTGLblCmbUnit>>(page, "_classes");
+                Assert.Equal(16, classes.Count);
+                Assert.Equal("Failure", classes[0].SelectedItem);
+                classes[0].SelectedIndex = classes[0].Items.IndexOf("Maintenance required");
+                Apply(view);
+                Assert.Equal("NamurConfiguration_DownLoad", dtm.Manager.Sequences.Started.Last());
+                Assert.Equal(3u, dtm.Device.Read("NamurConfiguration0", 0u));
+
+                // The overview shows the condition in its new class.
+                ShowPage(view, "DTM_DIAG_OVERVIEW");
+                dtm.Device.Write("deviceStatus7", Bits(0));
+                dtm.Manager.ReadCyclicItems();
+                RadTreeView tree = Field<RadTreeView>(Field<DiagnosisOverview>(view, "diagnosisOverview1"), "radActiveDiagnosisTree");
+                Assert.Equal("DTM_HEALTH : DTM_NAMUR_MAINTENANCE_REQUEST", tree.Nodes[0].Text);
+            }
+        }
+
+        [Fact]
+        public void AlarmMasking_ShowsTheDeviceMasks_AndApplyWritesThem()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("switchDiagMasking1", Bits(1));
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_ALARMMASKING");
+                AlarmMasking page = Field<AlarmMasking>(view, "alarmMasking1");
+                CheckedListBox switch1 = Field<CheckedListBox[]>(page, "chklstMasks")[1];
+                Assert.Equal(new[] { 1 }, switch1.CheckedIndices.Cast<int>());
+                switch1.SetItemChecked(5, true);
+                Apply(view);
+                Assert.Equal("WriteAlarmMasking_Downoad", dtm.Manager.Sequences.Started.Last());
+                Assert.Equal(Bits(1, 5), dtm.Device.Read("switchDiagMasking1", new int[6]));
+                Assert.Equal(new int[6], dtm.Device.Read("binaryOutputDiagnosisMask", new int[6]));
+            }
+        }
+    }
+}
