@@ -329,5 +329,120 @@ namespace VELVADEX.Tests
                 Assert.Equal(new int[6], dtm.Device.Read("binaryOutputDiagnosisMask", new int[6]));
             }
         }
+
+        /// <summary>Clicks a print button; the print preview it opens (and under Mono without a printer its "no
+        /// printers" message) is closed once it shows; the document previewed.</summary>
+        private static System.Drawing.Printing.PrintDocument PrintPreview(Button print)
+        {
+            System.Drawing.Printing.PrintDocument shown = null;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            using (Timer close = new Timer { Interval = 100 })
+            {
+                close.Tick += (s, e) =>
+                {
+                    Form[] opened = Application.OpenForms.Cast<Form>().Except(before).ToArray();
+                    PrintPreviewDialog preview = opened.OfType<PrintPreviewDialog>().FirstOrDefault();
+                    if (preview != null)
+                    {
+                        close.Stop();
+                        shown = preview.Document;
+                        preview.Document = null;
+                        foreach (Form form in Enumerable.Reverse(opened))
+                        {
+                            form.Close();
+                        }
+                    }
+                };
+                close.Start();
+                print.PerformClick();
+            }
+            return shown;
+        }
+
+        /// <summary>Saves the page's list to a CSV file (answering the file dialog), prints it and deletes it; returns the file's lines.</summary>
+        private static string[] SavePrintDelete(object page, ListView list, string save, string print, string delete)
+        {
+            string csv = Path.GetTempFileName();
+            ComDlg.Answer = d => csv;
+            Dlg.Answer = (text, buttons) => DialogResult.Yes;
+            try
+            {
+                Field<Button>(page, save).PerformClick();
+                Assert.NotNull(PrintPreview(Field<Button>(page, print)));
+                Field<Button>(page, delete).PerformClick();
+                Assert.Empty(list.Items);
+                return File.ReadAllLines(csv);
+            }
+            finally
+            {
+                ComDlg.Answer = null;
+                Dlg.Answer = null;
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void EventHistory_LoadsTheDeviceEvents_SavesThemToCsv_PrintsAndDeletes()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("totalOperationTimeSinceProduction", 3600u);
+            using (Open(dtm, out Diagnosis view))
+            {
+                dtm.Device.Write("deviceStatus7", Bits(3));
+                ShowPage(view, "DTM_EVENTHISTORY");
+                EventHistory page = Field<EventHistory>(view, "eventHistory1");
+                Field<Button>(page, "btnLoadEventHistory").PerformClick();
+                Assert.Contains("ReadEventBuffer", dtm.Manager.Sequences.Started);
+                ListView list = Field<PrintableListView>(page, "printableListView1");
+                Assert.Equal(new[] { "SET_ALARM|Supply pressure low" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "|" + i.SubItems[2].Text));
+
+                string[] lines = SavePrintDelete(page, list, "btnSave", "btnPrint", "btnDelete");
+                Assert.Equal(2, lines.Length);
+                Assert.EndsWith(",SET_ALARM,Supply pressure low", lines[1]);
+            }
+        }
+
+        [Fact]
+        public void DiagnosisHistory_LoadsTheDeviceAlarms_SavesToCsv_PrintsDeletes_AndSetsTheHostTimeStamp()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_DIAGHISTORY");
+                DiagnosisHistory page = Field<DiagnosisHistory>(view, "diagnosisHistory1");
+                DateTime now = DateTime.Now;
+                Field<Button>(page, "btnSetTimeStamp").PerformClick();
+                Assert.Equal("WriteHostTimeStamp", dtm.Manager.Sequences.Started.Last());
+                Assert.Equal((uint)now.Day, dtm.Device.Read("hostTimeStamp_day", 0u));
+                Assert.Equal((uint)(now.Year - 1900), dtm.Device.Read("hostTimeStamp_year", 0u));
+
+                dtm.Device.Write("deviceStatus7", Bits(9));
+                Field<Button>(page, "btnLoadDiagHistory").PerformClick();
+                Assert.Contains("READ_HISTORY", dtm.Manager.Sequences.Started);
+                ListView list = Field<PrintableListView>(page, "printableListView1");
+                ListViewItem alarm = list.Items.Cast<ListViewItem>().Single();
+                Assert.StartsWith(now.ToString("dd/MM/yyyy"), alarm.SubItems[0].Text);
+                Assert.Equal("Valve stiction", alarm.SubItems[1].Text);
+                Assert.Equal("1", alarm.SubItems[4].Text);
+
+                string[] lines = SavePrintDelete(page, list, "btnSave", "btnPrint", "btnDelete");
+                Assert.Equal("DTM_DIAG_TIMESTAMP,FEX_AlarmDesc,DTM_DIAG_POSS_CAUSE,DTM_DIAG_SUGG_ACT,DTM_TOTALIZER,DTM_ALARMDURATION,", lines[0]);
+                Assert.EndsWith(",Valve stiction,DIAG_CAUSE_ACTUATOR,DIAG_ACTION_ACTUATOR,1,0d0h0m0s", lines[1]);
+            }
+        }
+
+        [Fact]
+        public void Overview_RecordingIsPrinted()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            using (Open(dtm, out Diagnosis view))
+            {
+                DiagnosisOverview overview = Field<DiagnosisOverview>(view, "diagnosisOverview1");
+                Field<CheckBox>(overview, "chkDiagnosisRecording").CheckState = CheckState.Checked;
+                dtm.Device.Write("deviceStatus7", Bits(5));
+                dtm.Manager.ReadCyclicItems();
+                Assert.NotNull(PrintPreview(Field<Button>(overview, "btnPrint")));
+            }
+        }
     }
 }
