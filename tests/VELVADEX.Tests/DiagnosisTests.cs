@@ -444,5 +444,96 @@ namespace VELVADEX.Tests
                 Assert.NotNull(PrintPreview(Field<Button>(overview, "btnPrint")));
             }
         }
+
+        [Fact]
+        public void OnlineCycleTest_StartsAndStops_TrendsSetpointAndPosition_ClearsAndShowsTheArchive()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("actualMode", 1u);
+            dtm.Device.Write("Coordinator_setpointBkOut", 20f);
+            dtm.Device.Write("ValveDiag_stepResponseRange_0", 20f);
+            dtm.Device.Write("ValveDiag_stepResponseRange_1", 80f);
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_ONLINETREND");
+                OnlineCycleTest page = Field<OnlineCycleTest>(view, "onlineCycleTest1");
+                Field<Button>(page, "btnStartTest").PerformClick();
+                Assert.Contains("ONLINECYCLETEST_START1", dtm.Manager.Sequences.Started);
+                Assert.Equal(19u, dtm.Device.Read("userMode", 0u));
+
+                Field<Button>(page, "btnStartTrend").PerformClick();
+                dtm.Manager.ReadCyclicItems();
+                dtm.Manager.ReadCyclicItems();
+                Trend.Trend trend = Field<Trend.Trend>(page, "dtgTrend1");
+                Assert.Equal(new[] { 20f, 80f }, trend.Series["SVTrend"].Skip(1).Select(p => p.Y));
+                Assert.Equal(new[] { 20f, 50f, 65f, 72.5f }, trend.Series["PVTrend"].Skip(1).Select(p => p.Y));
+                Field<Button>(page, "btnStopTrend").PerformClick();
+
+                Field<Button>(page, "btnClearGraph").PerformClick();
+                Assert.Equal(0u, dtm.Device.Read("PVSV6", 0u));
+                Field<Button>(page, "btnStopTest").PerformClick();
+                Assert.Contains("ONLINECYCLETEST_STOP", dtm.Manager.Sequences.Started);
+                Assert.Equal(0u, dtm.Device.Read("userMode", 0u));
+
+                Field<DTGLblCmbUnit>(page, "cboSelectTrend").Controls.OfType<ComboBox>().Single().SelectedIndex = 0;
+                Assert.True(Field<OnlineTrendArchive>(page, "onlineTrendArchive1").Visible);
+            }
+        }
+
+        [Fact]
+        public void HeaderAndButtons_FromDeviceHelpAboutPrint_OkCancelAndClose()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            using (Frame.MainForm form = Open(dtm, out Diagnosis view))
+            {
+                DTGHeaderBar header = Field<DTGHeaderBar>(view, "dtgHeaderBar1");
+                dtm.Device.Write("valveTravelCounterLimit", 700u);
+                header.HeaderBarToolStrip.Items.OfType<ToolStripButton>().Single(b => b.ToolTipText == "DTM_Tooltip_FromDevicePartial").PerformClick();
+                Assert.Equal(2, dtm.Manager.Sequences.Started.Count(n => n == "ReadDiagnosisSettings"));
+                ShowPage(view, "DTM_DATACOUNT");
+                Assert.Equal("700", Shown(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit"));
+
+                int topic = 0;
+                DlgHelp.Showing = (file, id, country) => topic = id;
+                try
+                {
+                    header.HelpDTMToolStripMenuItem.PerformClick();
+                }
+                finally
+                {
+                    DlgHelp.Showing = null;
+                }
+                Assert.Equal(1081, topic);
+                header.AboutToolStripMenuItem.PerformClick();
+                Application.OpenForms.OfType<DTGAbout>().Single().Close();
+                header.HeaderBarToolStripPrintButton.PerformClick();
+                Assert.Contains(dtm.Manager.Items, i => i.Name == "&&private&&PRINT_FILE");
+
+                // Cancel discards the page's edit and closes; the device keeps its value.
+                Edit(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit", "900");
+                Field<DTGButtonControl>(view, "dtgButtonControl1").Button(1).PerformClick();
+                Application.DoEvents();
+                Assert.True(view.IsDisposed);
+                Assert.Equal(700u, dtm.Device.Read("valveTravelCounterLimit", 0u));
+
+                // OK writes the page and closes.
+                view = (Diagnosis)form.OpenFunction("Diagnosis");
+                Application.DoEvents();
+                ShowPage(view, "DTM_DATACOUNT");
+                Edit(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit", "900");
+                Field<DTGButtonControl>(view, "dtgButtonControl1").Button(0).PerformClick();
+                Application.DoEvents();
+                Assert.True(view.IsDisposed);
+                Assert.Equal(900u, dtm.Device.Read("valveTravelCounterLimit", 0u));
+
+                // Close from the File menu.
+                view = (Diagnosis)form.OpenFunction("Diagnosis");
+                Application.DoEvents();
+                Field<DTGHeaderBar>(view, "dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
+                Application.DoEvents();
+                Assert.True(view.IsDisposed);
+                Assert.DoesNotContain("deviceStatus7", dtm.Manager.CyclicItems);
+            }
+        }
     }
 }
