@@ -654,6 +654,8 @@ namespace VELVADEX
             ((IRegUnregister)this.dtgLTUYOffUpLowLim).CommitParameterChange();
             ((IRegUnregister)this.dtgPressureHighLimit).CommitParameterChange();
             ((IRegUnregister)this.dtgPressureLowLimit).CommitParameterChange();
+            ((IRegUnregister)this.dtgTimeLatch).CommitParameterChange();
+            ((IRegUnregister)this.dtgLTULeakageSensitivity).CommitParameterChange();
         }//End of CommitDataChanges        
         #endregion 
 

@@ -214,10 +214,12 @@ namespace VELVADEX.Tests
 
                 Edit(page, "dtgLTUkpUpLowLim", 2.5f.ToString());
                 Edit(page, "dtgLTUPosTimeout", 45f.ToString());
+                Edit(page, "dtgTimeLatch", "12");
                 Apply(view);
                 Assert.Equal("WriteDiagnosisSettings", dtm.Manager.Sequences.Started.Last());
                 Assert.Equal(2.5f, dtm.Device.Read("ipvmUpKpLowLimit", 0f));
                 Assert.Equal(45f, dtm.Device.Read("ValveDiag_positioningTimeLimit", 0f));
+                Assert.Equal(12f, dtm.Device.Read("diagnosisLatchTime", 0f));
             }
         }
 
@@ -533,6 +535,48 @@ namespace VELVADEX.Tests
                 Application.DoEvents();
                 Assert.True(view.IsDisposed);
                 Assert.DoesNotContain("deviceStatus7", dtm.Manager.CyclicItems);
+            }
+        }
+
+        [Fact]
+        public void Simulation_Declined_LeavesTheOverviewOnTheDeviceStatus()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            using (Open(dtm, out Diagnosis view))
+            {
+                DiagnosisOverview overview = Field<DiagnosisOverview>(view, "diagnosisOverview1");
+                CheckBox simulation = Field<CheckBox>(overview, "chkSimulationMode");
+                Dlg.Answer = (text, buttons) => DialogResult.No;
+                try
+                {
+                    simulation.CheckState = CheckState.Checked;
+                }
+                finally
+                {
+                    Dlg.Answer = null;
+                }
+                Assert.False(simulation.Checked);
+                Assert.Empty(Field<RadTreeView>(overview, "radSimlnDiagnosisTree").Nodes);
+                Apply(view);
+                Assert.DoesNotContain("WRITE_DIAG_SIMLN", dtm.Manager.Sequences.Started);
+                Assert.Equal(0u, dtm.Device.Read("diagnosisSimulationStatus", 0u));
+            }
+        }
+
+        [Fact]
+        public void Disconnected_TheViewIsDisabled_AndApplyWritesNothing()
+        {
+            Dtm dtm = Frame.Program.CreateDtm();
+            dtm.Device.Write("valveTravelCounterLimit", 700u);
+            using (Open(dtm, out Diagnosis view))
+            {
+                ShowPage(view, "DTM_DATACOUNT");
+                Edit(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit", "900");
+                dtm.Disconnect();
+                Assert.False(view.Enabled);
+                Apply(view);
+                Assert.DoesNotContain("WriteDataAndCounters", dtm.Manager.Sequences.Started);
+                Assert.Equal(700u, dtm.Device.Read("valveTravelCounterLimit", 0u));
             }
         }
     }
