@@ -1214,7 +1214,7 @@ namespace VELVADEX
                         var intConnect = 0;
                         _objSvItems.GetItemCurrentUIntValue("&&private&&Connect", ref intConnect);
                         // The raw unsigned value is cast straight to ConnectState. Only
-                        // ConnectedToDD enables the control; every other state, including values
+                        // Connected enables the control; every other state, including values
                         // outside the enum, disables it.
                         var objConnectState = (ConnectState) intConnect;
                         _blnConnected = objConnectState == ConnectState.Connected;

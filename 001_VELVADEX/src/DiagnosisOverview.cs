@@ -224,7 +224,7 @@ namespace VELVADEX
                             // Six ints from the device fill bytes 0-5 only; bytes 6 and 7 stay
                             // zero, so bits 48-63 of the result are always clear. Convert.ToByte
                             // throws on a value outside 0-255, and the catch below turns that into
-                            // DTM500_OK with no update.
+                            // OK with no update.
                             arrbytDiagExtbytes[i] = Convert.ToByte(arrintDiagExtTmp[i]);
                         }
                         // BitConverter reads the buffer in machine byte order (little-endian on
@@ -1648,13 +1648,13 @@ namespace VELVADEX
                                 // failure (6) and 0 to blank (0). Any other value reuses the
                                 // position from the previous entry.
                                 case 1:
-                                    possition = 5; //ImageListIconIndex.Namur_Check
+                                    possition = 5; //ImageListIconIndex.Test
                                     break;
                                 case 2:
-                                    possition = 4; //ImageListIconIndex.Namur_out_of_spec
+                                    possition = 4; //ImageListIconIndex.OutOfSpecs
                                     break;
                                 case 3:
-                                    possition = 3; //ImageListIconIndex.Namur_Maintence
+                                    possition = 3; //ImageListIconIndex.Maintenance
                                     break;
                                 case 4:
                                     possition = 6; //ImageListIconIndex.Fail
