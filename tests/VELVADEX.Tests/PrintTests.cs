@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -75,6 +76,28 @@ namespace VELVADEX.Tests
             Assert.EndsWith("</table></body></html>", html);
             Assert.DoesNotContain("#", html);
             Assert.DoesNotContain("$", html);
+        }
+
+        [Theory]
+        [InlineData("Operate")]
+        [InlineData("Calibration")]
+        [InlineData("SpecialFunction")]
+        [InlineData("Simulation")]
+        [InlineData("Diagnosis")]
+        public void PrintButtonOfEachView_BuildsThePageFromTheDevice(string function)
+        {
+            Dtm dtm = Connected("tag", "TV-101");
+            using (Frame.MainForm form = new Frame.MainForm(dtm))
+            {
+                form.Show();
+                Control view = form.OpenFunction(function);
+                Application.DoEvents();
+
+                ((DTGHeaderBar)Field(view, "dtgHeaderBar1")).HeaderBarToolStripPrintButton.PerformClick();
+
+                PrintPreviewBrowser print = ((Dictionary<int, IView>)Field(dtm.Manager, "_views")).Values.OfType<PrintPreviewBrowser>().Single();
+                Assert.Contains("<td>TAG_NAME</td><td>TV-101</td>", Html(print));
+            }
         }
 
         [Fact]
