@@ -209,17 +209,17 @@ namespace VELVADEX
         {
             CleanUp();
 
-            return ViewResult.ValsNoError;
+            return ViewResult.OK;
         }
 
         /// <summary>
         /// DTM does not support 'Hide' feature.
-        /// Returns ViewResult.ValsNoError.
+        /// Returns ViewResult.OK.
         /// </summary>
         /// <returns>ViewResult Vals_NoError</returns>
         ViewResult IView.Hide()
         {
-            return ViewResult.ValsNoError;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -230,16 +230,16 @@ namespace VELVADEX
                 // are answered with an error.
                 if (_objSvItems == null)
                 {
-                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.SysError,
+                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error,
                         "Failed to retrieve any items using DTGSVItems");
-                    return ViewResult.ValsError;
+                    return ViewResult.ERROR;
                 }
                 var item = _objSvItems.GetItemByHandle(lAppletItemHandle);
                 if (item == null)
                 {
-                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.SysError,
+                    Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error,
                         "Failed to retrieve any items using DTGSVItem");
-                    return ViewResult.ValsError;
+                    return ViewResult.ERROR;
                 }
                 switch (item.ItemName)
                 {
@@ -291,13 +291,13 @@ namespace VELVADEX
                         }
                         break;
                 }
-                return ViewResult.ValsNoError;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
                 // Any exception during a notification is reported as success. Exceptions thrown
                 // inside a queued redraw are not caught here at all.
-                return ViewResult.ValsNoError;
+                return ViewResult.OK;
             }
             
         }
@@ -312,31 +312,31 @@ namespace VELVADEX
                 // the rest. Any failure turns the result into ValsError.
                 _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_0") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_1") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_2") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_3") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_4") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_5") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_6") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_7") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_8") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_9") == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressFrictLimit_10") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_0") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_1") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_2") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_3") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_4") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_5") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_6") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_7") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_8") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_9") == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressFrictLimit_10") == null) bReturn = false;
 
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_0", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_1", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_2", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_3", false, 4, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_4", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_5", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_6", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_7", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_8", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_9", false, 4) == null) bReturn = false;
-                if (_objSvItems.Register(DataTypeId.Float, "PressStictLimit_10", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_0", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_1", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_2", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_3", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_4", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_5", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_6", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_7", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_8", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_9", false, 4) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.FLOAT, "PressStictLimit_10", false, 4) == null) bReturn = false;
 
-                if (_objSvItems.Register(DataTypeId.UInt32, "PressureUnit", true) == null) bReturn = false;
+                if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "PressureUnit", true) == null) bReturn = false;
 
                 // BeginInvoke followed by EndInvoke runs the plot setup on the UI thread and waits
                 // for it, so SetPrintData below works on an initialised plot.
@@ -355,27 +355,27 @@ namespace VELVADEX
                 }
                 SetPrintData();
                 _objAlwaysView.DrawGraph += ObjAlwaysViewDrawGraph;
-                return bReturn ? ViewResult.ValsNoError : ViewResult.ValsError;
+                return bReturn ? ViewResult.OK : ViewResult.ERROR;
             }
             catch (NullReferenceException ex)
             {
                 // Only NullReferenceException is handled here, for example when
                 // SetAlwaysViewObject was not called first. Other exceptions reach the caller.
-                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.SysError,
+                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error,
                     ex.Message + ex.StackTrace);
-                return ViewResult.ValsError;
+                return ViewResult.ERROR;
             }
             
         }
 
         /// <summary>
         /// DTM does not support 'Show' feature.
-        /// Returns ViewResult.ValsNoError.
+        /// Returns ViewResult.OK.
         /// </summary>
         /// <returns>ViewResult Vals_NoError</returns>
         ViewResult IView.Show()
         {
-            return ViewResult.ValsNoError;
+            return ViewResult.OK;
         }
 
         #endregion

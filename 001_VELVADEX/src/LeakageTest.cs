@@ -57,12 +57,12 @@ namespace VELVADEX
 
         ViewResult IView.Destroy()
         {
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -78,7 +78,7 @@ namespace VELVADEX
                 //check for nullpointer exceptions/////
                 if (_objSvItems == null)
                 {
-                    return ViewResult.FAIL;
+                    return ViewResult.ERROR;
                 }
                 DTGSVItem coTempItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
                 switch (coTempItem.ItemName)
@@ -97,15 +97,15 @@ namespace VELVADEX
                                     case UNSUPPORTED_USERMODE:
                                         // LeakageTestStatus values written in this class: 0 reset,
                                         // 1 running, 2 not started, 3 passed, 4 failed.
-                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)2, DataType.Default);
+                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)2, DataType.UInt);
                                         TestResult = EDP300Helper.ValveHealthTestResult.NotStarted;
                                         break;
                                     case PASSED:
-                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)3, DataType.Default);
+                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)3, DataType.UInt);
                                         TestResult = EDP300Helper.ValveHealthTestResult.Passed;
                                         break;
                                     case FAILED:
-                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)4, DataType.Default);
+                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)4, DataType.UInt);
                                         TestResult = EDP300Helper.ValveHealthTestResult.Failed;
                                         break;
                                 }
@@ -188,15 +188,15 @@ namespace VELVADEX
                         }
                         break;
                 }
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException)
             {
-                return ViewResult.FAIL;
+                return ViewResult.ERROR;
             }
             catch (Exception)
             {
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
         }
 
@@ -212,30 +212,30 @@ namespace VELVADEX
                 if (_objSvItems == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.FAIL;
+                    return ViewResult.ERROR;
                 }
                 //Register the Items
-                if (_objSvItems.Register(DataTypeId.DTG_BOOL, "StopValveDiagnosis") == null)
+                if (_objSvItems.Register(DataTypeId.BOOLEAN, "StopValveDiagnosis") == null)
                 {
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.NORMAL, "Failed to Register StopValveDiagnosis");
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Failed to Register StopValveDiagnosis");
                 }
                 // The plot must be registered before SetPrintData, because SetPrintData reads
                 // Device_Type and tag through the plot.
                 RegisterEdpxyPlot(this);
                 SetPrintData();
-                return ViewResult.SUCCESS;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.NORMAL, "Exception Occured in Input Output configuration : " + ex.Message);
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.NORMAL, "Stack Trace :" + ex.StackTrace);
-                return ViewResult.FAIL;
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Exception Occured in Input Output configuration : " + ex.Message);
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Stack Trace :" + ex.StackTrace);
+                return ViewResult.ERROR;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.SUCCESS;
+            return ViewResult.OK;
         }
 
         #region Variables
@@ -276,7 +276,7 @@ namespace VELVADEX
             _dtgxyPlot = new EDP300_XYPlot();
             // A new control starts idle: Start is enabled and the displayed status is reset to 0.
             SetButtonStatus(true);
-            EDP300Helper.PutItemValue("LeakageTestStatus", 0, DataType.Default);
+            EDP300Helper.PutItemValue("LeakageTestStatus", 0, DataType.UInt);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace VELVADEX
             btnStop.Enabled = !blnFdtLocked;
             // Users at the None or Observer level get both buttons disabled, whatever the lock
             // state.
-            if (_objAlwaysView.UserLevel == SV4USER.DTG_LVL_NONE || _objAlwaysView.UserLevel == SV4USER.DTG_LVL_OBSERVER)
+            if (_objAlwaysView.UserLevel == SV4USER.Observer || _objAlwaysView.UserLevel == SV4USER.Observer)
             {
                 btnStart.Enabled = false;
                 btnStop.Enabled = false;
@@ -387,7 +387,7 @@ namespace VELVADEX
                 catch (System.IO.FileNotFoundException ie)
                 {
                     //Show Messagebox if any exception occurs
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR,
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error,
                                         _objAlwaysView.LoadResString("DTM_PRINTDATA_ERROR_DESC") + ie.StackTrace);
                     // Only a missing layout file is shown to the user; other failures are only
                     // traced.
@@ -397,7 +397,7 @@ namespace VELVADEX
                 }
                 catch (Exception e)
                 {
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, e.StackTrace);
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, e.StackTrace);
                 }
             }
         }
@@ -432,8 +432,8 @@ namespace VELVADEX
 
             // Offline diagnosis mode and user mode 19 are written before the start sequence is
             // forced.
-            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 1, DataType.Default);
-            EDP300Helper.PutItemValue("userMode", 19, DataType.Default);
+            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 1, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
             _objAlwaysView.ForceSequence("LeakageTestStart");
 
             RegisterCyclicObjects();
@@ -443,7 +443,7 @@ namespace VELVADEX
                 UpdateAutoTestStatus(6, _objAlwaysView.LoadResString("PREPARE_TEST"));
             }
 
-            EDP300Helper.PutItemValue("LeakageTestStatus", (uint)1, DataType.Default);
+            EDP300Helper.PutItemValue("LeakageTestStatus", (uint)1, DataType.UInt);
             _testStarted = true;
         }
 
@@ -454,7 +454,7 @@ namespace VELVADEX
         internal void AbortTest()
         {
             // Writing user mode 0 takes the device out of the test mode set in StartLeakageTest.
-            EDP300Helper.PutItemValue("userMode", 0, DataType.Default);
+            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
             _objAlwaysView.ForceSequence("LeakageTestStop");
             UnRegisterCyclicObjects();
             TestResult = EDP300Helper.ValveHealthTestResult.Aborted;
@@ -471,14 +471,14 @@ namespace VELVADEX
 
         private void RegisterCyclicObjects()
         {
-            if (_objSvItems.Register(DataTypeId.DTG_INT, "ValveDiag_Progress", true, 103) == null)
+            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_Progress", true, 103) == null)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.NORMAL, "Failed to Register the Object ValveDiag_Progress");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Failed to Register the Object ValveDiag_Progress");
             }
             //register the offline diagnosis object for getting the test result
-            if (_objSvItems.Register(DataTypeId.DTG_BOOL, "ValveDiag_OfflineDiagnosis", true, 0) == null)
+            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_OfflineDiagnosis", true, 0) == null)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.NORMAL, "Failed to Register the Object ValveDiag_OfflineDiagnosis");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Failed to Register the Object ValveDiag_OfflineDiagnosis");
             }
         }
 
@@ -521,7 +521,7 @@ namespace VELVADEX
             AbortTest();
             SetButtonStatus(true);
             // Resets the displayed result so it does not show the outcome of an earlier run.
-            EDP300Helper.PutItemValue("LeakageTestStatus", 0, DataType.Default);
+            EDP300Helper.PutItemValue("LeakageTestStatus", 0, DataType.UInt);
 
         }
 
@@ -529,7 +529,7 @@ namespace VELVADEX
         {
             IView objPrint = new PrintComponent.PrintPreviewBrowser { PrintFileName = "LeakageTest_Print.xml" };
             // The preview is shown only if the host accepted the view registration.
-            if (_objAppletItemManger.fncRegisterView(objPrint) == GeneralCodes.GNRLCODE_OK)
+            if (_objAppletItemManger.fncRegisterView(objPrint) == GeneralCodes.OK)
                 objPrint.Show();
         }
     }

@@ -62,7 +62,7 @@ namespace VELVADEX
             // Start is enabled and Stop disabled until a test runs. The displayed status starts at
             // 0.
             SetButtonStatus(true);
-            EDP300Helper.PutItemValue("ValveseatTestStatus", 0);
+            EDP300Helper.PutItemValue("ValveseatTestStatus", 0, DataType.UInt);
         }
 
         #endregion
@@ -72,7 +72,7 @@ namespace VELVADEX
         /// </summary>
         internal void AbortTest()
         {
-            EDP300Helper.PutItemValue("userMode", 0);
+            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
             _objAlwaysView.StartSequenceInQueue("ValveDiagnosis_Stop");
             UnRegisterCyclicObjects();
             TestResult = EDP300Helper.ValveHealthTestResult.Aborted;
@@ -102,15 +102,15 @@ namespace VELVADEX
                 UpdateAutoTestStatus(1, _objAlwaysView.LoadResString("PREPARE_TEST"));
 
             RegisterCyclicObjects();
-            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 6);
-            EDP300Helper.PutItemValue("userMode", 19);
+            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 6, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
             _objAlwaysView.ForceSequence("ValveSeatTest_Start");
             _blnStartTest = true;
 
             if (_autoTestInProgress)
                 UpdateAutoTestStatus(6, _objAlwaysView.LoadResString("PREPARE_TEST"));
 
-            EDP300Helper.PutItemValue("ValveseatTestStatus", 1u);
+            EDP300Helper.PutItemValue("ValveseatTestStatus", 1u, DataType.UInt);
             _testStarted = true;
         }
 
@@ -141,21 +141,21 @@ namespace VELVADEX
         private void RegisterCyclicObjects()
         {
             //Progress to HART
-            if (_objSvItems.Register(DataTypeId.DType_Int, "ValveDiag_Progress", true, 103, 10,
-                                     DTGSVItemType.DTGSV_WRITE_DATA) == null)
+            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_Progress", true, 103, 10,
+                                     DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME,
-                                                Severity.Debug,
+                                                Severity.Information,
                                                 "Failed to Register the Object ValveDiag_Progress");
 
             //Reference value from HART to UI
-            if (_objSvItems.Register(DataTypeId.DType_UChar,
+            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED,
                                      "ValveDiag_OfflineDiagnosis",
                                      true,
                                      0,
                                      5,
-                                     DTGSVItemType.DTGSV_WRITE_DATA) == null)
+                                     DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME,
-                                                Severity.Debug,
+                                                Severity.Information,
                                                 "Failed to Register the Object ValveDiag_OfflineDiagnosis");
         }
 
@@ -200,7 +200,7 @@ namespace VELVADEX
         /// <returns>The result of the operation. </returns>
         ViewResult IView.Destroy()
         {
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace VELVADEX
         /// <returns>The result of the operation. </returns>
         ViewResult IView.Hide()
         {
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -259,19 +259,19 @@ namespace VELVADEX
                                     {
                                         case 1:
                                             {
-                                                EDP300Helper.PutItemValue("ValveseatTestStatus", 2u);
+                                                EDP300Helper.PutItemValue("ValveseatTestStatus", 2u, DataType.UInt);
                                                 TestResult = EDP300Helper.ValveHealthTestResult.NotStarted;
                                             }
                                             break;
                                         case 2:
                                             {
-                                                EDP300Helper.PutItemValue("ValveseatTestStatus", 3u);
+                                                EDP300Helper.PutItemValue("ValveseatTestStatus", 3u, DataType.UInt);
                                                 TestResult = EDP300Helper.ValveHealthTestResult.Passed;
                                             }
                                             break;
                                         case 3:
                                             {
-                                                EDP300Helper.PutItemValue("ValveseatTestStatus", 4u);
+                                                EDP300Helper.PutItemValue("ValveseatTestStatus", 4u, DataType.UInt);
                                                 TestResult = EDP300Helper.ValveHealthTestResult.Failed;
                                             }
                                             break;
@@ -371,15 +371,15 @@ namespace VELVADEX
                         }
                         break;
                 }
-                return ViewResult.ViewOk;
+                return ViewResult.OK;
             }
             catch (NullReferenceException)
             {
-                return ViewResult.Failed;
+                return ViewResult.ERROR;
             }
             catch (Exception)
             {
-                return ViewResult.ViewOk;
+                return ViewResult.OK;
             }
         }
 
@@ -399,31 +399,31 @@ namespace VELVADEX
                 if (_objSvItems == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME,"Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.ERROR;
                 }
                 //All SV4 items need to be registered before control is activated 
-                if (_objSvItems.Register(DataTypeId.DType_UChar, "StopValveDiagnosis", false,
-                                         DTGSVItemType.DTGSV_WRITE_DATA) == null)
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME,Severity.Debug,
+                if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "StopValveDiagnosis", false,
+                                         DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME,Severity.Information,
                                                     "Failed to Register StopValveDiagnosis");
-                if (_objSvItems.Register(DataTypeId.DType_UChar, "ENM_UNIVERSAL_AI", false,
-                                         DTGSVItemType.DTGSV_WRITE_DATA) == null)
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Debug,
+                if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ENM_UNIVERSAL_AI", false,
+                                         DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information,
                                                     "Failed to Register ENM_UNIVERSAL_AI");
                 // The plot and the print data need the item manager set above, so they must come
                 // after it.
                 RegisterEdpxyPlot(this);
                 SetPrintData();
 
-                return ViewResult.ViewOk;
+                return ViewResult.OK;
             }
             catch (NullReferenceException Ex)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Debug,
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information,
                                                 "Exception Occured in Input Output configuration : " + Ex.Message);
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Debug,
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information,
                                                 "Stack Trace :" + Ex.StackTrace);
-                return ViewResult.Failed;
+                return ViewResult.ERROR;
             }
         }
 
@@ -433,7 +433,7 @@ namespace VELVADEX
         /// <returns>The result of the operation. </returns>
         ViewResult IView.Show()
         {
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -501,7 +501,7 @@ namespace VELVADEX
             btnStart.Enabled = !blnFdtLocked;
             btnStop.Enabled = !blnFdtLocked;
 
-            if (_objAlwaysView.UserLevel == SV4USER.OPERATOR || _objAlwaysView.UserLevel == SV4USER.MAINTENANCE)
+            if (_objAlwaysView.UserLevel == SV4USER.Operator || _objAlwaysView.UserLevel == SV4USER.Maintenance)
             {
                 btnStart.Enabled = false;
                 btnStop.Enabled = false;
@@ -648,7 +648,7 @@ namespace VELVADEX
             // display.
             AbortTest();
             SetButtonStatus(true);
-            EDP300Helper.PutItemValue("ValveseatTestStatus", 0);
+            EDP300Helper.PutItemValue("ValveseatTestStatus", 0, DataType.UInt);
         }
 
         private void BtnPrintClick(object sender, EventArgs e)
@@ -658,7 +658,7 @@ namespace VELVADEX
             objPrintView = new PrintPreviewBrowser();
             (objPrintView as PrintPreviewBrowser).PrintFileName = "ValveSeatTest_Print.xml";
             // The preview is only shown if the item manager accepted its registration.
-            if (_objAppletItemManger.fncRegisterView(objPrintView) == GeneralCodes.Done)
+            if (_objAppletItemManger.fncRegisterView(objPrintView) == GeneralCodes.OK)
                 objPrintView.Show();
 
         }
@@ -669,11 +669,11 @@ namespace VELVADEX
         /// </summary>
         private void BtnResetClick(object sender, EventArgs e)
         {
-            EDP300Helper.PutItemValue("ValveDiag_zeroPointPositionTolerance_0", (double)-1, DataType.Double);
-            EDP300Helper.PutItemValue("ValveDiag_zeroPointPositionTolerance_1", (double)1, DataType.Double);
+            EDP300Helper.PutItemValue("ValveDiag_zeroPointPositionTolerance_0", (double)-1, DataType.Float);
+            EDP300Helper.PutItemValue("ValveDiag_zeroPointPositionTolerance_1", (double)1, DataType.Float);
 
-            EDP300Helper.PutItemValue("ValveDiag_zeroPointUAITolerance_0", (double)-1, DataType.Double);
-            EDP300Helper.PutItemValue("ValveDiag_zeroPointUAITolerance_1", (double)1, DataType.Double);
+            EDP300Helper.PutItemValue("ValveDiag_zeroPointUAITolerance_0", (double)-1, DataType.Float);
+            EDP300Helper.PutItemValue("ValveDiag_zeroPointUAITolerance_1", (double)1, DataType.Float);
         }
         #endregion
 

@@ -107,7 +107,7 @@ namespace VELVADEX
                 // abort not needed, test is already finished or communication to device is not established
                 return;
             }
-            EDP300Helper.PutItemValue("userMode", 0, DataType.Byte);
+            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
             _objAlwaysView!.ForceSequence("ValveDiagnosis_Stop");
             EDP300Helper.PutItemValue("&&private&&CommunicationActive", false, DataType.Boolean);
             UnRegisterDiagnosisFlags();
@@ -148,20 +148,20 @@ namespace VELVADEX
             // handler never reads the previous run's values.
             for (var i = 0; i <= 120; i++)
             {
-                EDP300Helper.PutItemValue("ValveDiag_ValveBufferX_" + i, 0d, DataType.Byte);
-                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY_" + i, 0d, DataType.Byte);
-                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY2_" + i, 0d, DataType.Byte);
-                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY3_" + i, 0d, DataType.Byte);
-                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY4_" + i, 0d, DataType.Byte);
-                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY5_" + i, 0d, DataType.Byte);
-                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY6_" + i, 0d, DataType.Byte);
+                EDP300Helper.PutItemValue("ValveDiag_ValveBufferX_" + i, 0d, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY_" + i, 0d, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY2_" + i, 0d, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY3_" + i, 0d, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY4_" + i, 0d, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY5_" + i, 0d, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_ValveBufferY6_" + i, 0d, DataType.UInt);
             }
 
             // The diagnosis mode is set to 4 before the test is started. Its echo (see
             // NotifyChanged) is what sets _testInProgress, so progress updates are ignored until
             // it arrives.
-            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.Byte);
-            EDP300Helper.PutItemValue("userMode", 19, DataType.Byte);
+            EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
             ((IRegUnregister)dtgValveSignatureSteps).CommitParameterChange();
             _objAlwaysView!.ForceSequence("StepResponse_Download");
             RegisterCyclicObjects();
@@ -184,7 +184,7 @@ namespace VELVADEX
             {
                 InitializeXyPlot();
             }
-            EDP300Helper.PutItemValue("StopValveDiagnosis", 0, DataType.Byte);
+            EDP300Helper.PutItemValue("StopValveDiagnosis", 0, DataType.UInt);
         }
 
         void CommitDataChanges()
@@ -203,7 +203,7 @@ namespace VELVADEX
 			// levels disable them as well, whatever the lock state.
 			btnLoadArchive.Enabled = btnSave.Enabled = btnStart.Enabled = lstArchive.Enabled = !blnFdtLocked;
 
-            if (_objAlwaysView!.UserLevel == SV4USER.SV_SV4USER_OPERATOR || _objAlwaysView.UserLevel == SV4USER.SV_SV4USER_MAINTAINER)
+            if (_objAlwaysView!.UserLevel == SV4USER.Operator || _objAlwaysView.UserLevel == SV4USER.Maintenance)
             {
                 btnLoadArchive.Enabled = btnSave.Enabled = btnStart.Enabled = lstArchive.Enabled = false;
             }
@@ -512,21 +512,21 @@ namespace VELVADEX
 			
 			// This requests the next archive index before the load sequence is started again. Each
 			// LoadNextArchive event then fills one more list entry.
-			EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", _intArchiveNumber, DataType.Byte);
+			EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", _intArchiveNumber, DataType.UInt);
 
 			if(_objAlwaysView!.IsConnected)
 			{
                 var genCode = _objAlwaysView.ForceSequence("SpeedOverPosition_LoadArchive1");
 				// check forcesequence result
-				if (genCode == GeneralCodes.SEQUENCE_ALREADY_RUNNING)
+				if (genCode == GeneralCodes.OK)
 				{
 					// DTM sequence already started
-					_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATION, "Sucesfully Started second Archive");
+					_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Sucesfully Started second Archive");
 				}
 				else
 				{
 					// Some other sequence is running
-					_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to start the sequence Second Archive");
+					_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to start the sequence Second Archive");
 				}
 			}
 		}
@@ -621,7 +621,7 @@ namespace VELVADEX
                 _objSvItems.UnRegister(_objSvItem);
             }
 
-            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATION, "End of UnregisteringCyclicObjects");
+            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "End of UnregisteringCyclicObjects");
         }
 
         private void ShowStatusWindow()
@@ -643,29 +643,29 @@ namespace VELVADEX
 
         private void RegisterCyclicObjects()
         {
-            if (_objSvItems!.Register(DataTypeId.Int8, "ValveDiag_OfflineDianosisMode", true, INT_OFFLINE_STATE_HDL, 5, DTGSVItemType.Output) == null)
+            if (_objSvItems!.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_OfflineDianosisMode", true, INT_OFFLINE_STATE_HDL, 5, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to Register the Object ValveDiag_OfflineDianosisMode");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register the Object ValveDiag_OfflineDianosisMode");
             }
 
-			if(_objSvItems.Register(DataTypeId.Int8, "ValveDiag_offlineState", true, INT_OFFLINE_STATE_HDL, 5, DTGSVItemType.Output) == null)
+			if(_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_offlineState", true, INT_OFFLINE_STATE_HDL, 5, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 			{
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to Register the Object ValveDiag_offlineState");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register the Object ValveDiag_offlineState");
 			}
 
-			if(_objSvItems.Register(DataTypeId.UInt16, "ValveDiag_Progress", true, 10, 5, DTGSVItemType.Output) == null)
+			if(_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_Progress", true, 10, 5, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 			{
-                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to Register the Object ValveDiag_Progress");
+                _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register the Object ValveDiag_Progress");
 			}
 
-            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATION, "End of Registering Cyclic Objects");
+            _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "End of Registering Cyclic Objects");
         }
 
 		private void RegisterDiagnosisFlags()
 		{
-			if (_objSvItems!.Register(DataTypeId.UInt16, "ValveDiag_OfflineDiagnosisFlags", true, INT_OFFLINE_STATE_HDL, 5, DTGSVItemType.Output) == null)
+			if (_objSvItems!.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_OfflineDiagnosisFlags", true, INT_OFFLINE_STATE_HDL, 5, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
 			{
-				_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to Register the Object ValveDiag_OfflineDiagnosisFlags");
+				_objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register the Object ValveDiag_OfflineDiagnosisFlags");
 			}
 		}
 
@@ -688,9 +688,9 @@ namespace VELVADEX
 		{
 			_intArchiveNumber = 0;
 
-			EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.Byte);
-            EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", 0, DataType.Byte);
-			EDP300Helper.PutItemValue("ValveDiag_archiveRequestData", _intArchiveNumber, DataType.Byte);
+			EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.UInt);
+            EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", 0, DataType.UInt);
+			EDP300Helper.PutItemValue("ValveDiag_archiveRequestData", _intArchiveNumber, DataType.UInt);
 			_objAlwaysView!.StartSequenceInQueue("SpeedOverPosition_LoadArchive1");
 			lstArchive.Items.Clear();
 			_blnLoadArvhive = true;
@@ -755,12 +755,12 @@ namespace VELVADEX
 				}
 				catch (FileNotFoundException fileNotfoundEx)
 				{
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATION, _objAlwaysView!.LoadResString("DTM_PRINTDATA_ERROR_DESC") + fileNotfoundEx.StackTrace);
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, _objAlwaysView!.LoadResString("DTM_PRINTDATA_ERROR_DESC") + fileNotfoundEx.StackTrace);
                     _objDlg!.DTGMessageBox(_objAlwaysView.LoadResString("DTM_PRINTDATA_ERROR_DESC"), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, 0,_objAlwaysView.LoadResString("DTM_ERROR"), "", 0);
 				}
 				catch(Exception objEx)
 				{
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATION, objEx.StackTrace);
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, objEx.StackTrace);
 				}
 			}
 		}
@@ -768,7 +768,7 @@ namespace VELVADEX
 		ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
 		{
             //If lStateInfo==24 then it is irraleveant data and discard it.
-            if ((lStateInfo & 16) > 0 || (lStateInfo & 8) > 0) return ViewResult.EDM_VIEW_OK;
+            if ((lStateInfo & 16) > 0 || (lStateInfo & 8) > 0) return ViewResult.OK;
 
             try
             {
@@ -777,7 +777,7 @@ namespace VELVADEX
                 var intOfflineState = 0;
                 if (objDTGSVItem == null)
                 {
-                    return ViewResult.EDM_VIEW_FAIL;
+                    return ViewResult.ERROR;
                 }
                 var objAppItemValue = _objSvItems.GetItemCurrentValue(objDTGSVItem);
                 switch (objDTGSVItem.ItemName)
@@ -863,7 +863,7 @@ namespace VELVADEX
                                 AbortTest();
                                 if (_blnStopTest)
                                 {
-                                    EDP300Helper.PutItemValue("userMode", 0, DataType.Byte);
+                                    EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
                                     _blnOfflineMode = false;
                                 }
                             }
@@ -922,8 +922,8 @@ namespace VELVADEX
                     case "ValveDiag_OfflineDiagnosisFlags":
                         var devValue1 = Convert.ToDouble(_objSvItems.GetItemCurrentValue("ValveDiag_OfflineDiagnosisFlags"), _objAlwaysView!.CurrentFrameCulture.NumberFormat);
                         EDP300Helper.GetDiagnosisFlags(Convert.ToInt32(devValue1), out var blnArchiveError, out var blnArchiveBusy);
-                        _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATION, "NV Error: " + blnArchiveError);
-                        _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATION, "NV Busy: " + blnArchiveBusy);
+                        _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "NV Error: " + blnArchiveError);
+                        _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "NV Busy: " + blnArchiveBusy);
 						
                         // The next archive step is queued only while the archive is neither busy
                         // nor in error. Otherwise it waits for the next flags notification.
@@ -996,17 +996,17 @@ namespace VELVADEX
                         }
                         break;
                 }
-                return ViewResult.EDM_VIEW_OK;
+                return ViewResult.OK;
             }
             catch (NullReferenceException nullEx)
             {
                 DebugTrace.LogError(COMPONENT_NAME, "Exception Occured in IView.NotifyChanged :" + nullEx.Message);
                 DebugTrace.LogError(COMPONENT_NAME, "Stack Trace :" + nullEx.StackTrace);
-                return ViewResult.EDM_VIEW_FAIL;
+                return ViewResult.ERROR;
             }
             catch (Exception)
             {
-                return ViewResult.EDM_VIEW_OK;
+                return ViewResult.OK;
             }
         }
 
@@ -1023,24 +1023,24 @@ namespace VELVADEX
                 if (_objSvItems == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.EDM_VIEW_FAIL;
+                    return ViewResult.ERROR;
                 }
 
-                if(!(_objSvItems.Register(DataTypeId.Int8, "&&private&&Connect", false, DTGSVItemType.Output) is DTGSVItem))
+                if(!(_objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&Connect", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) is DTGSVItem))
                 {
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to Register private applet item Connect");
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register private applet item Connect");
                     blnResult = false;
                 }
 
                 //This item is added to stop the communication to HART If USer Click "stop" button.
-                if(_objSvItems.Register(DataTypeId.Int8, "StopValveDiagnosis", false, DTGSVItemType.Output) == null)
+                if(_objSvItems.Register(DataTypeId.DS_UNSIGNED, "StopValveDiagnosis", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to Register StopValveDiagnosis");
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register StopValveDiagnosis");
                     blnResult = false;
                 }
-                if (_objSvItems.Register(DataTypeId.Int8, "PressureUnit", true, DTGSVItemType.Output) == null)
+                if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "PressureUnit", true, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to Register PressureUnit");
+                    _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Failed to Register PressureUnit");
                     blnResult = false;
                 }
 
@@ -1059,40 +1059,40 @@ namespace VELVADEX
 
                 if (!blnResult)
                 {
-                    return ViewResult.EDM_VIEW_FAIL;
+                    return ViewResult.ERROR;
                 }
-                return ViewResult.EDM_VIEW_OK;
+                return ViewResult.OK;
             }
 
             catch (NullReferenceException nullEx)
             {
                 DebugTrace.LogError(COMPONENT_NAME, "Exception Occured in Input Output configuration : " + nullEx.Message);
                 DebugTrace.LogError(COMPONENT_NAME, "Stack Trace :" + nullEx.StackTrace);
-                return ViewResult.EDM_VIEW_FAIL;
+                return ViewResult.ERROR;
             }
 		}
 
 		ViewResult IView.Show()
 		{
-            return ViewResult.EDM_VIEW_OK;
+            return ViewResult.OK;
         }
 
 		ViewResult IView.Hide()
 		{
-            return ViewResult.EDM_VIEW_OK;
+            return ViewResult.OK;
         }
 
 		ViewResult IView.Destroy()
 		{
 			_objAlwaysView!.LoadNextArchive -= ObjAlwaysViewLoadNextArchive;
 			_objAlwaysView.DrawGraph -= ObjAlwaysViewDrawGraph;
-            return ViewResult.EDM_VIEW_OK;
+            return ViewResult.OK;
         }
 		
 		#region Control Events
 		private void BtnResetClick(object sender, EventArgs e)
 		{
-			EDP300Helper.PutItemValue("ValveDiag_valveSignatureSteps", 10, DataType.Byte);
+			EDP300Helper.PutItemValue("ValveDiag_valveSignatureSteps", 10, DataType.UInt);
 		}
 
 		private void BtnStartClick(object sender, EventArgs e)
@@ -1113,16 +1113,16 @@ namespace VELVADEX
 
 		private void BtnSaveClick(object sender, EventArgs e)
 		{
-			EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.Byte);
+			EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.UInt);
             EDP300Helper.GetUIntValue("ValveDiag_ArchiveNo_VlSig", false, out var uintArchiveNo);
-            EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", uintArchiveNo.ToString(_objAlwaysView!.CurrentFrameCulture.NumberFormat), DataType.Byte);
-			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferDay", DateTime.Now.Day, DataType.Byte);
-			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferMonth", DateTime.Now.Month, DataType.Byte);
-			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferYear", DateTime.Now.Year - 1900, DataType.Byte);
+            EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", uintArchiveNo.ToString(_objAlwaysView!.CurrentFrameCulture.NumberFormat), DataType.UInt);
+			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferDay", DateTime.Now.Day, DataType.UInt);
+			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferMonth", DateTime.Now.Month, DataType.UInt);
+			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferYear", DateTime.Now.Year - 1900, DataType.UInt);
 			// This is the inverse of the 0.03125 ms unit used when loading. For example, 12:00
 			// equals 43200000 ms, which is 1382400000 units.
 			var intReadOut = Convert.ToSingle(DateTime.Now.TimeOfDay.TotalMilliseconds / 0.03125);
-			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferTime1", intReadOut, DataType.Byte);
+			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferTime1", intReadOut, DataType.UInt);
 			((IRegUnregister)dtgArchiveNo).CommitParameterChange();
 			_objAlwaysView.StartSequenceInQueue("SpeedOverPosition_SaveArchive");
 		}
@@ -1144,11 +1144,11 @@ namespace VELVADEX
 
 			RegisterDiagnosisFlags();
 			RegisterCyclicObjects();
-			EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.Byte);
+			EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.UInt);
 			// The list index is used directly as the device archive number, because entries were
 			// inserted in archive order.
-			EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", lstArchive.SelectedIndex, DataType.Byte);
-			EDP300Helper.PutItemValue("ValveDiag_archiveRequestData", 1, DataType.Byte);
+			EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", lstArchive.SelectedIndex, DataType.UInt);
+			EDP300Helper.PutItemValue("ValveDiag_archiveRequestData", 1, DataType.UInt);
 			_objAlwaysView!.StartSequenceInQueue("SpeedOverPosition_LoadArchive1");
 			EDP300Helper.PutItemValue("&&private&&CommunicationActive", true, DataType.Boolean);
             if (InvokeRequired)

@@ -73,6 +73,9 @@ namespace DRAVEVIO.DTM500.Library
         IAppletItemManager AppletItemMngRef { set; }
         string GetInstallationRoot { get; }
         void DTGErrorMsg(string component, SeverityLevel level, string message);
+        /// <summary>The message box with a check box of that text (when the flag is set) the user may tick.</summary>
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
+            MessageBoxOptions options, string caption, string helpFile, long helpId, bool showCheckBox, string checkBoxText);
     }
 
     public interface IAppletItemManager

@@ -23,6 +23,12 @@ namespace DRAVEVIO.DTM500.Library
             Func<string, MessageBoxButtons, DialogResult> answer = Answer;
             return answer != null ? answer(text, buttons) : MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
+
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
+            MessageBoxOptions options, string caption, string helpFile, long helpId, bool showCheckBox, string checkBoxText)
+        {
+            return DTGMessageBox(text, buttons, icon, defaultButton, options, caption, helpFile, helpId);
+        }
     }
 
     /// <summary>No string tables ship: a text is answered with its key, which callers take as "no entry".</summary>

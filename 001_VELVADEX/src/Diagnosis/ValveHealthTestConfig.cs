@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using VELVADEX.Properties;
-using EDP300_HARTData_MapLib;
 
 namespace VELVADEX.Src.Diagnosis
 {
@@ -201,9 +200,9 @@ namespace VELVADEX.Src.Diagnosis
                 EDP300Helper.PutItemValue("ValveDiag_stepResponseRange_1", 90, DataType.Float);
                 // The sample time is stored in units of 20 ms, as the unit caption of its field
                 // shows, so 50 here gives 50 × 20 ms = 1 s.
-                EDP300Helper.PutItemValue("ValveDiag_valueBufferSampleTime", 50, DataType.Int);
-                EDP300Helper.PutItemValue("ValveDiag_valveSignatureSteps", 10, DataType.Int);
-                EDP300Helper.PutItemValue("ValveDiag_valueBufferIPFactor", 50, DataType.Int);
+                EDP300Helper.PutItemValue("ValveDiag_valueBufferSampleTime", 50, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_valveSignatureSteps", 10, DataType.UInt);
+                EDP300Helper.PutItemValue("ValveDiag_valueBufferIPFactor", 50, DataType.UInt);
             }
             catch (InvalidCastException)
             {

@@ -12,24 +12,60 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    /// <summary>The base of the framework's text controls: the width of the text box.</summary>
+    /// <summary>The base of the framework's text controls: caption, text box and unit, their layout and the text box's settings.</summary>
     public abstract class DTGIntermediateTextBox : UserControl
     {
         private int _textWidth = 80;
 
         public int TextWidth { get { return _textWidth; } set { _textWidth = value; Arrange(); } }
 
+        protected readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        protected readonly TextBox _text = new TextBox();
+        protected readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        protected int _leftLabel, _widthLabel = 100, _leftText = 104, _leftUnit = 188, _widthUnit = 40;
+
+        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
+        public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
+        public ContentAlignment AlignmentLabel { get { return _label.TextAlign; } set { _label.TextAlign = value; } }
+        public ContentAlignment AlignmentUnit { get { return _unit.TextAlign; } set { _unit.TextAlign = value; } }
+        public bool VisibleLabel { get { return _label.Visible; } set { _label.Visible = value; } }
+        public bool VisibleUnit { get { return _unit.Visible; } set { _unit.Visible = value; } }
+        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; Arrange(); } }
+        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; Arrange(); } }
+        public int LeftText { get { return _leftText; } set { _leftText = value; Arrange(); } }
+        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; Arrange(); } }
+        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; Arrange(); } }
+        /// <summary>Decimals a number is shown with.</summary>
+        public int SetPrecision { get; set; } = -1;
+        public bool SuppressResize { get; set; }
+        public ParameterIcon SetIcon { get; set; }
+        public bool ShowIcon { get; set; }
+        public Image ToolTipIcon { get; set; }
+        public string ToolTipText { get; set; }
+        public Color BackColorControl { get { return _text.BackColor; } set { _text.BackColor = value; } }
+
+        public bool ReadOnly { get { return _text.ReadOnly; } set { _text.ReadOnly = value; } }
+        public bool AcceptsReturn { get { return _text.AcceptsReturn; } set { _text.AcceptsReturn = value; } }
+        public AutoCompleteMode AutoCompleteMode { get { return _text.AutoCompleteMode; } set { _text.AutoCompleteMode = value; } }
+        public AutoCompleteSource AutoCompleteSource { get { return _text.AutoCompleteSource; } set { _text.AutoCompleteSource = value; } }
+        public CharacterCasing CharacterCasing { get { return _text.CharacterCasing; } set { _text.CharacterCasing = value; } }
+        public bool HideSelection { get { return _text.HideSelection; } set { _text.HideSelection = value; } }
+        public string[] Lines { get { return _text.Lines; } set { _text.Lines = value; } }
+        public int MaxLength { get { return _text.MaxLength; } set { _text.MaxLength = value; } }
+        public bool Multiline { get { return _text.Multiline; } set { _text.Multiline = value; } }
+        public char PasswordChar { get { return _text.PasswordChar; } set { _text.PasswordChar = value; } }
+        public ScrollBars ScrollBars { get { return _text.ScrollBars; } set { _text.ScrollBars = value; } }
+        public HorizontalAlignment TextAlign { get { return _text.TextAlign; } set { _text.TextAlign = value; } }
+        public bool UseSystemPasswordChar { get { return _text.UseSystemPasswordChar; } set { _text.UseSystemPasswordChar = value; } }
+        public bool WordWrap { get { return _text.WordWrap; } set { _text.WordWrap = value; } }
+
         protected abstract void Arrange();
     }
 
     public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister
     {
-        private readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
-        private readonly TextBox _text = new TextBox();
-        private readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         private readonly ItemBinding _binding;
         private string _shown = string.Empty;
-        private int _leftLabel, _widthLabel = 100, _leftText = 104, _leftUnit = 188, _widthUnit = 40;
 
         public DTGLabelTextUnit()
         {
@@ -56,8 +92,6 @@ namespace DRAVEVIO.DTM500.Library
         public bool RegisterStatusUnit { get; set; }
         public string MaxLimt { get; set; }
         public string MinLimt { get; set; }
-        /// <summary>Decimals a number is shown with.</summary>
-        public int SetPrecision { get; set; } = -1;
         public bool OutputCurrent { get; set; }
 
         private string ShownItem { get { return string.IsNullOrEmpty(ObjectNameDispVal) ? ObjectNameText : ObjectNameDispVal; } }
@@ -150,25 +184,9 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Captions and layout
-        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
-        public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
+
         public string LabelTextId { get; set; }
         public string UnitTextId { get; set; }
-        public ContentAlignment AlignmentLabel { get { return _label.TextAlign; } set { _label.TextAlign = value; } }
-        public ContentAlignment AlignmentUnit { get { return _unit.TextAlign; } set { _unit.TextAlign = value; } }
-        public bool VisibleLabel { get { return _label.Visible; } set { _label.Visible = value; } }
-        public bool VisibleUnit { get { return _unit.Visible; } set { _unit.Visible = value; } }
-        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; Arrange(); } }
-        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; Arrange(); } }
-        public int LeftText { get { return _leftText; } set { _leftText = value; Arrange(); } }
-        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; Arrange(); } }
-        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; Arrange(); } }
-        public bool SuppressResize { get; set; }
-        public ParameterIcon SetIcon { get; set; }
-        public bool ShowIcon { get; set; }
-        public Image ToolTipIcon { get; set; }
-        public string ToolTipText { get; set; }
-        public Color BackColorControl { get { return _text.BackColor; } set { _text.BackColor = value; } }
 
         protected override void Arrange()
         {
@@ -193,20 +211,6 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The text shown in the box.</summary>
         public override string Text { get { return _text.Text; } set { _text.Text = value; } }
         public new event KeyEventHandler KeyUp { add { _text.KeyUp += value; } remove { _text.KeyUp -= value; } }
-        public bool ReadOnly { get { return _text.ReadOnly; } set { _text.ReadOnly = value; } }
-        public bool AcceptsReturn { get { return _text.AcceptsReturn; } set { _text.AcceptsReturn = value; } }
-        public AutoCompleteMode AutoCompleteMode { get { return _text.AutoCompleteMode; } set { _text.AutoCompleteMode = value; } }
-        public AutoCompleteSource AutoCompleteSource { get { return _text.AutoCompleteSource; } set { _text.AutoCompleteSource = value; } }
-        public CharacterCasing CharacterCasing { get { return _text.CharacterCasing; } set { _text.CharacterCasing = value; } }
-        public bool HideSelection { get { return _text.HideSelection; } set { _text.HideSelection = value; } }
-        public string[] Lines { get { return _text.Lines; } set { _text.Lines = value; } }
-        public int MaxLength { get { return _text.MaxLength; } set { _text.MaxLength = value; } }
-        public bool Multiline { get { return _text.Multiline; } set { _text.Multiline = value; } }
-        public char PasswordChar { get { return _text.PasswordChar; } set { _text.PasswordChar = value; } }
-        public ScrollBars ScrollBars { get { return _text.ScrollBars; } set { _text.ScrollBars = value; } }
-        public HorizontalAlignment TextAlign { get { return _text.TextAlign; } set { _text.TextAlign = value; } }
-        public bool UseSystemPasswordChar { get { return _text.UseSystemPasswordChar; } set { _text.UseSystemPasswordChar = value; } }
-        public bool WordWrap { get { return _text.WordWrap; } set { _text.WordWrap = value; } }
         #endregion
     }
 }

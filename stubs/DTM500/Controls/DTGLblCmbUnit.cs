@@ -10,15 +10,64 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class DTGLblCmbUnit : UserControl, IRegUnregister
+    /// <summary>The base of the framework's combo controls: caption, combo box and unit, their layout and the combo box's settings.</summary>
+    public abstract class DTGIntermediateComboBox : UserControl
     {
-        private readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
-        private readonly ComboBox _combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        private readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        protected readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        protected readonly ComboBox _combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        protected readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        protected int _leftLabel, _widthLabel = 100, _leftCombo = 104, _comboWidth = 120, _leftUnit = 228, _widthUnit = 40;
+
+        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
+        public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
+        public ContentAlignment AlignmentLabel { get { return _label.TextAlign; } set { _label.TextAlign = value; } }
+        public ContentAlignment AlignmentUnit { get { return _unit.TextAlign; } set { _unit.TextAlign = value; } }
+        public bool VisibleLabel { get { return _label.Visible; } set { _label.Visible = value; } }
+        public bool VisibleUnit { get { return _unit.Visible; } set { _unit.Visible = value; } }
+        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; Arrange(); } }
+        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; Arrange(); } }
+        public int LeftCombo { get { return _leftCombo; } set { _leftCombo = value; Arrange(); } }
+        public int ComboWidth { get { return _comboWidth; } set { _comboWidth = value; Arrange(); } }
+        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; Arrange(); } }
+        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; Arrange(); } }
+        public bool SuppressResize { get; set; }
+        public ComboParameterIcon SetIcon { get; set; }
+        public bool ShowIcon { get; set; }
+        public Image ToolTipIcon { get; set; }
+        public string ToolTipText { get; set; }
+        public Color BackColorControl { get { return _combo.BackColor; } set { _combo.BackColor = value; } }
+
+        /// <summary>False: the choice cannot be changed.</summary>
+        public bool Editable { get { return _combo.Enabled; } set { _combo.Enabled = value; } }
+
+        public int SelectedIndex { get { return _combo.SelectedIndex; } set { _combo.SelectedIndex = value; } }
+        public object SelectedItem { get { return _combo.SelectedItem; } set { _combo.SelectedItem = value; } }
+        public object SelectedValue { get { return _combo.SelectedValue; } set { _combo.SelectedValue = value; } }
+        public ComboBox.ObjectCollection Items { get { return _combo.Items; } }
+        public object DataSource { get { return _combo.DataSource; } set { _combo.DataSource = value; } }
+        public AutoCompleteMode AutoCompleteMode { get { return _combo.AutoCompleteMode; } set { _combo.AutoCompleteMode = value; } }
+        public AutoCompleteSource AutoCompleteSource { get { return _combo.AutoCompleteSource; } set { _combo.AutoCompleteSource = value; } }
+        public DrawMode DrawMode { get { return _combo.DrawMode; } set { _combo.DrawMode = value; } }
+        public int DropDownHeight { get { return _combo.DropDownHeight; } set { _combo.DropDownHeight = value; } }
+        public ComboBoxStyle DropDownStyle { get { return _combo.DropDownStyle; } set { _combo.DropDownStyle = value; } }
+        public int DropDownWidth { get { return _combo.DropDownWidth; } set { _combo.DropDownWidth = value; } }
+        public FlatStyle FlatStyle { get { return _combo.FlatStyle; } set { _combo.FlatStyle = value; } }
+        public IFormatProvider FormatInfo { get { return _combo.FormatInfo; } set { _combo.FormatInfo = value; } }
+        public bool FormattingEnabled { get { return _combo.FormattingEnabled; } set { _combo.FormattingEnabled = value; } }
+        public bool IntegralHeight { get { return _combo.IntegralHeight; } set { _combo.IntegralHeight = value; } }
+        public int ItemHeight { get { return _combo.ItemHeight; } set { _combo.ItemHeight = value; } }
+        public int MaxDropDownItems { get { return _combo.MaxDropDownItems; } set { _combo.MaxDropDownItems = value; } }
+        public int MaxLength { get { return _combo.MaxLength; } set { _combo.MaxLength = value; } }
+        public bool Sorted { get { return _combo.Sorted; } set { _combo.Sorted = value; } }
+
+        protected abstract void Arrange();
+    }
+
+    public class DTGLblCmbUnit : DTGIntermediateComboBox, IRegUnregister
+    {
         private readonly ItemBinding _binding;
         private Enum_struct[] _entries = new Enum_struct[0];
         private int _shown = -1;
-        private int _leftLabel, _widthLabel = 100, _leftCombo = 104, _comboWidth = 120, _leftUnit = 228, _widthUnit = 40;
 
         public DTGLblCmbUnit()
         {
@@ -140,31 +189,11 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Captions and layout
-        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
-        public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
+
         public string LabelTextId { get; set; }
         public string UnitTextId { get; set; }
-        public ContentAlignment AlignmentLabel { get { return _label.TextAlign; } set { _label.TextAlign = value; } }
-        public ContentAlignment AlignmentUnit { get { return _unit.TextAlign; } set { _unit.TextAlign = value; } }
-        public bool VisibleLabel { get { return _label.Visible; } set { _label.Visible = value; } }
-        public bool VisibleUnit { get { return _unit.Visible; } set { _unit.Visible = value; } }
-        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; Arrange(); } }
-        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; Arrange(); } }
-        public int LeftCombo { get { return _leftCombo; } set { _leftCombo = value; Arrange(); } }
-        public int ComboWidth { get { return _comboWidth; } set { _comboWidth = value; Arrange(); } }
-        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; Arrange(); } }
-        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; Arrange(); } }
-        public bool SuppressResize { get; set; }
-        public ComboParameterIcon SetIcon { get; set; }
-        public bool ShowIcon { get; set; }
-        public Image ToolTipIcon { get; set; }
-        public string ToolTipText { get; set; }
-        public Color BackColorControl { get { return _combo.BackColor; } set { _combo.BackColor = value; } }
 
-        /// <summary>False: the choice cannot be changed.</summary>
-        public bool Editable { get { return _combo.Enabled; } set { _combo.Enabled = value; } }
-
-        private void Arrange()
+        protected override void Arrange()
         {
             _label.SetBounds(_leftLabel, 0, _widthLabel, Math.Max(Height, 21));
             _combo.SetBounds(_leftCombo, 0, _comboWidth, _combo.Height);
@@ -178,26 +207,5 @@ namespace DRAVEVIO.DTM500.Library
         }
         #endregion
 
-        #region The combo box
-        public int SelectedIndex { get { return _combo.SelectedIndex; } set { _combo.SelectedIndex = value; } }
-        public object SelectedItem { get { return _combo.SelectedItem; } set { _combo.SelectedItem = value; } }
-        public object SelectedValue { get { return _combo.SelectedValue; } set { _combo.SelectedValue = value; } }
-        public ComboBox.ObjectCollection Items { get { return _combo.Items; } }
-        public object DataSource { get { return _combo.DataSource; } set { _combo.DataSource = value; } }
-        public AutoCompleteMode AutoCompleteMode { get { return _combo.AutoCompleteMode; } set { _combo.AutoCompleteMode = value; } }
-        public AutoCompleteSource AutoCompleteSource { get { return _combo.AutoCompleteSource; } set { _combo.AutoCompleteSource = value; } }
-        public DrawMode DrawMode { get { return _combo.DrawMode; } set { _combo.DrawMode = value; } }
-        public int DropDownHeight { get { return _combo.DropDownHeight; } set { _combo.DropDownHeight = value; } }
-        public ComboBoxStyle DropDownStyle { get { return _combo.DropDownStyle; } set { _combo.DropDownStyle = value; } }
-        public int DropDownWidth { get { return _combo.DropDownWidth; } set { _combo.DropDownWidth = value; } }
-        public FlatStyle FlatStyle { get { return _combo.FlatStyle; } set { _combo.FlatStyle = value; } }
-        public IFormatProvider FormatInfo { get { return _combo.FormatInfo; } set { _combo.FormatInfo = value; } }
-        public bool FormattingEnabled { get { return _combo.FormattingEnabled; } set { _combo.FormattingEnabled = value; } }
-        public bool IntegralHeight { get { return _combo.IntegralHeight; } set { _combo.IntegralHeight = value; } }
-        public int ItemHeight { get { return _combo.ItemHeight; } set { _combo.ItemHeight = value; } }
-        public int MaxDropDownItems { get { return _combo.MaxDropDownItems; } set { _combo.MaxDropDownItems = value; } }
-        public int MaxLength { get { return _combo.MaxLength; } set { _combo.MaxLength = value; } }
-        public bool Sorted { get { return _combo.Sorted; } set { _combo.Sorted = value; } }
-        #endregion
     }
 }
