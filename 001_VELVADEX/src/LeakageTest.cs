@@ -471,12 +471,12 @@ namespace VELVADEX
 
         private void RegisterCyclicObjects()
         {
-            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_Progress", true, 103) == null)
+            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_Progress", true, 103, 10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Failed to Register the Object ValveDiag_Progress");
             }
             //register the offline diagnosis object for getting the test result
-            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_OfflineDiagnosis", true, 0) == null)
+            if (_objSvItems.Register(DataTypeId.DS_UNSIGNED, "ValveDiag_OfflineDiagnosis", true, 0, 5, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Failed to Register the Object ValveDiag_OfflineDiagnosis");
             }

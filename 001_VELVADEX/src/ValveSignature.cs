@@ -1114,6 +1114,7 @@ namespace VELVADEX
 		private void BtnSaveClick(object sender, EventArgs e)
 		{
 			EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.UInt);
+			((IRegUnregister)dtgArchiveNo).CommitParameterChange();
             EDP300Helper.GetUIntValue("ValveDiag_ArchiveNo_VlSig", false, out var uintArchiveNo);
             EDP300Helper.PutItemValue("ValveDiag_archinveNumberV", uintArchiveNo.ToString(_objAlwaysView!.CurrentFrameCulture.NumberFormat), DataType.UInt);
 			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferDay", DateTime.Now.Day, DataType.UInt);
@@ -1123,7 +1124,6 @@ namespace VELVADEX
 			// equals 43200000 ms, which is 1382400000 units.
 			var intReadOut = Convert.ToSingle(DateTime.Now.TimeOfDay.TotalMilliseconds / 0.03125);
 			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferTime1", intReadOut, DataType.UInt);
-			((IRegUnregister)dtgArchiveNo).CommitParameterChange();
 			_objAlwaysView.StartSequenceInQueue("SpeedOverPosition_SaveArchive");
 		}
 

@@ -1,6 +1,7 @@
 // Stand-in for the DTM500 framework library's cyclic reading: items a view registers at with an
 // interval (a cycle time, CyclicTypesEnum) are read from the device again and again while the device is online, and the
-// views registered at them are told of each read (state: timer communication).
+// views registered at them are told of each read (state: timer communication); a sequence a view
+// starts when told runs after the read.
 using System.Collections.Generic;
 
 namespace DRAVEVIO.DTM500.Library
@@ -62,17 +63,20 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return;
             }
-            foreach (string name in CyclicItems)
+            Sequences.Queue(() =>
             {
-                AppletItem item = Item(name);
-                object value;
-                if (item.IsDeviceParameter && TryConvert(item.Type, Device.Read(item.Name, item.Value ?? Zero(item.Type)), out value))
+                foreach (string name in CyclicItems)
                 {
-                    item.Value = value;
-                    item.ShadowValue = value;
-                    Notify(item, false, DTGStateFlag.dtgStateTimerCommunication, 0);
+                    AppletItem item = Item(name);
+                    object value;
+                    if (item.IsDeviceParameter && TryConvert(item.Type, Device.Read(item.Name, item.Value ?? Zero(item.Type)), out value))
+                    {
+                        item.Value = value;
+                        item.ShadowValue = value;
+                        Notify(item, false, DTGStateFlag.dtgStateTimerCommunication, 0);
+                    }
                 }
-            }
+            });
         }
     }
 }

@@ -48,6 +48,12 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>Work queued behind what is running: a sequence a view starts while it is told of a read runs once it has been told.</summary>
+        internal void Queue(System.Action work)
+        {
+            Post(work);
+        }
+
         public GeneralCodes Start(string name)
         {
             if (string.IsNullOrEmpty(name) || !_manager.Device.Online)

@@ -92,9 +92,8 @@ namespace VELVADEX.Tests
         [Fact]
         public void PrintFromTheLeakageAndValveSeatTests_UsesTheirTemplates()
         {
-            Dtm dtm = Connected("tag", "TV-101");
+            Dtm dtm = Connected("tag", "TV-101", "ValveDiag_zeroPointPositionTolerance_1", 1.5f);
             dtm.Manager.Put("LeakageTestStatus", 3u);
-            dtm.Manager.Put("ValveDiag_zeroPointPositionTolerance_1", 1.5f);
 
             string leakage = Html(Print(dtm, "LeakageTest_Print.xml"));
             string valveSeat = Html(Print(dtm, "ValveSeatTest_Print.xml"));

@@ -167,12 +167,11 @@ namespace VELVADEX.Src.Diagnosis
         /// </param>
         private void BtnStartClick(object sender, EventArgs e)
         {
-            DownloadTestSettings();
-
             // Removing the handler before adding it keeps exactly one subscription, so repeated
             // clicks on Start before the save completes raise StartValveHealthTest only once.
             _alwaysView.ValveHealthSettingsSaved-=AlwaysViewValveHealthSettingsSaved;
             _alwaysView.ValveHealthSettingsSaved += AlwaysViewValveHealthSettingsSaved;
+            DownloadTestSettings();
         }
 
         /// <summary>
