@@ -66,18 +66,16 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
-        /// <summary>Reads the sequence's values once more and reports Ready again.</summary>
+        /// <summary>Reads the sequence's values once more and reports Ready again, at once (as the sequence's
+        /// Ready is being handled), so what the views do when told comes after the read.</summary>
         public GeneralCodes Adjust(string name)
         {
             if (!_manager.Device.Online)
             {
                 return GeneralCodes.ERROR;
             }
-            Post(() =>
-            {
-                ReadBack();
-                SetState(name, Sequence.Ready);
-            });
+            ReadBack();
+            SetState(name, Sequence.Ready);
             return GeneralCodes.OK;
         }
 

@@ -53,6 +53,7 @@ namespace Stubs.Device
             Write("ValveDiag_valveSignatureSteps", 10u);
             Write("ValveDiag_valueBufferIPFactor", 50u);
             Write("PressureUnit", 7u);
+            Enumerations["ValveDiag_ArchiveNo_VlSig"] = Entries(0, "Archive 1", 1, "Archive 2", 2, "Archive 3", 3, "Archive 4", 4, "Archive 5");
             for (int point = 0; point <= 10; point++)
             {
                 Write("Position_" + point, (uint)(10 * point));

@@ -236,5 +236,140 @@ namespace VELVADEX.Tests
                 Dlg.Answer = null;
             }
         }
+
+        private static ChartSeries Curve(EDP300_XYPlot plot, string name)
+        {
+            return Curves(plot).Single(c => c.Name == name);
+        }
+
+        /// <summary>Runs the valve signature from its Start button: the device's progress and state come in with the cyclic reads.</summary>
+        private static void RunSignature(Dtm dtm, ValveSignature page)
+        {
+            Click(page, "btnStart");
+            dtm.Manager.ReadCyclicItems();
+            dtm.Manager.ReadCyclicItems();
+        }
+
+        [Fact]
+        public void ValveSignature_StartDrawsTheEightCurvesInThePressureUnit_FlipAndDefaults()
+        {
+            Dtm dtm = Device();
+            dtm.Device.Write("PressureUnit", 6u);
+            ValveSignature page = new ValveSignature();
+            using (Open(dtm, page))
+            {
+                RunSignature(dtm, page);
+                Assert.Equal(new[] { "StepResponse_Download", "ValveSignature_UploadData" }, dtm.Manager.Sequences.Started.Skip(dtm.Manager.Sequences.Started.IndexOf("StepResponse_Download")));
+                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
+                Assert.Equal(8, Curves(plot).Count(c => c.Points.Count > 0));
+                // Ten steps open (0..100 %, and the turn at 100 %), then back closed; pressures in psi.
+                double[][] supply = Points(Curve(plot, "DTM_SUPPLY_PRESSURE_OPEN"));
+                Assert.Equal(new double[] { 0, 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 }, supply.Select(p => p[0]));
+                Assert.All(supply, p => Assert.Equal(6 * 14.504, p[1], 1));
+                // Opening at 50 %: spring 2.1 bar plus 0.3 bar friction; closing: less the friction.
+                Assert.Equal(2.4 * 14.504, Points(Curve(plot, "DTM_PRESSURE_OUT1_OPEN"))[5][1], 0);
+                double[][] closing = Points(Curve(plot, "DTM_PRESSURE_OUT1_CLOSE"));
+                Assert.Equal(new[] { 50, 1.8 * 14.504 }, closing[4], new Tolerance(1));
+                Assert.Equal(Enumerable.Range(0, 10).Select(i => 90.0 - 10 * i), Points(Curve(plot, "DTM_UNIVERSALINPUT_CLOSE")).Select(p => p[1]));
+
+                Field<CheckBox>(page, "chbxFlipGraph").CheckState = CheckState.Checked;
+                Assert.Equal(new[] { 6 * 14.504, 0 }, Points(Curve(plot, "DTM_SUPPLY_PRESSURE_OPEN"))[0], new Tolerance(1));
+
+                Type(Field<DTGLabelTextUnit>(page, "dtgValveSignatureSteps"), "20");
+                Click(page, "btnReset");
+                Assert.Equal(10u, Status(dtm, "ValveDiag_valveSignatureSteps"));
+            }
+        }
+
+        [Fact]
+        public void ValveSignature_Archives_SaveListAndDrawTheSelectedOne()
+        {
+            Dtm dtm = Device();
+            ValveSignature page = new ValveSignature();
+            using (Open(dtm, page))
+            {
+                RunSignature(dtm, page);
+                ListBox list = Field<ListBox>(page, "lstArchive");
+                Click(page, "btnLoadArchive");
+                for (int read = 0; read < 5; read++)
+                {
+                    dtm.Manager.ReadCyclicItems();
+                }
+                Assert.Equal(Enumerable.Range(1, 5).Select(n => "EMPTY ARCHIVE " + n), list.Items.Cast<string>());
+
+                Field<DTGLblCmbUnit>(page, "dtgArchiveNo").Controls.OfType<ComboBox>().Single().SelectedIndex = 2;
+                Click(page, "btnSave");
+                Assert.Contains("SpeedOverPosition_SaveArchive", dtm.Manager.Sequences.Started);
+                Click(page, "btnLoadArchive");
+                for (int read = 0; read < 5; read++)
+                {
+                    dtm.Manager.ReadCyclicItems();
+                }
+                Assert.StartsWith(DateTime.Now.ToString("dd/MM/yyyy"), (string)list.Items[2]);
+                Assert.StartsWith("EMPTY ARCHIVE", (string)list.Items[3]);
+
+                // A stiffer valve now; the archive still holds the signature before.
+                dtm.Device.Friction = 0.6;
+                RunSignature(dtm, page);
+                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
+                Assert.Equal(2.7, Points(Curve(plot, "DTM_PRESSURE_OUT1_OPEN"))[5][1], 1);
+                list.SelectedIndex = 2;
+                dtm.Manager.ReadCyclicItems();
+                Assert.Equal(2.4, Points(Curve(plot, "DTM_PRESSURE_OUT1_OPEN"))[5][1], 1);
+            }
+        }
+
+        [Fact]
+        public void FrictionStiction_ALimitChangeDrawsTheLimitsAndTheMeasuredPressure_DownloadAndFlip()
+        {
+            Dtm dtm = Device();
+            dtm.Device.Write("userMode", 19u);
+            dtm.Device.Write("ValveDiag_OfflineDianosisMode", 4u);
+            dtm.Device.Run("StepResponse_Download");
+            FrictionStiction page = new FrictionStiction();
+            using (Open(dtm, page))
+            {
+                dtm.Manager.Sequences.Start("ValveSignature_UploadData");
+                Type(Field<DTGLabelTextUnit>(page, "dtgLTUF3"), "2.5");
+                Click(page, "btnDownload");
+
+                Assert.Equal("WriteFrictionStiction", dtm.Manager.Sequences.Started.Last());
+                Assert.Equal(2.5f, dtm.Device.Read("PressFrictLimit_3", 0f));
+                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
+                double[][] friction = Points(Curve(plot, "DTM_FRICTION"));
+                Assert.Equal(11, friction.Length);
+                Assert.Equal(new[] { 30, 2.5 }, friction[3]);
+                // The factory stiction limit at 50 %: spring 2.1 bar plus 2.5 x 0.3 bar.
+                Assert.Equal(new[] { 50, 2.85 }, Points(Curve(plot, "DTM_STICTION"))[5], new Tolerance(2));
+                // The measured pressure difference (output 1, single acting) over the stroke.
+                double[][] measured = Points(Curve(plot, "ENM_DIFF_PRESSURE"));
+                Assert.Equal(22, measured.Length);
+                Assert.Equal(new[] { 50, 2.4 * 0.8 }, measured[5], new Tolerance(1));
+
+                Field<CheckBox>(page, "chbxFlipGraph").CheckState = CheckState.Unchecked;
+                Assert.Equal(new[] { 2.5, 30 }, Points(Curve(plot, "DTM_FRICTION"))[3]);
+            }
+        }
+
+        /// <summary>Compares points to that many decimals.</summary>
+        private sealed class Tolerance : IEqualityComparer<double>
+        {
+            private readonly int _decimals;
+
+            public Tolerance(int decimals)
+            {
+                _decimals = decimals;
+            }
+
+            public bool Equals(double x, double y)
+            {
+                return Math.Round(x - y, _decimals) == 0;
+            }
+
+            public int GetHashCode(double value)
+            {
+                return 0;
+            }
+        }
     }
 }
