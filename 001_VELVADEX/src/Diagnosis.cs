@@ -686,8 +686,11 @@ namespace VELVADEX
                 // pointing at the previous page's topic.
                 switch (_strControlName)
                 {
+                    case "DTM_VALVESIGN":
+                    case "DTM_FRICTIONSETT":
                     case "DTM_DIAG_TESTS":
                         {
+                            valveHealth1.ShowPage(_strControlName);
                             valveHealth1.Visible = true;
                             pnlButtons.Visible = false;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +

@@ -118,11 +118,10 @@ namespace VELVADEX
                                     // The sequence gets 140 as the finished value. During the run
                                     // it gets 1, then 6, then the device percentage plus 6.
                                     MethodInvoker action1 = () => UpdateAutoTestStatus(140, _objAlwaysView.LoadResString("DTM_FINISHED"));
-                                    // EndInvoke waits until the UI thread has run the update, so
+                                    // Invoke waits until the UI thread has run the update, so
                                     // the sequence sees the finish before the buttons are
                                     // re-enabled.
-                                    var result = BeginInvoke(action1);
-                                    EndInvoke(result);
+                                    Invoke(action1);
                                 }
                                 // Notifications can arrive off the UI thread, and button state may
                                 // only be changed on the UI thread.
@@ -177,8 +176,7 @@ namespace VELVADEX
                                     // The +6 continues from the 6 reported at start. For example,
                                     // 50 % on the device is reported as 56.
                                     MethodInvoker action = () => UpdateAutoTestStatus(testProgress + 6, _objAlwaysView.LoadResString("ENM_TEST_IN_PROGRESS"));
-                                    var result = BeginInvoke(action);
-                                    EndInvoke(result);
+                                    Invoke(action);
                                 }
                             }
                         }

@@ -284,12 +284,10 @@ namespace VELVADEX
                                         if (finishedDelegate == null)
                                             finishedDelegate = delegate { UpdateAutoTestStatus(140, _objAlwaysView.LoadResString("DTM_FINISHED")); };
 
-                                        // EndInvoke blocks this thread until the UI thread has
+                                        // Invoke blocks this thread until the UI thread has
                                         // raised the progress event, so it is reported before the
-                                        // item is unregistered. If this code already runs on the
-                                        // UI thread, the wait never returns.
-                                        var objResult = BeginInvoke(finishedDelegate);
-                                        EndInvoke(objResult);
+                                        // item is unregistered. On the UI thread it runs at once.
+                                        Invoke(finishedDelegate);
                                     }
 
                                     // Only the result item is unregistered here.
@@ -350,8 +348,7 @@ namespace VELVADEX
                                             UpdateAutoTestStatus(progress + 6,
                                                                  _objAlwaysView.LoadResString("ENM_TEST_IN_PROGRESS"));
                                         };
-                                        var objResult = BeginInvoke(progressDelegate);
-                                        EndInvoke(objResult);
+                                        Invoke(progressDelegate);
                                     }
                                 }
                             }

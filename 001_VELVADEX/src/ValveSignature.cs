@@ -445,8 +445,7 @@ namespace VELVADEX
                         // the result.
                         UpdateAutoTestStatus(140, _objAlwaysView!.LoadResString("DTM_FINISHED"));
                     };
-                    var asyncResult = BeginInvoke(updateStatus);
-                    EndInvoke(asyncResult);
+                    Invoke(updateStatus);
                 }
             }
 		}
@@ -839,8 +838,7 @@ namespace VELVADEX
                                     {
                                         UpdateAutoTestStatus(110, _objAlwaysView!.LoadResString("VAL_HLTH_LOAD_RESULT"));
                                     };
-                                    var asyncResult = BeginInvoke(updateStatus);
-                                    EndInvoke(asyncResult);
+                                    Invoke(updateStatus);
                                 }
 
                                 EDP300Helper.PutItemValue("&&private&&CommunicationActive", false, DataType.Boolean);
@@ -911,8 +909,7 @@ namespace VELVADEX
                                         // so it continues on from the preparation step at 6.
                                         UpdateAutoTestStatus(progress + 6, _objAlwaysView!.LoadResString("ENM_TEST_IN_PROGRESS"));
                                     };
-                                    var asyncResult = BeginInvoke(updateStatus);
-                                    EndInvoke(asyncResult);
+                                    Invoke(updateStatus);
                                 }
                             }
                         }

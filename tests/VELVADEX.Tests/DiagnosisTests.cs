@@ -75,12 +75,13 @@ namespace VELVADEX.Tests
                     Tuple.Create("DTM_TRENDDIAGRAM", "trendDiagram1"), Tuple.Create("DTM_ONLINETREND", "onlineCycleTest1"),
                     Tuple.Create("DTM_BUTTERFLYDIAG", "butterflyDiagnosis1"), Tuple.Create("DTM_DIAG_TESTS", "valveHealth1"),
                     Tuple.Create("DTM_DIAG_OVERVIEW", "diagnosisOverview1"),
+                    Tuple.Create("DTM_VALVESIGN", "valveHealth1"), Tuple.Create("DTM_FRICTIONSETT", "valveHealth1"),
                 };
                 Assert.Equal(pages.Select(p => p.Item1).OrderBy(p => p), tree.Nodes[0].Nodes.Select(n => n.Text).OrderBy(n => n));
                 foreach (var page in pages)
                 {
                     ShowPage(view, page.Item1);
-                    Assert.Equal(new[] { page.Item2 }, pages.Select(p => p.Item2).Where(p => Field<Control>(view, p).Visible));
+                    Assert.Equal(new[] { page.Item2 }, pages.Select(p => p.Item2).Distinct().Where(p => Field<Control>(view, p).Visible));
                 }
             }
         }
