@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Syncfusion.Windows.Forms.Chart;
+using Telerik.WinControls.UI;
 using VELVADEX.Src.Diagnosis;
 using Xunit;
 
@@ -348,6 +349,46 @@ namespace VELVADEX.Tests
 
                 Field<CheckBox>(page, "chbxFlipGraph").CheckState = CheckState.Unchecked;
                 Assert.Equal(new[] { 2.5, 30 }, Points(Curve(plot, "DTM_FRICTION"))[3]);
+            }
+        }
+
+        private static T Property<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void Diagnosis_TheTickedTestsRunInTurnAfterTheSettingsAreSaved_ThenTheReportIsOffered()
+        {
+            Dtm dtm = Device();
+            dtm.Device.SeatOffset = 1.6;
+            dtm.SetUserLevel(SV4USER.Planning);
+            using (Frame.MainForm form = new Frame.MainForm(dtm))
+            {
+                form.Show();
+                Diagnosis view = (Diagnosis)form.OpenFunction("Diagnosis");
+                Application.DoEvents();
+                RadTreeView tree = Field<RadTreeView>(view, "radTreeView1");
+                tree.ClickNode(tree.Nodes[0].Nodes.Single(n => n.Text == "DTM_DIAG_TESTS"));
+                ValveHealthWizard wizard = Field<ValveHealthWizard>(view, "valveHealth1");
+                Assert.True(wizard.Visible);
+
+                Click(Field<ValveHealthTestConfig>(wizard, "valveHealthTestConfig1"), "btnStart");
+                for (int cycle = 0; cycle < 4; cycle++)
+                {
+                    dtm.Manager.ReadCyclicItems();
+                    Application.DoEvents();
+                }
+                List<string> started = dtm.Manager.Sequences.Started;
+                Assert.True(started.IndexOf("ValveHealthConfig_Download") < started.IndexOf("LeakageTestStart"));
+                Assert.True(started.IndexOf("LeakageTestStart") < started.IndexOf("ValveSeatTest_Start"));
+                Assert.True(started.IndexOf("ValveSeatTest_Start") < started.IndexOf("StepResponse_Download"));
+                Assert.Equal("Passed", Property<object>(Field<LeakageTest>(wizard, "leakageTest1"), "TestResult").ToString());
+                Assert.Equal("Failed", Property<object>(Field<ValveSeatTest>(wizard, "valveSeatTest1"), "TestResult").ToString());
+                Assert.Equal("Finished", Property<object>(Field<ValveSignature>(wizard, "valveSignature1"), "TestResult").ToString());
+                Assert.Equal("DTM_FINISHED", Field<Label>(wizard, "lblTestStatus").Text);
+
+                Assert.True(Field<Button>(wizard, "btnReport").Enabled);
             }
         }
 
