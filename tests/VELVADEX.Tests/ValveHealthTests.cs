@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -358,7 +359,7 @@ namespace VELVADEX.Tests
         }
 
         [Fact]
-        public void Diagnosis_TheTickedTestsRunInTurnAfterTheSettingsAreSaved_ThenTheReportIsOffered()
+        public void Diagnosis_TheTickedTestsRunInTurnAfterTheSettingsAreSaved_ThenTheReportPrintsThem()
         {
             Dtm dtm = Device();
             dtm.Device.SeatOffset = 1.6;
@@ -389,6 +390,22 @@ namespace VELVADEX.Tests
                 Assert.Equal("DTM_FINISHED", Field<Label>(wizard, "lblTestStatus").Text);
 
                 Assert.True(Field<Button>(wizard, "btnReport").Enabled);
+
+                // The report: the preview's document taken and the preview closed (under Mono without a printer it
+                // cannot draw).
+                Field<TextBox>(Field<ConfigurationData>(wizard, "configurationData1"), "txtName").Text = "A. Fitter";
+                PrintDocument shown = XyPlotTests.PreviewDocument(() => Click(wizard, "btnReport"));
+
+                // The user's entries, the tests' results and settings, then the charts, then the diagnosis and event histories.
+                PrintDocument[] documents = Field<PrintDocument[]>(Assert.IsType<MultiPrintDocument>(shown), "_arrpdDocuments");
+                Parameters[] entries = documents.OfType<PrintParameterDocument>()
+                    .SelectMany(document => Field<DataManager[]>(document, "_dataMangers")).SelectMany(group => Field<Parameters[]>(group, "Params")).ToArray();
+                Assert.Contains(entries, entry => entry.Name == "VALVE_HEALTH_NAME" && entry.Value == "A. Fitter");
+                Assert.Contains(entries, entry => entry.Name == "DTM_SUPPLYPRESS" && entry.Value.StartsWith("6"));
+                Assert.Contains(entries, entry => entry.Name == "DTM_VALVESEATTEST" && entry.Value == "Failed");
+                Assert.Contains(entries, entry => entry.Name == "DTM_VALVESIGNATURE" && entry.Value == "Finished");
+                Assert.Contains(documents, document => document is Syncfusion.Windows.Forms.Chart.ChartPrintDocument);
+                Assert.All(documents.Skip(documents.Length - 2), document => Assert.IsType<PrintGridDocument>(document));
             }
         }
 

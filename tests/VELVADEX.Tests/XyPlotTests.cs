@@ -117,27 +117,7 @@ namespace VELVADEX.Tests
             }
             plot.SetPrintData("DEVICE_NAME", "TAG_NAME", layout, grid);
 
-            PrintDocument shown = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                // The preview, and under Mono without a printer its "no printers" message: taken and closed.
-                Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
-                PrintPreviewDialog preview = forms.OfType<PrintPreviewDialog>().FirstOrDefault();
-                if (preview != null)
-                {
-                    timer.Stop();
-                    shown = preview.Document;
-                    preview.Document = null;
-                    foreach (Form form in Enumerable.Reverse(forms))
-                    {
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
-            Click(plot, "Print");
-            timer.Dispose();
+            PrintDocument shown = PreviewDocument(() => Click(plot, "Print"));
 
             // Its pages, as a print controller draws them (the plot's print-dialog hook off): parameters, chart, grid
             // (21 rows); printed again after the preview, the same pages.
@@ -145,6 +125,33 @@ namespace VELVADEX.Tests
             shown.BeginPrint -= (PrintEventHandler)Delegate.CreateDelegate(typeof(PrintEventHandler), plot, "DocumentBeginPrint");
             Assert.Equal(4, PrintPages(shown));
             Assert.Equal(4, PrintPages(shown));
+        }
+
+        /// <summary>Runs the print that opens a preview; the preview's document, the preview (and under Mono without a
+        /// printer its "no printers" message) closed.</summary>
+        internal static PrintDocument PreviewDocument(System.Action print)
+        {
+            PrintDocument shown = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+                PrintPreviewDialog preview = forms.OfType<PrintPreviewDialog>().FirstOrDefault();
+                if (preview != null)
+                {
+                    timer.Stop();
+                    shown = preview.Document;
+                    preview.Document = null;
+                    foreach (Form form in Enumerable.Reverse(forms.SkipWhile(form => form != preview)))
+                    {
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            print();
+            timer.Dispose();
+            return shown;
         }
 
         /// <summary>Prints the document into page bitmaps, each with its header and content; the number of pages.</summary>
