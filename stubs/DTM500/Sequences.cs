@@ -66,8 +66,8 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
-        /// <summary>Reads the sequence's values once more and reports Ready again, at once (as the sequence's
-        /// Ready is being handled), so what the views do when told comes after the read.</summary>
+        /// <summary>Reads the sequence's values once more, at once (as the sequence's Ready is being handled), so
+        /// what the views do when told comes after the read; reports Ready again once that handling has returned.</summary>
         public GeneralCodes Adjust(string name)
         {
             if (!_manager.Device.Online)
@@ -75,7 +75,7 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.ERROR;
             }
             ReadBack();
-            SetState(name, Sequence.Ready);
+            Post(() => SetState(name, Sequence.Ready));
             return GeneralCodes.OK;
         }
 
