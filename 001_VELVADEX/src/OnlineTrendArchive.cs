@@ -176,6 +176,7 @@ namespace VELVADEX
             this.grpTrendArchive.Controls.Add(this.btnStopTrend);
             this.grpTrendArchive.Dock = DockStyle.Fill;
             this.grpTrendArchive.Name = "grpTrendArchive";
+            this.grpTrendArchive.Size = new Size(691, 553);
             this.grpTrendArchive.TabStop = false;
             this.grpTrendArchive.Text = "DTM_ONLINETRENDARCHIVE";
             // 
@@ -215,6 +216,7 @@ namespace VELVADEX
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
+            this.Size = new Size(691, 553);
             this.Controls.Add(this.grpTrendArchive);
             this.Name = "OnlineTrendArchive";
             this.Visible = false;
