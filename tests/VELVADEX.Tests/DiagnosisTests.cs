@@ -27,17 +27,7 @@ namespace VELVADEX.Tests
         {
             dtm.Connect();
             dtm.SetUserLevel(SV4USER.Planning);
-            Frame.MainForm form = new Frame.MainForm(dtm);
-            form.Show();
-            view = (Diagnosis)form.OpenFunction("Diagnosis");
-            Application.DoEvents();
-            return form;
-        }
-
-        private static void ShowPage(Diagnosis view, string node)
-        {
-            RadTreeView tree = Field<RadTreeView>(view, "radTreeView1");
-            tree.ClickNode(tree.Nodes[0].Nodes.Single(n => n.Text == node));
+            return OperateTests.OpenInFrame(dtm, "Diagnosis", out view);
         }
 
         private static void Apply(Diagnosis view)
@@ -80,7 +70,7 @@ namespace VELVADEX.Tests
                 Assert.Equal(pages.Select(p => p.Item1).OrderBy(p => p), tree.Nodes[0].Nodes.Select(n => n.Text).OrderBy(n => n));
                 foreach (var page in pages)
                 {
-                    ShowPage(view, page.Item1);
+                    OperateTests.ShowPage(view, page.Item1);
                     Assert.Equal(new[] { page.Item2 }, pages.Select(p => p.Item2).Distinct().Where(p => Field<Control>(view, p).Visible));
                 }
             }
@@ -171,7 +161,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("alarmMasking", Bits(2));
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_CONFIGURATION");
+                OperateTests.ShowPage(view, "DTM_CONFIGURATION");
                 DiagConfiguration configuration = Field<DiagConfiguration>(view, "diagConfiguration1");
                 RadTreeView tree = Field<RadTreeView>(configuration, "radTreeViewConfig");
                 Func<string, RadTreeNode> leaf = text => tree.Nodes[0].Nodes.SelectMany(c => c.Nodes).Single(n => n.Text == text);
@@ -207,7 +197,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("PressureZ", 4.25f);
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_GENERALSETTINGS");
+                OperateTests.ShowPage(view, "DTM_GENERALSETTINGS");
                 dtm.Manager.ReadCyclicItems();
                 DiagnosisSetting page = Field<DiagnosisSetting>(view, "diagnosisSetting1");
                 Assert.Equal(1.5f.ToString(), Shown(page, "dtgLTUkpUpLowLim"));
@@ -232,7 +222,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("valveTravelCounterLimit", 5000u);
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_DATACOUNT");
+                OperateTests.ShowPage(view, "DTM_DATACOUNT");
                 DataCounters page = Field<DataCounters>(view, "dataCounters1");
                 Assert.Equal("1200", Shown(page, "dtgLTUTravelCounter"));
                 Assert.Equal("5000", Shown(page, "dtgLTUTravelCounterLimit"));
@@ -255,7 +245,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("electronicTemperature", 30f);
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_DRAGIND");
+                OperateTests.ShowPage(view, "DTM_DRAGIND");
                 DiagDragIndicator page = Field<DiagDragIndicator>(view, "diagDragIndicator1");
                 dtm.Device.Write("electronicTemperature", 42f);
                 Field<Button>(page, "btnRead").PerformClick();
@@ -271,7 +261,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("totalOperationTimeSinceProduction", 7200u);
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_PARTSTKETEST");
+                OperateTests.ShowPage(view, "DTM_PARTSTKETEST");
                 PartialStrokeTest page = Field<PartialStrokeTest>(view, "partialStrokeTest1");
                 Edit(page, "dtgLTUInterval", "24");
                 Edit(page, "dtgLTUMovement", "10");
@@ -295,7 +285,7 @@ namespace VELVADEX.Tests
             Dtm dtm = Frame.Program.CreateDtm();
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DIA_NECONFIG");
+                OperateTests.ShowPage(view, "DIA_NECONFIG");
                 SlotConfiguration page = Field<SlotConfiguration>(view, "slotConfiguration1");
                 var classes = Field<System.Collections.Generic.List<DTGLblCmbUnit>>(page, "_classes");
                 Assert.Equal(16, classes.Count);
@@ -306,7 +296,7 @@ namespace VELVADEX.Tests
                 Assert.Equal(3u, dtm.Device.Read("NamurConfiguration0", 0u));
 
                 // The overview shows the condition in its new class.
-                ShowPage(view, "DTM_DIAG_OVERVIEW");
+                OperateTests.ShowPage(view, "DTM_DIAG_OVERVIEW");
                 dtm.Device.Write("deviceStatus7", Bits(0));
                 dtm.Manager.ReadCyclicItems();
                 RadTreeView tree = Field<RadTreeView>(Field<DiagnosisOverview>(view, "diagnosisOverview1"), "radActiveDiagnosisTree");
@@ -321,7 +311,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("switchDiagMasking1", Bits(1));
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_ALARMMASKING");
+                OperateTests.ShowPage(view, "DTM_ALARMMASKING");
                 AlarmMasking page = Field<AlarmMasking>(view, "alarmMasking1");
                 CheckedListBox switch1 = Field<CheckedListBox[]>(page, "chklstMasks")[1];
                 Assert.Equal(new[] { 1 }, switch1.CheckedIndices.Cast<int>());
@@ -392,7 +382,7 @@ namespace VELVADEX.Tests
             using (Open(dtm, out Diagnosis view))
             {
                 dtm.Device.Write("deviceStatus7", Bits(3));
-                ShowPage(view, "DTM_EVENTHISTORY");
+                OperateTests.ShowPage(view, "DTM_EVENTHISTORY");
                 EventHistory page = Field<EventHistory>(view, "eventHistory1");
                 Field<Button>(page, "btnLoadEventHistory").PerformClick();
                 Assert.Contains("ReadEventBuffer", dtm.Manager.Sequences.Started);
@@ -411,7 +401,7 @@ namespace VELVADEX.Tests
             Dtm dtm = Frame.Program.CreateDtm();
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_DIAGHISTORY");
+                OperateTests.ShowPage(view, "DTM_DIAGHISTORY");
                 DiagnosisHistory page = Field<DiagnosisHistory>(view, "diagnosisHistory1");
                 DateTime now = DateTime.Now;
                 Field<Button>(page, "btnSetTimeStamp").PerformClick();
@@ -458,7 +448,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("ValveDiag_stepResponseRange_1", 80f);
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_ONLINETREND");
+                OperateTests.ShowPage(view, "DTM_ONLINETREND");
                 OnlineCycleTest page = Field<OnlineCycleTest>(view, "onlineCycleTest1");
                 Field<Button>(page, "btnStartTest").PerformClick();
                 Assert.Contains("ONLINECYCLETEST_START1", dtm.Manager.Sequences.Started);
@@ -493,7 +483,7 @@ namespace VELVADEX.Tests
                 dtm.Device.Write("valveTravelCounterLimit", 700u);
                 header.HeaderBarToolStrip.Items.OfType<ToolStripButton>().Single(b => b.ToolTipText == "DTM_Tooltip_FromDevicePartial").PerformClick();
                 Assert.Equal(2, dtm.Manager.Sequences.Started.Count(n => n == "ReadDiagnosisSettings"));
-                ShowPage(view, "DTM_DATACOUNT");
+                OperateTests.ShowPage(view, "DTM_DATACOUNT");
                 Assert.Equal("700", Shown(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit"));
 
                 int topic = 0;
@@ -522,7 +512,7 @@ namespace VELVADEX.Tests
                 // OK writes the page and closes.
                 view = (Diagnosis)form.OpenFunction("Diagnosis");
                 Application.DoEvents();
-                ShowPage(view, "DTM_DATACOUNT");
+                OperateTests.ShowPage(view, "DTM_DATACOUNT");
                 Edit(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit", "900");
                 Field<DTGButtonControl>(view, "dtgButtonControl1").Button(0).PerformClick();
                 Application.DoEvents();
@@ -571,7 +561,7 @@ namespace VELVADEX.Tests
             dtm.Device.Write("valveTravelCounterLimit", 700u);
             using (Open(dtm, out Diagnosis view))
             {
-                ShowPage(view, "DTM_DATACOUNT");
+                OperateTests.ShowPage(view, "DTM_DATACOUNT");
                 Edit(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit", "900");
                 dtm.Disconnect();
                 Assert.False(view.Enabled);

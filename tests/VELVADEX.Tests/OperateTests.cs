@@ -26,14 +26,21 @@ namespace VELVADEX.Tests
         private static Frame.MainForm Open(Dtm dtm, out Operate view)
         {
             dtm.Connect();
+            return OpenInFrame(dtm, "Operate", out view);
+        }
+
+        /// <summary>Opens the function in the frame and lets the frame run its queued work.</summary>
+        internal static Frame.MainForm OpenInFrame<TView>(Dtm dtm, string function, out TView view) where TView : Control
+        {
             Frame.MainForm form = new Frame.MainForm(dtm);
             form.Show();
-            view = (Operate)form.OpenFunction("Operate");
+            view = (TView)form.OpenFunction(function);
             Application.DoEvents();
             return form;
         }
 
-        private static void ShowPage(Operate view, string node)
+        /// <summary>Clicks the view's tree node of that text.</summary>
+        internal static void ShowPage(Control view, string node)
         {
             RadTreeView tree = Field<RadTreeView>(view, "radTreeView1");
             tree.ClickNode(tree.Nodes[0].Nodes.Single(n => n.Text == node));

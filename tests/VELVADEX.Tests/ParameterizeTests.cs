@@ -20,17 +20,7 @@ namespace VELVADEX.Tests
         private static Frame.MainForm Open(Dtm dtm, out Parameterize view)
         {
             dtm.Connect();
-            Frame.MainForm form = new Frame.MainForm(dtm);
-            form.Show();
-            view = (Parameterize)form.OpenFunction("Parameterize");
-            Application.DoEvents();
-            return form;
-        }
-
-        private static void ShowPage(Parameterize view, string node)
-        {
-            RadTreeView tree = Field<RadTreeView>(view, "radTreeView1");
-            tree.ClickNode(tree.Nodes[0].Nodes.Single(n => n.Text == node));
+            return OperateTests.OpenInFrame(dtm, "Parameterize", out view);
         }
 
         private static void Apply(Parameterize view)
@@ -97,7 +87,7 @@ namespace VELVADEX.Tests
             {
                 using (Open(dtm, out Parameterize view))
                 {
-                    ShowPage(view, "DTM_UNI_IP");
+                    OperateTests.ShowPage(view, "DTM_UNI_IP");
                     UniversalInput input = Field<UniversalInput>(view, "universalInput1");
                     Assert.True(input.Visible);
                     // Square root of a quarter of the input range.
@@ -153,7 +143,7 @@ namespace VELVADEX.Tests
             }
             using (Open(dtm, out Parameterize view))
             {
-                ShowPage(view, "DTM_USER_DEF_CHAR");
+                OperateTests.ShowPage(view, "DTM_USER_DEF_CHAR");
                 UserDefinedCharacteristics page = Field<UserDefinedCharacteristics>(view, "userDefinedCharacteristics1");
                 DTGUserCurveNew curve = Field<DTGUserCurveNew>(page, "dtgUserCurve");
                 DataGridView grid = curve.Controls.OfType<DataGridView>().Single();

@@ -43,7 +43,7 @@ namespace VELVADEX.Tests
             return form;
         }
 
-        private static void RegisterControls(Control container, Dtm dtm)
+        internal static void RegisterControls(Control container, Dtm dtm)
         {
             foreach (Control child in container.Controls)
             {

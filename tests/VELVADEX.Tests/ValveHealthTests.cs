@@ -49,7 +49,7 @@ namespace VELVADEX.Tests
             Form form = new Form { Width = 900, Height = 900 };
             form.Controls.Add(page);
             form.Show();
-            RegisterControls(page, dtm);
+            TrendTests.RegisterControls(page, dtm);
             Call(page, setAlwaysView, dtm.StartAlways);
             if (page is IView view)
             {
@@ -57,21 +57,6 @@ namespace VELVADEX.Tests
             }
             Call(page, "RefreshStrings");
             return form;
-        }
-
-        private static void RegisterControls(Control container, Dtm dtm)
-        {
-            foreach (Control child in container.Controls)
-            {
-                if (child is IRegUnregister bound)
-                {
-                    bound.Register(dtm.Manager, (IResource)dtm.StartAlways);
-                }
-                else
-                {
-                    RegisterControls(child, dtm);
-                }
-            }
         }
 
         private static void Type(DTGLabelTextUnit field, string text)
@@ -364,13 +349,9 @@ namespace VELVADEX.Tests
             Dtm dtm = Device();
             dtm.Device.SeatOffset = 1.6;
             dtm.SetUserLevel(SV4USER.Planning);
-            using (Frame.MainForm form = new Frame.MainForm(dtm))
+            using (Frame.MainForm form = OperateTests.OpenInFrame(dtm, "Diagnosis", out Diagnosis view))
             {
-                form.Show();
-                Diagnosis view = (Diagnosis)form.OpenFunction("Diagnosis");
-                Application.DoEvents();
-                RadTreeView tree = Field<RadTreeView>(view, "radTreeView1");
-                tree.ClickNode(tree.Nodes[0].Nodes.Single(n => n.Text == "DTM_DIAG_TESTS"));
+                OperateTests.ShowPage(view, "DTM_DIAG_TESTS");
                 ValveHealthWizard wizard = Field<ValveHealthWizard>(view, "valveHealth1");
                 Assert.True(wizard.Visible);
 
