@@ -621,7 +621,7 @@ namespace VELVADEX
             try
             {
                 DTGSVItem objSvItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
-                // An unknown handle returns PreparedImage rather than Success.
+                // An unknown handle returns ERROR rather than OK.
                 if (objSvItem == null)
                 {
                     return ViewResult.ERROR;
@@ -822,7 +822,7 @@ namespace VELVADEX
                     enmRetCode = ViewResult.OK;
                 }
 
-                // PreparedImage is returned when the FDT items fail to register. The private items
+                // ERROR is returned when the FDT items fail to register. The private items
                 // are then never registered.
                 return enmRetCode;
             }

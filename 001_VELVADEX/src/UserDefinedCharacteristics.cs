@@ -122,7 +122,7 @@ namespace VELVADEX
                 // If User cancels a command then DTM will throw an error.
                 if (status == GeneralCodes.ERROR)
                 {
-                    // The stand-in's one error code stands for a cancel too, so a start that failed is reported.
+                    // A start that failed, a cancel among them, is reported to the user.
                     _dlg.DTGErrorMsg(_alwaysView.LoadResString("DTM_USER_DEF_CHAR"), SeverityLevel.Error,
                         _alwaysView.LoadResString("DTM_UPLOAD_FAIL"));
                 }

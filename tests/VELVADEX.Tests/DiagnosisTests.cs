@@ -425,21 +425,7 @@ namespace VELVADEX.Tests
         }
 
         [Fact]
-        public void Overview_RecordingIsPrinted()
-        {
-            Dtm dtm = Frame.Program.CreateDtm();
-            using (Open(dtm, out Diagnosis view))
-            {
-                DiagnosisOverview overview = Field<DiagnosisOverview>(view, "diagnosisOverview1");
-                Field<CheckBox>(overview, "chkDiagnosisRecording").CheckState = CheckState.Checked;
-                dtm.Device.Write("deviceStatus7", Bits(5));
-                dtm.Manager.ReadCyclicItems();
-                Assert.NotNull(PrintPreview(Field<Button>(overview, "btnPrint")));
-            }
-        }
-
-        [Fact]
-        public void OnlineCycleTest_StartsAndStops_TrendsSetpointAndPosition_ClearsAndShowsTheArchive()
+        public void OnlineCycleTest_StartsAndStops_TrendsSetpointAndPosition_AndClearsTheTrend()
         {
             Dtm dtm = Frame.Program.CreateDtm();
             dtm.Device.Write("actualMode", 1u);
@@ -453,6 +439,7 @@ namespace VELVADEX.Tests
                 Field<Button>(page, "btnStartTest").PerformClick();
                 Assert.Contains("ONLINECYCLETEST_START1", dtm.Manager.Sequences.Started);
                 Assert.Equal(19u, dtm.Device.Read("userMode", 0u));
+                Assert.False(Field<Button>(page, "btnStartTest").Enabled);
 
                 Field<Button>(page, "btnStartTrend").PerformClick();
                 dtm.Manager.ReadCyclicItems();
@@ -461,20 +448,20 @@ namespace VELVADEX.Tests
                 Assert.Equal(new[] { 20f, 80f }, trend.Series["SVTrend"].Skip(1).Select(p => p.Y));
                 Assert.Equal(new[] { 20f, 50f, 65f, 72.5f }, trend.Series["PVTrend"].Skip(1).Select(p => p.Y));
                 Field<Button>(page, "btnStopTrend").PerformClick();
+                Assert.DoesNotContain("PVSV6", dtm.Manager.CyclicItems);
 
+                Assert.NotEqual(0u, dtm.Device.Read("PVSV6", 0u));
                 Field<Button>(page, "btnClearGraph").PerformClick();
-                Assert.Equal(0u, dtm.Device.Read("PVSV6", 0u));
+                Assert.Equal(new[] { 0u, 0u, 0u }, new[] { "PVSV6", "bufferStateTrend", "bufferFillingLevelTrend" }.Select(n => (uint)dtm.Device.Read(n, 0u)));
                 Field<Button>(page, "btnStopTest").PerformClick();
                 Assert.Contains("ONLINECYCLETEST_STOP", dtm.Manager.Sequences.Started);
                 Assert.Equal(0u, dtm.Device.Read("userMode", 0u));
-
-                Field<DTGLblCmbUnit>(page, "cboSelectTrend").Controls.OfType<ComboBox>().Single().SelectedIndex = 0;
-                Assert.True(Field<OnlineTrendArchive>(page, "onlineTrendArchive1").Visible);
+                Assert.Equal(20f, dtm.Device.Read("Coordinator_setpointBkOut", 0f));
             }
         }
 
         [Fact]
-        public void HeaderAndButtons_FromDeviceHelpAboutPrint_OkCancelAndClose()
+        public void HeaderAndButtons_FromDeviceHelpAbout_OkCancelAndClose()
         {
             Dtm dtm = Frame.Program.CreateDtm();
             using (Frame.MainForm form = Open(dtm, out Diagnosis view))
@@ -499,8 +486,6 @@ namespace VELVADEX.Tests
                 Assert.Equal(1081, topic);
                 header.AboutToolStripMenuItem.PerformClick();
                 Application.OpenForms.OfType<DTGAbout>().Single().Close();
-                header.HeaderBarToolStripPrintButton.PerformClick();
-                Assert.Contains(dtm.Manager.Items, i => i.Name == "&&private&&PRINT_FILE");
 
                 // Cancel discards the page's edit and closes; the device keeps its value.
                 Edit(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit", "900");

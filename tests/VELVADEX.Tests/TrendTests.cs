@@ -215,54 +215,6 @@ namespace VELVADEX.Tests
         }
 
         [Fact]
-        public void OnlineCycleTest_StartAndStop_TheDeviceRunsTheCycle()
-        {
-            using (OpenCycleTest(out Dtm dtm, out OnlineCycleTest page))
-            {
-                Click(page, "btnStartTest");
-                Assert.Equal(19u, dtm.Device.Read("userMode", 0u));
-                Assert.Contains("ONLINECYCLETEST_START1", dtm.Manager.Sequences.Started);
-                // The valve followed the step half the way each sample: 20, 20, 20, 50, 65, 72.5.
-                Assert.Equal(72.5f, dtm.Device.Read("Coordinator_setpointBkOut", 0f));
-                Assert.False(Field<Button>(page, "btnStartTest").Enabled);
-
-                Click(page, "btnStopTest");
-                Assert.Equal(0u, dtm.Device.Read("userMode", 0u));
-                Assert.Contains("ONLINECYCLETEST_STOP", dtm.Manager.Sequences.Started);
-                Assert.Equal(20f, dtm.Device.Read("Coordinator_setpointBkOut", 0f));
-            }
-        }
-
-        [Fact]
-        public void OnlineCycleTest_Trend_ShowsTheSetpointAndPositionOfTheCycle()
-        {
-            using (OpenCycleTest(out Dtm dtm, out OnlineCycleTest page))
-            {
-                Click(page, "btnStartTest");
-                Click(page, "btnStartTrend");
-                dtm.Manager.ReadCyclicItems();
-                dtm.Manager.ReadCyclicItems();
-                Trend.Trend trend = Field<Trend.Trend>(page, "dtgTrend1");
-                Assert.Equal(new[] { 20f, 80f }, trend.Series["SVTrend"].Skip(1).Select(p => p.Y));
-                Assert.Equal(new[] { 20f, 50f, 65f, 72.5f }, trend.Series["PVTrend"].Skip(1).Select(p => p.Y));
-                Click(page, "btnStopTrend");
-                Assert.DoesNotContain("PVSV6", dtm.Manager.CyclicItems);
-            }
-        }
-
-        [Fact]
-        public void OnlineCycleTest_ClearTrendHistory_EmptiesTheDeviceBuffer()
-        {
-            using (OpenCycleTest(out Dtm dtm, out OnlineCycleTest page))
-            {
-                Click(page, "btnStartTest");
-                Assert.NotEqual(0u, dtm.Device.Read("PVSV6", 0u));
-                Click(page, "btnClearGraph");
-                Assert.Equal(new[] { 0u, 0u, 0u }, new[] { "PVSV6", "bufferStateTrend", "bufferFillingLevelTrend" }.Select(n => (uint)dtm.Device.Read(n, 0u)));
-            }
-        }
-
-        [Fact]
         public void OnlineCycleTest_SelectTrendArchive_ShowsTheArchivePanel_WhichTrendsTheDevice()
         {
             using (OpenCycleTest(out Dtm dtm, out OnlineCycleTest page))
