@@ -103,6 +103,8 @@ namespace VELVADEX.Tests
                 Assert.Equal(F(-1.25, 2, frame), text("dtgLTUDeviation"));
                 Assert.Equal(F(31.5, 2, frame), text("dtgLTUDeviceTemp"));
                 Assert.Equal(F(5.5, 2, frame), text("dtgLTUSupplyPressure"));
+                // Laid out at the designer's size (as the page scales it), above the field that follows it.
+                Assert.True(Field<DTGLabelTextUnit>(adjust, "dtgLTUDeviation").Bottom <= Field<DTGLabelTextUnit>(adjust, "dtgLTUDeviceTemp").Top);
             }
         }
 

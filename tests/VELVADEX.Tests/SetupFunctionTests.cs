@@ -168,6 +168,7 @@ namespace VELVADEX.Tests
                     // The sources the device offers: no digital feedback, so no switch points.
                     Assert.False(Field<DTGCheckBox>(view, "dtgChkSwitchPt1").Enabled);
                     Assert.True(Field<DTGCheckBox>(view, "dtgChkAlarmViaOutput").Enabled);
+                    Assert.Equal(new System.Drawing.Size(984, 20), Field<DTGLabelTextUnit>(view, "dtgLTUUniversalInput").Size);
 
                     // As a click does (under Mono, Checked alone does not raise CheckStateChanged).
                     Field<DTGCheckBox>(view, "dtgChkUniversalInput").CheckState = CheckState.Checked;
@@ -214,6 +215,8 @@ namespace VELVADEX.Tests
                     Assert.Equal("Upload_EasySetup", dtm.Manager.Sequences.Started.Last());
                     Assert.Equal(100f, dtm.Device.Read("autoAdjustProgress", 0f));
                     Assert.Equal("Completed", Field<DTGLabelTextUnit>(view, "dtgLTUAutoAdjStatus").Text);
+                    // The status field keeps its designer size, above the progress bar.
+                    Assert.True(Field<DTGLabelTextUnit>(view, "dtgLTUAutoAdjStatus").Bottom <= Field<ProgressBar>(view, "pgbarStatus").Top);
                     Assert.True(Field<Button>(view, "btnStartAutoAdjust").Enabled);
 
                     Click(view, "btnStartAutoAdjust");

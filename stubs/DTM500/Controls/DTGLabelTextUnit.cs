@@ -60,6 +60,12 @@ namespace DRAVEVIO.DTM500.Library
         public bool WordWrap { get { return _text.WordWrap; } set { _text.WordWrap = value; } }
 
         protected abstract void Arrange();
+
+        /// <summary>The size the designer gives it: an AutoSize control does not grow to its laid-out parts.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return Size;
+        }
     }
 
     public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister
@@ -194,7 +200,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return;
             }
-            int height = Math.Max(Height, _text.PreferredHeight);
+            int height = ClientSize.Height;
             _label.SetBounds(_leftLabel, 0, _widthLabel, height);
             _text.SetBounds(_leftText, 0, TextWidth, height);
             _unit.SetBounds(_leftUnit, 0, _widthUnit, height);
