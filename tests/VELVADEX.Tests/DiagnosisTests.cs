@@ -563,8 +563,11 @@ namespace VELVADEX.Tests
             {
                 OperateTests.ShowPage(view, "DTM_DATACOUNT");
                 Edit(Field<DataCounters>(view, "dataCounters1"), "dtgLTUTravelCounterLimit", "900");
+                DTGStatusBar status = Field<DTGStatusBar>(view, "dtgStatusBar1");
+                Assert.Equal(ConnectionState.Connected, status.ConnectionState);
                 dtm.Disconnect();
                 Assert.False(view.Enabled);
+                Assert.Equal(ConnectionState.Disconnected, status.ConnectionState);
                 Apply(view);
                 Assert.DoesNotContain("WriteDataAndCounters", dtm.Manager.Sequences.Started);
                 Assert.Equal(700u, dtm.Device.Read("valveTravelCounterLimit", 0u));

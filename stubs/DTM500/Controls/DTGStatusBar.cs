@@ -1,10 +1,13 @@
 // Stand-in for the DTM500 framework library's status bar (DTGStatusBar): a strip at the foot of
 // a view showing the connection, data source, diagnosis state, user role and a progress bar.
+// Registered with the view's controls, it follows the DTM's connect state ("&&private&&Connect").
+using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class DTGStatusBar : UserControl
+    public class DTGStatusBar : UserControl, IRegUnregister
     {
         private readonly StatusStrip _strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
         private readonly ToolStripStatusLabel _connection = new ToolStripStatusLabel();
@@ -15,9 +18,14 @@ namespace DRAVEVIO.DTM500.Library
         private ConnectionState _connectionState;
         private DataSource _dataSource;
         private DeviceDiagnosisStatus _diagnosisStatus;
+        private readonly ItemBinding _binding;
+        private const string Connect = "&&private&&Connect";
 
         public DTGStatusBar()
         {
+            _binding = new ItemBinding(this, name => ConnectionState =
+                (ConnectState)Convert.ToInt16(_binding.Value(name), CultureInfo.InvariantCulture) == ConnectState.Disconnected
+                    ? ConnectionState.Disconnected : ConnectionState.Connected);
             _strip.Items.AddRange(new ToolStripItem[] { _connection, _source, _diagnosis, _role, _progress });
             Controls.Add(_strip);
             ConnectionState = ConnectionState.Undefined;
@@ -60,5 +68,24 @@ namespace DRAVEVIO.DTM500.Library
         public bool DirectMode { get; set; }
         public bool IsCommunicationSet { get; set; }
         public string[] SequenceObjects { get; set; }
+
+        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
+        {
+            return _binding.Register(appletItemManager, parent, ItemBinding.Item(Connect, 0));
+        }
+
+        public GeneralCodes UnRegister()
+        {
+            _binding.UnRegister();
+            return GeneralCodes.OK;
+        }
+
+        public bool CommitParameterChange() { return true; }
+
+        public bool DiscardParameterChange() { return true; }
+
+        public DataState ControlDataChanged() { return DataState.Unchanged; }
+
+        public bool RefreshResourceString() { return true; }
     }
 }
