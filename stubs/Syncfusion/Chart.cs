@@ -1,9 +1,11 @@
 // Stand-in for the Syncfusion chart library (Syncfusion.Windows.Forms.Chart, Syncfusion.Drawing),
 // which needs a paid licence: a plain WinForms chart that holds the series it is given and draws
 // them as lines (step lines for histograms) with GDI+, a toolbar whose items raise ItemClick, and a
-// print document that draws the chart on the page. Only the members the DTM calls.
+// print document that draws the chart on the page. Only the members the DTM calls. A change of
+// its series, their points, its axes or titles redraws it.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -73,6 +75,10 @@ namespace Syncfusion.Windows.Forms.Chart
 
     public class ChartAxis
     {
+        private string _title;
+        private ChartAxisRangeType _rangeType;
+        private MinMaxInfo _range;
+
         public ChartAxis() : this(ChartOrientation.Horizontal) { }
 
         public ChartAxis(ChartOrientation orientation)
@@ -86,10 +92,11 @@ namespace Syncfusion.Windows.Forms.Chart
             DrawGrid = true;
         }
 
+        internal ChartControl Chart { get; set; }
         public ChartOrientation Orientation { get; private set; }
-        public ChartAxisRangeType RangeType { get; set; }
-        public MinMaxInfo Range { get; set; }
-        public string Title { get; set; }
+        public ChartAxisRangeType RangeType { get { return _rangeType; } set { _rangeType = value; ChartControl.Changed(Chart); } }
+        public MinMaxInfo Range { get { return _range; } set { _range = value; ChartControl.Changed(Chart); } }
+        public string Title { get { return _title; } set { _title = value; ChartControl.Changed(Chart); } }
         public Color TitleColor { get; set; }
         public Font TitleFont { get; set; }
         public float TitleSpacing { get; set; }
@@ -120,6 +127,8 @@ namespace Syncfusion.Windows.Forms.Chart
     {
         private readonly List<ChartPoint> _points = new List<ChartPoint>();
 
+        internal ChartControl Chart { get; set; }
+
         public int Count { get { return _points.Count; } }
 
         /// <summary>A point beyond the series throws ArgumentOutOfRangeException.</summary>
@@ -127,7 +136,11 @@ namespace Syncfusion.Windows.Forms.Chart
 
         public void Add(double x, double y) { Add(x, new[] { y }); }
 
-        public void Add(double x, double[] yValues) { _points.Add(new ChartPoint(x, yValues)); }
+        public void Add(double x, double[] yValues)
+        {
+            _points.Add(new ChartPoint(x, yValues));
+            ChartControl.Changed(Chart);
+        }
 
         public IEnumerator<ChartPoint> GetEnumerator() { return _points.GetEnumerator(); }
 
@@ -170,15 +183,55 @@ namespace Syncfusion.Windows.Forms.Chart
 
     public class ChartTitle
     {
+        private string _text;
+
         public ChartTitle()
         {
             Border = new ChartBorder();
         }
 
+        internal ChartControl Chart { get; set; }
         public ChartAlignment Alignment { get; set; }
         public ChartBorder Border { get; private set; }
         public string Name { get; set; }
-        public string Text { get; set; }
+        public string Text { get { return _text; } set { _text = value; ChartControl.Changed(Chart); } }
+    }
+
+    /// <summary>The chart's series, axes or titles: adding, removing or clearing one redraws the chart.</summary>
+    public class ChartParts<T> : Collection<T>
+    {
+        private readonly ChartControl _chart;
+        private readonly Action<T, ChartControl> _join;
+
+        internal ChartParts(ChartControl chart, Action<T, ChartControl> join)
+        {
+            _chart = chart;
+            _join = join;
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            _join(item, _chart);
+            ChartControl.Changed(_chart);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            _join(this[index], null);
+            base.RemoveItem(index);
+            ChartControl.Changed(_chart);
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (T item in this)
+            {
+                _join(item, null);
+            }
+            base.ClearItems();
+            ChartControl.Changed(_chart);
+        }
     }
 
     public class ChartLegend
@@ -322,11 +375,11 @@ namespace Syncfusion.Windows.Forms.Chart
 
         public ChartControl()
         {
-            PrimaryXAxis = new ChartAxis(ChartOrientation.Horizontal);
-            PrimaryYAxis = new ChartAxis(ChartOrientation.Vertical);
-            Axes = new List<ChartAxis>();
-            Series = new List<ChartSeries>();
-            Titles = new List<ChartTitle>();
+            PrimaryXAxis = new ChartAxis(ChartOrientation.Horizontal) { Chart = this };
+            PrimaryYAxis = new ChartAxis(ChartOrientation.Vertical) { Chart = this };
+            Axes = new ChartParts<ChartAxis>(this, (axis, chart) => axis.Chart = chart);
+            Series = new ChartParts<ChartSeries>(this, (series, chart) => series.Points.Chart = chart);
+            Titles = new ChartParts<ChartTitle>(this, (title, chart) => title.Chart = chart);
             Title = new ChartTitle();
             Legend = new ChartLegend();
             ChartArea = new ChartArea();
@@ -341,9 +394,9 @@ namespace Syncfusion.Windows.Forms.Chart
 
         public ChartAxis PrimaryXAxis { get; private set; }
         public ChartAxis PrimaryYAxis { get; private set; }
-        public List<ChartAxis> Axes { get; private set; }
-        public List<ChartSeries> Series { get; private set; }
-        public List<ChartTitle> Titles { get; private set; }
+        public ChartParts<ChartAxis> Axes { get; private set; }
+        public ChartParts<ChartSeries> Series { get; private set; }
+        public ChartParts<ChartTitle> Titles { get; private set; }
         public ChartTitle Title { get; private set; }
         public ChartLegend Legend { get; private set; }
         public ChartArea ChartArea { get; private set; }
@@ -374,6 +427,23 @@ namespace Syncfusion.Windows.Forms.Chart
             set { ToolBar.Visible = value; }
         }
 
+        /// <summary>Redraws the chart (from its own thread) after a change of what it shows.</summary>
+        internal static void Changed(ChartControl chart)
+        {
+            if (chart == null)
+            {
+                return;
+            }
+            if (chart.InvokeRequired && chart.IsHandleCreated)
+            {
+                chart.BeginInvoke(new MethodInvoker(chart.Invalidate));
+            }
+            else
+            {
+                chart.Invalidate();
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -402,9 +472,27 @@ namespace Syncfusion.Windows.Forms.Chart
                     top += Font.GetHeight(g) + 2;
                 }
             }
+            // The secondary axes (of the series drawn against them): X above the plot, Y right of it.
+            ChartAxis secondX = null, secondY = null;
+            foreach (ChartAxis axis in Axes)
+            {
+                if (axis.Orientation == ChartOrientation.Horizontal)
+                {
+                    secondX = axis;
+                }
+                else
+                {
+                    secondY = axis;
+                }
+            }
+            float line = Font.GetHeight(g) + 2;
+            // A row for the axis titles above the plot, and one for the secondary X axis' values.
+            float titleRow = top;
+            top += line + (secondX != null ? line : 0);
             int legendWidth = ShowLegend && LegendPosition == ChartDock.Right ? 120 : 0;
             int legendHeight = ShowLegend && LegendPosition == ChartDock.Bottom ? 20 : 0;
-            Rectangle plot = Rectangle.FromLTRB(bounds.Left + 50, (int)top + 10, bounds.Right - 20 - legendWidth, bounds.Bottom - 40 - legendHeight);
+            int secondWidth = secondY != null ? 40 : 0;
+            Rectangle plot = Rectangle.FromLTRB(bounds.Left + 50, (int)top + 4, bounds.Right - 20 - legendWidth - secondWidth, bounds.Bottom - 40 - legendHeight);
             if (plot.Width <= 0 || plot.Height <= 0)
             {
                 return;
@@ -428,12 +516,29 @@ namespace Syncfusion.Windows.Forms.Chart
             }
             if (!string.IsNullOrEmpty(PrimaryYAxis.Title))
             {
-                g.DrawString(PrimaryYAxis.Title, Font, Brushes.Black, bounds.Left + 2, plot.Top - 16);
+                g.DrawString(PrimaryYAxis.Title, Font, Brushes.Black, bounds.Left + 2, titleRow);
+            }
+            if (secondX != null)
+            {
+                Limits(secondX, true, out xMin, out xMax);
+                g.DrawString(xMin.ToString("G4"), Font, Brushes.Black, plot.Left, titleRow + line);
+                g.DrawString(xMax.ToString("G4"), Font, Brushes.Black, plot.Right - 30, titleRow + line);
+                g.DrawString(secondX.Title ?? string.Empty, Font, Brushes.Black, plot.Left + plot.Width / 2 - 30, titleRow);
+            }
+            if (secondY != null)
+            {
+                Limits(secondY, false, out yMin, out yMax);
+                g.DrawString(yMin.ToString("G4"), Font, Brushes.Black, plot.Right + 2, plot.Bottom - 12);
+                g.DrawString(yMax.ToString("G4"), Font, Brushes.Black, plot.Right + 2, plot.Top);
+                string title = secondY.Title ?? string.Empty;
+                g.DrawString(title, Font, Brushes.Black, plot.Right + secondWidth - g.MeasureString(title, Font).Width, titleRow);
             }
 
             for (int s = 0; s < Series.Count; s++)
             {
                 ChartSeries series = Series[s];
+                Limits(series.XAxis ?? PrimaryXAxis, true, out xMin, out xMax);
+                Limits(series.YAxis ?? PrimaryYAxis, false, out yMin, out yMax);
                 Color color = series.Style.Interior != null ? series.Style.Interior.BackColor : Color.Black;
                 using (Pen pen = new Pen(mono ? Color.Black : color, Math.Max(1f, series.Style.Border.Width)))
                 {
@@ -459,7 +564,7 @@ namespace Syncfusion.Windows.Forms.Chart
                     if (ShowLegend)
                     {
                         float y = legendWidth > 0 ? plot.Top + s * 16 : plot.Bottom + 34;
-                        float x = legendWidth > 0 ? plot.Right + 10 : plot.Left + s * 120;
+                        float x = legendWidth > 0 ? plot.Right + secondWidth + 10 : plot.Left + s * 120;
                         g.DrawLine(pen, x, y + 7, x + 20, y + 7);
                         g.DrawString(series.Text, Font, Brushes.Black, x + 24, y);
                     }
@@ -480,6 +585,10 @@ namespace Syncfusion.Windows.Forms.Chart
             max = double.MinValue;
             foreach (ChartSeries series in Series)
             {
+                if ((x ? series.XAxis ?? PrimaryXAxis : series.YAxis ?? PrimaryYAxis) != axis)
+                {
+                    continue;
+                }
                 foreach (ChartPoint point in series.Points)
                 {
                     double value = x ? point.X : point.YValues[0];

@@ -68,6 +68,20 @@ namespace VELVADEX.Tests
             return ((ChartControl)plot.Controls[0]).Series.Cast<ChartSeries>().ToArray();
         }
 
+        /// <summary>The points the chart held when it was last asked to redraw (invalidated) since the last call; -1: not asked.</summary>
+        internal static Func<int> Redrawn(EDP300_XYPlot plot)
+        {
+            ChartControl chart = (ChartControl)plot.Controls[0];
+            int shown = -1;
+            chart.Invalidated += (s, e) => shown = chart.Series.Sum(c => c.Points.Count);
+            return () =>
+            {
+                int last = shown;
+                shown = -1;
+                return last;
+            };
+        }
+
         private static float[] Buffer(Dtm dtm, string prefix)
         {
             return Enumerable.Range(0, 12).Select(i => (float)dtm.Device.Read(prefix + i, 0f)).ToArray();
@@ -99,6 +113,7 @@ namespace VELVADEX.Tests
             using (Open(dtm, page))
             {
                 Select(Field<DTGLblCmbUnit>(page, "dtgLCUTimeFrame"), 2);
+                Func<int> redrawn = Redrawn(page.Controls.OfType<EDP300_XYPlot>().Single());
                 Click(page, "btnUpdate");
 
                 Assert.Contains("Diagram_avgControlDev_EL", dtm.Manager.Sequences.Started);
@@ -108,6 +123,8 @@ namespace VELVADEX.Tests
                 ChartSeries curve = Curves(page.Controls.OfType<EDP300_XYPlot>().Single()).Single(c => c.Points.Count > 0);
                 Assert.Equal(expected, Ys(curve));
                 Assert.Equal(Enumerable.Range(0, 12).Select(i => i * 10.0), curve.Points.Cast<ChartPoint>().Select(p => p.X));
+                // Redrawn with the points loaded.
+                Assert.Equal(12, redrawn());
             }
         }
 
@@ -118,9 +135,11 @@ namespace VELVADEX.Tests
             TrendHistogram page = new TrendHistogram();
             using (Open(dtm, page))
             {
+                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgTrendHistogram");
+                Func<int> redrawn = Redrawn(plot);
                 Click(page, "btnUpdate");
                 Assert.Contains("Histogram_Upload", dtm.Manager.Sequences.Started);
-                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgTrendHistogram");
+                Assert.Equal(Curves(plot).Sum(c => c.Points.Count), redrawn());
                 string[] kinds = { "cntrPos", "cntrUai", "cntrValveCycOvrPos", "cntrValveMvmntsOvrPos", "cntrPosTimeOutOvrPos", "friction", "stiction" };
                 for (int kind = 0; kind < kinds.Length; kind++)
                 {

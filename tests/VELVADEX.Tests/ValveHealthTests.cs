@@ -245,10 +245,13 @@ namespace VELVADEX.Tests
             ValveSignature page = new ValveSignature();
             using (Open(dtm, page))
             {
+                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
+                Func<int> redrawn = TrendTests.Redrawn(plot);
                 RunSignature(dtm, page);
                 Assert.Equal(new[] { "StepResponse_Download", "ValveSignature_UploadData" }, dtm.Manager.Sequences.Started.Skip(dtm.Manager.Sequences.Started.IndexOf("StepResponse_Download")));
-                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
                 Assert.Equal(8, Curves(plot).Count(c => c.Points.Count > 0));
+                // Redrawn with the points, and again when flipped.
+                Assert.Equal(Curves(plot).Sum(c => c.Points.Count), redrawn());
                 // Ten steps open (0..100 %, and the turn at 100 %), then back closed; pressures in psi.
                 double[][] supply = Points(Curve(plot, "DTM_SUPPLY_PRESSURE_OPEN"));
                 Assert.Equal(new double[] { 0, 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 }, supply.Select(p => p[0]));
@@ -261,6 +264,7 @@ namespace VELVADEX.Tests
 
                 Field<CheckBox>(page, "chbxFlipGraph").CheckState = CheckState.Checked;
                 Assert.Equal(new[] { 6 * 14.504, 0 }, Points(Curve(plot, "DTM_SUPPLY_PRESSURE_OPEN"))[0], new Tolerance(1));
+                Assert.Equal(Curves(plot).Sum(c => c.Points.Count), redrawn());
 
                 Type(Field<DTGLabelTextUnit>(page, "dtgValveSignatureSteps"), "20");
                 Click(page, "btnReset");
