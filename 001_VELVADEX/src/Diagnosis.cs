@@ -2001,6 +2001,7 @@ namespace VELVADEX
             this.dtgButtonControl1.Button2Click += new EventHandler(this.DtgButtonControl1CancelButtonClick);
             this.dtgButtonControl1.Button1Click += new EventHandler(this.DtgButtonControl1OkButtonClick);
             this.dtgButtonControl1.Button3Click += new EventHandler(this.DtgButtonControl1ApplyButtonClick);
+            this.dtgButtonControl1.Button4Click += new EventHandler(this.DtgButtonControl1CancelButtonClick);
             // 
             // dtgCtrlItemHandler1
             // 

@@ -526,6 +526,16 @@ namespace VELVADEX.Tests
                 Application.DoEvents();
                 Assert.True(view.IsDisposed);
                 Assert.DoesNotContain("deviceStatus7", dtm.Manager.CyclicItems);
+
+                // An operator has only the Close button, and it closes.
+                dtm.SetUserLevel(SV4USER.Operator);
+                view = (Diagnosis)form.OpenFunction("Diagnosis");
+                Application.DoEvents();
+                Button close = Field<DTGButtonControl>(view, "dtgButtonControl1").Button(3);
+                Assert.True(close.Visible);
+                close.PerformClick();
+                Application.DoEvents();
+                Assert.True(view.IsDisposed);
             }
         }
 
