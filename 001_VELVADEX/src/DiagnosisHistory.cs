@@ -462,7 +462,7 @@ namespace VELVADEX
 
                     for (int j = 0; j < 6; j++)
                     {
-                        if (stbBuild.Length == 0)
+                        if (j == 0)
                         {
                             stbBuild.Append(lv.SubItems[j].Text);
                         }

@@ -399,6 +399,8 @@ namespace VELVADEX.Tests
         public void DiagnosisHistory_LoadsTheDeviceAlarms_SavesToCsv_PrintsDeletes_AndSetsTheHostTimeStamp()
         {
             Dtm dtm = Frame.Program.CreateDtm();
+            // An alarm raised before the host time stamp was set has none.
+            dtm.Device.Write("deviceStatus7", Bits(8));
             using (Open(dtm, out Diagnosis view))
             {
                 OperateTests.ShowPage(view, "DTM_DIAGHISTORY");
@@ -413,7 +415,8 @@ namespace VELVADEX.Tests
                 Field<Button>(page, "btnLoadDiagHistory").PerformClick();
                 Assert.Contains("READ_HISTORY", dtm.Manager.Sequences.Started);
                 ListView list = Field<PrintableListView>(page, "printableListView1");
-                ListViewItem alarm = list.Items.Cast<ListViewItem>().Single();
+                Assert.Equal(2, list.Items.Count);
+                ListViewItem alarm = list.Items[0];
                 Assert.StartsWith(now.ToString("dd/MM/yyyy"), alarm.SubItems[0].Text);
                 Assert.Equal("Valve stiction", alarm.SubItems[1].Text);
                 Assert.Equal("1", alarm.SubItems[4].Text);
@@ -421,6 +424,7 @@ namespace VELVADEX.Tests
                 string[] lines = SavePrintDelete(page, list, "btnSave", "btnPrint", "btnDelete");
                 Assert.Equal("DTM_DIAG_TIMESTAMP,FEX_AlarmDesc,DTM_DIAG_POSS_CAUSE,DTM_DIAG_SUGG_ACT,DTM_TOTALIZER,DTM_ALARMDURATION,", lines[0]);
                 Assert.EndsWith(",Valve stiction,DIAG_CAUSE_ACTUATOR,DIAG_ACTION_ACTUATOR,1,0d0h0m0s", lines[1]);
+                Assert.Equal(",Cycle counter limit exceeded,DIAG_CAUSE_OPERATION,DIAG_ACTION_OPERATION,1,0d0h0m0s", lines[2]);
             }
         }
 
