@@ -1051,6 +1051,7 @@ namespace VELVADEX
                     _objSvItems.AppletItemManager.fncUnRegisterView(diagConfiguration1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(partialStrokeTest1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(alarmMasking1);
+                    valveHealth1.CleanUp();
                     _objSvItems.AppletItemManager.fncUnRegisterView(this);
                     _objSvItems.Dispose();
                     _objSvItems = null;

@@ -92,9 +92,8 @@ namespace VELVADEX
         /// <param name="e">event args.</param>
         private void ObjAlwaysViewDrawGraph(object sender, LoadArchiveArgs e)
         {
-            // DrawGraph is shared with other graphs, so this view only redraws when it has
-            // requested a draw. The flag is cleared at the end so later DrawGraph events for other
-            // graphs leave this view untouched.
+            // DrawGraph follows each valve signature's upload, whose buffers hold the measured
+            // pressure, so this view redraws on every one once it is registered.
             if (_blnDrawFrictionStiction)
             {
                 UpdateDpGraph();
@@ -109,10 +108,6 @@ namespace VELVADEX
 
                 // Cyclic items are released only after the graph has been updated from their data.
                 UnregisterCyclicObjects();
-
-                //Setting _blnDrawFrictionStiction to false to avoid This View getting refreshed
-                //from other events(DrawGraph raised for other Graphs)
-                _blnDrawFrictionStiction = false;
             }
         }
 

@@ -354,6 +354,7 @@ namespace VELVADEX
                     InitlaizeXyPlot();
                 }
                 SetPrintData();
+                _blnDrawFrictionStiction = true;
                 _objAlwaysView.DrawGraph += ObjAlwaysViewDrawGraph;
                 return bReturn ? ViewResult.OK : ViewResult.ERROR;
             }

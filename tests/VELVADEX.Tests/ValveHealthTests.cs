@@ -310,19 +310,22 @@ namespace VELVADEX.Tests
         public void FrictionStiction_ALimitChangeDrawsTheLimitsAndTheMeasuredPressure_DownloadAndFlip()
         {
             Dtm dtm = Device();
-            dtm.Device.Write("userMode", 19u);
-            dtm.Device.Write("ValveDiag_OfflineDianosisMode", 4u);
-            dtm.Device.Run("StepResponse_Download");
             FrictionStiction page = new FrictionStiction();
             using (Open(dtm, page))
             {
+                // The page shows the device's limits; a valve signature run after that draws its measured pressure.
+                dtm.Manager.Sequences.Start("ReadFrictionStiction");
+                dtm.Device.Write("userMode", 19u);
+                dtm.Device.Write("ValveDiag_OfflineDianosisMode", 4u);
+                dtm.Device.Run("StepResponse_Download");
                 dtm.Manager.Sequences.Start("ValveSignature_UploadData");
+                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
+                Assert.Equal(22, Curve(plot, "ENM_DIFF_PRESSURE").Points.Count);
                 Type(Field<DTGLabelTextUnit>(page, "dtgLTUF3"), "2.5");
                 Click(page, "btnDownload");
 
                 Assert.Equal("WriteFrictionStiction", dtm.Manager.Sequences.Started.Last());
                 Assert.Equal(2.5f, dtm.Device.Read("PressFrictLimit_3", 0f));
-                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
                 double[][] friction = Points(Curve(plot, "DTM_FRICTION"));
                 Assert.Equal(11, friction.Length);
                 Assert.Equal(new[] { 30, 2.5 }, friction[3]);
@@ -351,6 +354,10 @@ namespace VELVADEX.Tests
             dtm.SetUserLevel(SV4USER.Planning);
             using (Frame.MainForm form = OperateTests.OpenInFrame(dtm, "Diagnosis", out Diagnosis view))
             {
+                // A Diagnosis closed before leaves none of its pages behind to meet this run.
+                Field<DTGButtonControl>(view, "dtgButtonControl1").Button(1).PerformClick();
+                view = (Diagnosis)form.OpenFunction("Diagnosis");
+                Application.DoEvents();
                 OperateTests.ShowPage(view, "DTM_DIAG_TESTS");
                 ValveHealthWizard wizard = Field<ValveHealthWizard>(view, "valveHealth1");
                 Assert.True(wizard.Visible);
