@@ -2517,8 +2517,6 @@ namespace VELVADEX
             chartControl1.PrimaryXAxis.GridLineType.ForeColor = Color.White;
             chartControl1.PrimaryXAxis.LabelIntersectAction = ChartLabelIntersectAction.MultipleRows;
             chartControl1.PrimaryXAxis.LineType.ForeColor = Color.White;
-            chartControl1.PrimaryXAxis.Range = new MinMaxInfo(0, 8, 2);
-            chartControl1.PrimaryXAxis.RangeType = ChartAxisRangeType.Set;
             chartControl1.PrimaryXAxis.Title = "X Axis Title";
             chartControl1.PrimaryXAxis.TitleColor = Color.FromArgb(64, 64, 64);
             chartControl1.PrimaryYAxis.ForceZero = true;

@@ -60,6 +60,9 @@ namespace VELVADEX.Tests
                 Assert.Equal("Rotary", Field<DTGLblCmbUnit>(setup, "dtgLCUActuatorType").SelectedItem.ToString());
                 // Equal percentage 1:25 at half the setpoint: (25^0.5 - 1) / 24 of the working range.
                 Assert.Equal(10 + 80 * 4 / 24.0, Plotted(setup, 50), 3);
+                // The setpoint axis spans the curve's points (0..100 %), not a fixed range.
+                var chart = (Syncfusion.Windows.Forms.Chart.ChartControl)Field<EDP300_XYPlot>(setup, "dtgxyPlot1").Controls[0];
+                Assert.Equal(Syncfusion.Windows.Forms.Chart.ChartAxisRangeType.Auto, chart.PrimaryXAxis.RangeType);
 
                 Field<DTGLabelTextUnit>(setup, "dtgLTUMaxWorkingRange").Text = 80.ToString(CultureInfo.CurrentCulture);
                 Field<DTGLblCmbUnit>(setup, "dtgLCUCharCurve").SelectedIndex = Constants.ENM_LINEAR;
