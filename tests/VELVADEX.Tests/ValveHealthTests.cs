@@ -377,7 +377,10 @@ namespace VELVADEX.Tests
                 Assert.Equal("Finished", Property<object>(Field<ValveSignature>(wizard, "valveSignature1"), "TestResult").ToString());
                 Assert.Equal("DTM_FINISHED", Field<Label>(wizard, "lblTestStatus").Text);
 
-                Assert.True(Field<Button>(wizard, "btnReport").Enabled);
+                // In the frame's default window a click on the Report button reaches it.
+                Button report = Field<Button>(wizard, "btnReport");
+                Assert.True(report.Enabled);
+                Assert.Same(report, wizard.GetChildAtPoint(new System.Drawing.Point(report.Left + report.Width / 2, report.Top + report.Height / 2)));
 
                 // The report: the preview's document taken and the preview closed (under Mono without a printer it
                 // cannot draw).
