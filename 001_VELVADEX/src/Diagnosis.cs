@@ -1051,6 +1051,7 @@ namespace VELVADEX
                     _objSvItems.AppletItemManager.fncUnRegisterView(diagConfiguration1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(partialStrokeTest1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(alarmMasking1);
+                    valveHealth1.CleanUp();
                     _objSvItems.AppletItemManager.fncUnRegisterView(this);
                     _objSvItems.Dispose();
                     _objSvItems = null;
@@ -2001,6 +2002,7 @@ namespace VELVADEX
             this.dtgButtonControl1.Button2Click += new EventHandler(this.DtgButtonControl1CancelButtonClick);
             this.dtgButtonControl1.Button1Click += new EventHandler(this.DtgButtonControl1OkButtonClick);
             this.dtgButtonControl1.Button3Click += new EventHandler(this.DtgButtonControl1ApplyButtonClick);
+            this.dtgButtonControl1.Button4Click += new EventHandler(this.DtgButtonControl1CancelButtonClick);
             // 
             // dtgCtrlItemHandler1
             // 

@@ -314,19 +314,22 @@ namespace VELVADEX.Tests
         public void FrictionStiction_ALimitChangeDrawsTheLimitsAndTheMeasuredPressure_DownloadAndFlip()
         {
             Dtm dtm = Device();
-            dtm.Device.Write("userMode", 19u);
-            dtm.Device.Write("ValveDiag_OfflineDianosisMode", 4u);
-            dtm.Device.Run("StepResponse_Download");
             FrictionStiction page = new FrictionStiction();
             using (Open(dtm, page))
             {
+                // The page shows the device's limits; a valve signature run after that draws its measured pressure.
+                dtm.Manager.Sequences.Start("ReadFrictionStiction");
+                dtm.Device.Write("userMode", 19u);
+                dtm.Device.Write("ValveDiag_OfflineDianosisMode", 4u);
+                dtm.Device.Run("StepResponse_Download");
                 dtm.Manager.Sequences.Start("ValveSignature_UploadData");
+                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
+                Assert.Equal(22, Curve(plot, "ENM_DIFF_PRESSURE").Points.Count);
                 Type(Field<DTGLabelTextUnit>(page, "dtgLTUF3"), "2.5");
                 Click(page, "btnDownload");
 
                 Assert.Equal("WriteFrictionStiction", dtm.Manager.Sequences.Started.Last());
                 Assert.Equal(2.5f, dtm.Device.Read("PressFrictLimit_3", 0f));
-                EDP300_XYPlot plot = Field<EDP300_XYPlot>(page, "dtgxyPlot1");
                 double[][] friction = Points(Curve(plot, "DTM_FRICTION"));
                 Assert.Equal(11, friction.Length);
                 Assert.Equal(new[] { 30, 2.5 }, friction[3]);
@@ -355,6 +358,10 @@ namespace VELVADEX.Tests
             dtm.SetUserLevel(SV4USER.Planning);
             using (Frame.MainForm form = OperateTests.OpenInFrame(dtm, "Diagnosis", out Diagnosis view))
             {
+                // A Diagnosis closed before leaves none of its pages behind to meet this run.
+                Field<DTGButtonControl>(view, "dtgButtonControl1").Button(1).PerformClick();
+                view = (Diagnosis)form.OpenFunction("Diagnosis");
+                Application.DoEvents();
                 OperateTests.ShowPage(view, "DTM_DIAG_TESTS");
                 ValveHealthWizard wizard = Field<ValveHealthWizard>(view, "valveHealth1");
                 Assert.True(wizard.Visible);
@@ -374,7 +381,10 @@ namespace VELVADEX.Tests
                 Assert.Equal("Finished", Property<object>(Field<ValveSignature>(wizard, "valveSignature1"), "TestResult").ToString());
                 Assert.Equal("DTM_FINISHED", Field<Label>(wizard, "lblTestStatus").Text);
 
-                Assert.True(Field<Button>(wizard, "btnReport").Enabled);
+                // In the frame's default window a click on the Report button reaches it.
+                Button report = Field<Button>(wizard, "btnReport");
+                Assert.True(report.Enabled);
+                Assert.Same(report, wizard.GetChildAtPoint(new System.Drawing.Point(report.Left + report.Width / 2, report.Top + report.Height / 2)));
 
                 // The report: the preview's document taken and the preview closed (under Mono without a printer it
                 // cannot draw).
