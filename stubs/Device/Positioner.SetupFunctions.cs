@@ -67,7 +67,7 @@ namespace Stubs.Device
             Actions["ResetTravelCounter"] = () => Write("valveTravelCounter", 0u);
             Actions["ResetMovementCounter"] = () => Write("valveCycleCounter", 0u);
             Actions["ResetDiagnosisStatus"] = () => { Write("deviceStatus5", new int[6]); Write("deviceStatus7", new int[6]); };
-            Actions["ClearAlarmHistory"] = () => Write("alarmHistory", 0u);
+            Actions["ClearAlarmHistory"] = () => Write("alarmHistory", new int[6]);
             Actions["ResetDevice"] = () => Write("resetCount", U("resetCount") + 1);
             Actions["ResetfactorySettings"] = () =>
             {

@@ -118,7 +118,7 @@ namespace VELVADEX.Tests
         [Fact]
         public void Resets_ShowsTheResetPage_AndEachResetReachesTheDevice()
         {
-            Dtm dtm = Device(SV4USER.Maintenance, "valveTravelCounter", 1200u, "valveCycleCounter", 340u, "alarmHistory", 9u,
+            Dtm dtm = Device(SV4USER.Maintenance, "valveTravelCounter", 1200u, "valveCycleCounter", 340u, "alarmHistory", new[] { 9, 0, 0, 0, 0, 0 },
                 "deviceStatus5", new[] { 0, 4, 0, 0, 0, 0 }, "confChangeCounterValue", 3u);
             Dlg.Answer = (text, buttons) => DialogResult.OK;
             try
@@ -141,7 +141,13 @@ namespace VELVADEX.Tests
                     }
                     Assert.Equal(0u, dtm.Device.Read("valveTravelCounter", 0u));
                     Assert.Equal(0u, dtm.Device.Read("valveCycleCounter", 0u));
-                    Assert.Equal(0u, dtm.Device.Read("alarmHistory", 0u));
+                    Assert.Equal(new int[6], dtm.Device.Read("alarmHistory", new int[6]));
+                    // The diagnosis history reads the six octets afresh (as its page does): no alarm left in them.
+                    dtm.Manager.Sequences.Start("READ_HISTORY");
+                    dtm.Manager.GetItemHandle("alarmHistory", out int handle);
+                    int[] history = null;
+                    Assert.Equal(GeneralCodes.OK, dtm.Manager.fncGetOctets(handle, ref history, true));
+                    Assert.Equal(new int[6], history);
                     Assert.Equal(new int[6], dtm.Device.Read("deviceStatus5", new int[6]));
                     Assert.Equal(0u, dtm.Device.Read("confChangeCounterValue", 0u));
                     Assert.Equal(1u, dtm.Device.Read("resetCount", 0u));
