@@ -11,10 +11,32 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>One item: current value (as edited), shadow value (as last read from or written to the device).</summary>
     public sealed class AppletItem
     {
-        internal AppletItem(string name, int handle) { Name = name; Handle = handle; }
+        internal AppletItem(string name, int handle, Positioner device) { Name = name; Handle = handle; _device = device; }
         public string Name { get; private set; }
         public int Handle { get; private set; }
-        public DataTypeId? Type { get; internal set; }
+        /// <summary>The type of the item's value. A device value keeps its type whatever view registered or wrote it
+        /// first: that of the value the device holds, a whole number where the device's DD enumerates it, else that of
+        /// the value the item holds. The type first registered serves the items the DTM keeps and a device value nothing
+        /// holds yet.</summary>
+        public DataTypeId? Type
+        {
+            get
+            {
+                return (IsDeviceParameter ? TypeOf(_device.Holds(Name) ? _device.Read(Name, null)
+                    : _device.Enumerations.ContainsKey(Name) ? 0u : Value) : null) ?? _registered;
+            }
+            internal set { _registered = value; }
+        }
+        private DataTypeId? _registered;
+        private readonly Positioner _device;
+
+        private static DataTypeId? TypeOf(object value)
+        {
+            if (value is float || value is double) return DataTypeId.FLOAT;
+            if (value is bool) return DataTypeId.BOOLEAN;
+            if (value is string) return DataTypeId.VISIBLESTRING;
+            return value == null || value is int[] ? (DataTypeId?)null : DataTypeId.DS_UNSIGNED;
+        }
         public DTGSVItemType Kind { get; internal set; }
         /// <summary>The current value; setting a different one keeps the one before as OldValue.</summary>
         public object Value
@@ -94,7 +116,7 @@ namespace DRAVEVIO.DTM500.Library
             AppletItem item;
             if (!_byName.TryGetValue(name, out item))
             {
-                item = new AppletItem(name, _byHandle.Count) { Value = StartValue(name) };
+                item = new AppletItem(name, _byHandle.Count, Device) { Value = StartValue(name) };
                 _byName.Add(name, item);
                 _byHandle.Add(item);
             }

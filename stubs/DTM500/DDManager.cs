@@ -1,6 +1,6 @@
 // Stand-in for the DTM500 framework library's DD manager: what the device description says about an
 // object (its data type and display format) and the DD enumerations. No DD file ships: an object's
-// type is the one its item was registered with, else that of the value the item or the device holds.
+// type is its item's (AppletItem.Type), else that of the value the item or the device holds.
 using System;
 using System.Collections.Generic;
 

@@ -9,13 +9,17 @@ namespace DRAVEVIO.DTM500.Library
 {
     public class DTGSVItem
     {
-        internal DTGSVItem(string name, int handle, DTGSVItemType type, bool shadow)
+        internal DTGSVItem(string name, int handle, DTGSVItemType type, bool shadow, DataTypeId dataType)
         {
             ItemName = name;
             ItemHandle = handle;
             ItemType = type;
             Shadow = shadow;
+            DataType = dataType;
         }
+
+        /// <summary>The type the view registered the item with, which it reads the value as.</summary>
+        internal DataTypeId DataType { get; private set; }
 
         public string ItemName { get; private set; }
         public int ItemHandle { get; private set; }
@@ -78,7 +82,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 item.Kind = itemType;
             }
-            DTGSVItem svItem = new DTGSVItem(name, handle, item.Kind == DTGSVItemType.dtgSVSequence || item.Kind == DTGSVItemType.dtgSVRecord ? item.Kind : itemType, shadow);
+            DTGSVItem svItem = new DTGSVItem(name, handle, item.Kind == DTGSVItemType.dtgSVSequence || item.Kind == DTGSVItemType.dtgSVRecord ? item.Kind : itemType, shadow, type);
             _byName[name] = svItem;
             _byHandle[handle] = svItem;
             return svItem;
@@ -115,7 +119,9 @@ namespace DRAVEVIO.DTM500.Library
         public object GetItemCurrentValue(string name, bool shadow)
         {
             AppletItem item = Manager.Item(name);
-            return Manager.Get(name, shadow) ?? DRAVEVIO.DTM500.Library.AppletItemManager.Zero(item.Type);
+            object value = Manager.Get(name, shadow) ?? DRAVEVIO.DTM500.Library.AppletItemManager.Zero(item.Type), registered;
+            // As the type the view registered the item with.
+            return GetItemByName(name) != null && DRAVEVIO.DTM500.Library.AppletItemManager.TryConvert(GetItemByName(name).DataType, value, out registered) ? registered : value;
         }
 
         public GeneralCodes GetItemCurrentFloatValue(string name, ref float value)

@@ -77,7 +77,8 @@ namespace Stubs.Device
                 }
             };
 
-            // Simulation: a simulated universal input replaces the measured one while it is switched on.
+            // Simulation: a simulated universal input (a decimal value) replaces the measured one while it is switched on.
+            Write("UniversalAI_SimulationValue", 0f);
             Actions["WriteSimulation"] = () =>
             {
                 if (U("UniversalAI_SimFunction") == 1)

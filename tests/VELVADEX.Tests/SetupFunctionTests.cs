@@ -83,13 +83,17 @@ namespace VELVADEX.Tests
         [Fact]
         public void SpecialFunction_ShowsTheLock_DownloadsWriteProtectionAndHartRevision_AndSquawks()
         {
-            Dtm dtm = Device(SV4USER.Planning, "univCmdRev", 7u);
+            Dtm dtm = Device(SV4USER.Planning, "univCmdRev", 7u, "HART_Communication", 7u);
             Dlg.Answer = (text, buttons) => DialogResult.Yes;
             try
             {
-                // Locked from another host since the last upload: the view reads the device as it opens.
-                using (Open(dtm, "SpecialFunction", out SpecialFunction view, () => dtm.Device.Write("lockDeviceStatus", 3u)))
+                // Locked from another host since the last upload: the view reads the device as it opens. Operate is
+                // open before it (its set value page registers the HART revision as text).
+                using (Frame.MainForm form = Open(dtm, "Operate", out Operate operate, () => dtm.Device.Write("lockDeviceStatus", 3u)))
                 {
+                    SpecialFunction view = (SpecialFunction)form.OpenFunction("SpecialFunction");
+                    Application.DoEvents();
+                    Assert.Equal("HART 7", Field<DTGLblCmbUnit>(view, "cboHARTCommunication").SelectedItem);
                     Assert.Contains("ReadSpecialFunction", dtm.Manager.Sequences.Started);
                     DTGLabelTextUnit lockText = Field<DTGLabelTextUnit>(view, "dtgLTULockDevice");
                     Assert.Equal("Device locked, Lock permanent", lockText.Text);
@@ -187,6 +191,15 @@ namespace VELVADEX.Tests
                     Application.DoEvents();
                     Assert.Equal(0u, dtm.Device.Read("UniversalAI_SimFunction", 0u));
                     Assert.Equal(0u, dtm.Device.Read("ProcessIO_switchSimulation_0", 0u));
+
+                    // Another session after the switch-off simulates a decimal value as the first did.
+                    view = (Simulation)form.OpenFunction("Simulation");
+                    Application.DoEvents();
+                    Field<CheckBox>(view, "chkSimulationMode").CheckState = CheckState.Checked;
+                    Field<DTGCheckBox>(view, "dtgChkUniversalInput").CheckState = CheckState.Checked;
+                    Field<DTGLabelTextUnit>(view, "dtgLTUUniversalInput").Text = 12.5.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                    Field<DTGButtonControl>(view, "dtgButtonControl1").Button(2).PerformClick();
+                    Assert.Equal(12.5f, dtm.Device.Read("UniversalAI_scaledOutValue", 0f));
                 }
             }
             finally
