@@ -31,6 +31,8 @@ namespace DRAVEVIO.DTM500.Library
     {
         private readonly Dictionary<string, DTGSVItem> _byName = new Dictionary<string, DTGSVItem>();
         private readonly Dictionary<int, DTGSVItem> _byHandle = new Dictionary<int, DTGSVItem>();
+        /// <summary>The view's registrations of each item (by handle) not yet undone.</summary>
+        private readonly Dictionary<int, int> _registrations = new Dictionary<int, int>();
 
         public DTGSVItems(IAppletItemManager appletItemManager, int viewHandle)
         {
@@ -83,6 +85,8 @@ namespace DRAVEVIO.DTM500.Library
                 item.Kind = itemType;
             }
             DTGSVItem svItem = new DTGSVItem(name, handle, item.Kind == DTGSVItemType.dtgSVSequence || item.Kind == DTGSVItemType.dtgSVRecord ? item.Kind : itemType, shadow, type);
+            int registrations;
+            _registrations[handle] = _registrations.TryGetValue(handle, out registrations) ? registrations + 1 : 1;
             _byName[name] = svItem;
             _byHandle[handle] = svItem;
             return svItem;
@@ -95,6 +99,14 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             AppletItemManager.fncUnRegisterViewAtAppletItem(ViewHandle, item.ItemHandle, item.Shadow);
+            // The item stays registered until the view's last registration of it is undone.
+            int registrations;
+            if (_registrations.TryGetValue(item.ItemHandle, out registrations) && registrations > 1)
+            {
+                _registrations[item.ItemHandle] = registrations - 1;
+                return;
+            }
+            _registrations.Remove(item.ItemHandle);
             _byName.Remove(item.ItemName);
             _byHandle.Remove(item.ItemHandle);
         }
@@ -190,7 +202,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             foreach (DTGSVItem item in new List<DTGSVItem>(_byHandle.Values))
             {
-                UnRegister(item);
+                while (_registrations.ContainsKey(item.ItemHandle))
+                {
+                    UnRegister(item);
+                }
             }
         }
     }

@@ -60,6 +60,12 @@ namespace VELVADEX.Tests
             dtm.Device.Write("electronicTemperature", 20f);
             dtm.Device.Write("electronicTemperatureUnit", 0x20u);
             dtm.Device.Write("descriptor", "Feed water valve");
+            // Within the ranges a Verify dataset checks before it comes to highCutOff.
+            foreach (string name in new[] { "SCALINGMA_0", "SCALINGMA_1", "UniversalAI_inputScaling_0", "UniversalAI_inputScaling_1", "inputCurrent",
+                "aoCurrentRange_lolim", "aoCurrentRange_hilim", "pidParKPup", "pidParKPdown", "pidParTVup", "pidParTVdown", "deadband" })
+            {
+                dtm.Device.Write(name, 10f);
+            }
             dtm.Connect();
 
             Assert.Equal(GeneralCodes.OK, dtm.Upload());
@@ -69,6 +75,12 @@ namespace VELVADEX.Tests
             Assert.Equal("ActivatedOptions_AnalogFeedback, ActivatedOptions_PRESSURE", dtm.Manager.Get("IdenactivatedOptions", false));
             Assert.Equal(68.0, System.Convert.ToDouble(dtm.Manager.Get("electronicTemperatureDegF", false)), 3);
             Assert.Equal("Feed water valve", dtm.Manager.Get("&&private_PM&&Descriptor", false));
+
+            // A Verify dataset registers and unregisters items AlwaysView holds: later uploads are followed as before.
+            dtm.StartAlways.VerifyDataset();
+            dtm.Device.Write("highCutOff", 88.88f);
+            Assert.Equal(GeneralCodes.OK, dtm.Upload());
+            Assert.Equal("88.9", dtm.Manager.Get("highCutOff_Dummy", false));
         }
 
         [Fact]
