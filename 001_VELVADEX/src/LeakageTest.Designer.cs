@@ -31,6 +31,7 @@ namespace VELVADEX
             this.grpLeakageTest = new System.Windows.Forms.GroupBox();
             this.txtTextResult = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.btnStop = new System.Windows.Forms.Button();
+            this.btnPrint = new System.Windows.Forms.Button();
             this.btnStart = new System.Windows.Forms.Button();
             this.grpLeakageTest.SuspendLayout();
             this.SuspendLayout();
@@ -39,6 +40,7 @@ namespace VELVADEX
             // 
             this.grpLeakageTest.Controls.Add(this.txtTextResult);
             this.grpLeakageTest.Controls.Add(this.btnStop);
+            this.grpLeakageTest.Controls.Add(this.btnPrint);
             this.grpLeakageTest.Controls.Add(this.btnStart);
             this.grpLeakageTest.Location = new System.Drawing.Point(14, 8);
             this.grpLeakageTest.Name = "grpLeakageTest";
@@ -110,6 +112,16 @@ namespace VELVADEX
             this.btnStop.UseVisualStyleBackColor = true;
             this.btnStop.Click += new System.EventHandler(this.BtnStopClick);
             // 
+            // btnPrint
+            // 
+            this.btnPrint.Location = new System.Drawing.Point(102, 19);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(75, 23);
+            this.btnPrint.TabIndex = 4;
+            this.btnPrint.Text = "BTN_PRINT";
+            this.btnPrint.UseVisualStyleBackColor = true;
+            this.btnPrint.Click += new System.EventHandler(this.BtnPrintClick);
+            // 
             // btnStart
             // 
             this.btnStart.Location = new System.Drawing.Point(26, 19);
@@ -137,6 +149,7 @@ namespace VELVADEX
 
         private System.Windows.Forms.GroupBox grpLeakageTest;
         private System.Windows.Forms.Button btnStop;
+        private System.Windows.Forms.Button btnPrint;
         private System.Windows.Forms.Button btnStart;
         private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtTextResult;
     }

@@ -41,6 +41,7 @@ namespace VELVADEX
         private GroupBox grpTestResult;
         private DTGLabelTextUnit txtTextResult;
         private Button btnStop;
+        private Button btnPrint;
         private Button btnStart;
         private DTGCheckBox dtgChkUniversalInput;
         private Button btnReset;
@@ -705,6 +706,7 @@ namespace VELVADEX
             this.grpTestResult = new System.Windows.Forms.GroupBox();
             this.txtTextResult = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.btnStop = new System.Windows.Forms.Button();
+            this.btnPrint = new System.Windows.Forms.Button();
             this.btnStart = new System.Windows.Forms.Button();
             this.grpValveSeatTest.SuspendLayout();
             this.gbxSettings.SuspendLayout();
@@ -717,6 +719,7 @@ namespace VELVADEX
             // 
             this.grpValveSeatTest.Controls.Add(this.gbxSettings);
             this.grpValveSeatTest.Controls.Add(this.btnStop);
+            this.grpValveSeatTest.Controls.Add(this.btnPrint);
             this.grpValveSeatTest.Controls.Add(this.btnStart);
             this.grpValveSeatTest.Location = new System.Drawing.Point(14, 8);
             this.grpValveSeatTest.Name = "grpValveSeatTest";
@@ -1078,6 +1081,16 @@ namespace VELVADEX
             this.btnStop.Text = "BTN_STOP";
             this.btnStop.UseVisualStyleBackColor = true;
             this.btnStop.Click += new System.EventHandler(this.BtnStopClick);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Location = new System.Drawing.Point(147, 289);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(80, 23);
+            this.btnPrint.TabIndex = 10;
+            this.btnPrint.Text = "BTN_PRINT";
+            this.btnPrint.UseVisualStyleBackColor = true;
+            this.btnPrint.Click += new System.EventHandler(this.BtnPrintClick);
             // 
             // btnStart
             // 

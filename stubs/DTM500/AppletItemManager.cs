@@ -67,7 +67,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Items the DTM keeps for itself or derives for display never reach the device.</summary>
         private static readonly System.Text.RegularExpressions.Regex Local = new System.Text.RegularExpressions.Regex(
-            "^&&|dummy|^Iden|_MAX$|_MIN$|_PREC$|_Ma$|_PER$|Deg[CFKR]$|^ActivatedOptions_|^TREND_FILTER$|^SelectTrend$|^[SP]VTrend$|^timeStampDiagTrend$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            "^&&|dummy|^Iden|TestStatus$|_MAX$|_MIN$|_PREC$|_Ma$|_PER$|Deg[CFKR]$|^ActivatedOptions_|^TREND_FILTER$|^SelectTrend$|^[SP]VTrend$|^timeStampDiagTrend$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
         public bool IsDeviceParameter
         {

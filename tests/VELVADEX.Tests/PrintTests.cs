@@ -31,7 +31,7 @@ namespace VELVADEX.Tests
         }
 
         /// <summary>The page the print view hands its preview browser (no file is written).</summary>
-        private static string Html(PrintPreviewBrowser view)
+        internal static string Html(PrintPreviewBrowser view)
         {
             object preview = Field(Field(Field(view, "objPrintView"), "objXmlProcess"), "objPrintPrieviewBrowser");
             return (string)Field(preview, "strWebDocText");

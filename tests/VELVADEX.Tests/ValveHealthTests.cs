@@ -98,6 +98,14 @@ namespace VELVADEX.Tests
             return Convert.ToUInt32(dtm.Manager.Get(item, false));
         }
 
+        /// <summary>The page's Print button: the page the print view builds from the page's template.</summary>
+        private static string Print(Dtm dtm, UserControl page)
+        {
+            Click(page, "btnPrint");
+            IView print = Field<Dictionary<int, IView>>(dtm.Manager, "_views").Values.Last(v => v is PrintComponent.PrintPreviewBrowser);
+            return PrintTests.Html((PrintComponent.PrintPreviewBrowser)print);
+        }
+
         [Fact]
         public void ConfigurationData_TheUserAndSiteFormGivesTheReportItsEntries()
         {
@@ -161,6 +169,8 @@ namespace VELVADEX.Tests
                 // 1 ‰/s over the 30 s hold loses 3 % of the pressure: within the 5 % sensitivity.
                 Assert.Equal(3u, Status(dtm, "LeakageTestStatus"));
                 Assert.True(Field<Button>(page, "btnStart").Enabled);
+                Assert.Equal("3", Field<DTGLabelTextUnit>(page, "txtTextResult").Text);
+                Assert.Contains("<td>DTM_TESTRESULT</td><td>3</td>", Print(dtm, page));
 
                 dtm.Device.ActuatorLeak = 0.01;
                 Click(page, "btnStart");
@@ -192,6 +202,8 @@ namespace VELVADEX.Tests
                 Click(page, "btnStart");
                 dtm.Manager.ReadCyclicItems();
                 Assert.Equal(4u, Status(dtm, "ValveseatTestStatus"));
+                Assert.Equal("4", Field<DTGLabelTextUnit>(page, "txtTextResult").Text);
+                Assert.Contains("<td>DTM_TESTRESULT</td><td>4</td>", Print(dtm, page));
 
                 Click(page, "btnStart");
                 Click(page, "btnStop");
