@@ -9,13 +9,17 @@ namespace DRAVEVIO.DTM500.Library
 {
     public class DTGSVItem
     {
-        internal DTGSVItem(string name, int handle, DTGSVItemType type, bool shadow)
+        internal DTGSVItem(string name, int handle, DTGSVItemType type, bool shadow, DataTypeId dataType)
         {
             ItemName = name;
             ItemHandle = handle;
             ItemType = type;
             Shadow = shadow;
+            DataType = dataType;
         }
+
+        /// <summary>The type the view registered the item with, which it reads the value as.</summary>
+        internal DataTypeId DataType { get; private set; }
 
         public string ItemName { get; private set; }
         public int ItemHandle { get; private set; }
@@ -27,6 +31,8 @@ namespace DRAVEVIO.DTM500.Library
     {
         private readonly Dictionary<string, DTGSVItem> _byName = new Dictionary<string, DTGSVItem>();
         private readonly Dictionary<int, DTGSVItem> _byHandle = new Dictionary<int, DTGSVItem>();
+        /// <summary>The view's registrations of each item (by handle) not yet undone.</summary>
+        private readonly Dictionary<int, int> _registrations = new Dictionary<int, int>();
 
         public DTGSVItems(IAppletItemManager appletItemManager, int viewHandle)
         {
@@ -78,7 +84,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 item.Kind = itemType;
             }
-            DTGSVItem svItem = new DTGSVItem(name, handle, item.Kind == DTGSVItemType.dtgSVSequence || item.Kind == DTGSVItemType.dtgSVRecord ? item.Kind : itemType, shadow);
+            DTGSVItem svItem = new DTGSVItem(name, handle, item.Kind == DTGSVItemType.dtgSVSequence || item.Kind == DTGSVItemType.dtgSVRecord ? item.Kind : itemType, shadow, type);
+            int registrations;
+            _registrations[handle] = _registrations.TryGetValue(handle, out registrations) ? registrations + 1 : 1;
             _byName[name] = svItem;
             _byHandle[handle] = svItem;
             return svItem;
@@ -91,6 +99,14 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             AppletItemManager.fncUnRegisterViewAtAppletItem(ViewHandle, item.ItemHandle, item.Shadow);
+            // The item stays registered until the view's last registration of it is undone.
+            int registrations;
+            if (_registrations.TryGetValue(item.ItemHandle, out registrations) && registrations > 1)
+            {
+                _registrations[item.ItemHandle] = registrations - 1;
+                return;
+            }
+            _registrations.Remove(item.ItemHandle);
             _byName.Remove(item.ItemName);
             _byHandle.Remove(item.ItemHandle);
         }
@@ -115,7 +131,9 @@ namespace DRAVEVIO.DTM500.Library
         public object GetItemCurrentValue(string name, bool shadow)
         {
             AppletItem item = Manager.Item(name);
-            return Manager.Get(name, shadow) ?? DRAVEVIO.DTM500.Library.AppletItemManager.Zero(item.Type);
+            object value = Manager.Get(name, shadow) ?? DRAVEVIO.DTM500.Library.AppletItemManager.Zero(item.Type), registered;
+            // As the type the view registered the item with.
+            return GetItemByName(name) != null && DRAVEVIO.DTM500.Library.AppletItemManager.TryConvert(GetItemByName(name).DataType, value, out registered) ? registered : value;
         }
 
         public GeneralCodes GetItemCurrentFloatValue(string name, ref float value)
@@ -184,7 +202,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             foreach (DTGSVItem item in new List<DTGSVItem>(_byHandle.Values))
             {
-                UnRegister(item);
+                while (_registrations.ContainsKey(item.ItemHandle))
+                {
+                    UnRegister(item);
+                }
             }
         }
     }

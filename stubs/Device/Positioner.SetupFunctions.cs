@@ -67,7 +67,7 @@ namespace Stubs.Device
             Actions["ResetTravelCounter"] = () => Write("valveTravelCounter", 0u);
             Actions["ResetMovementCounter"] = () => Write("valveCycleCounter", 0u);
             Actions["ResetDiagnosisStatus"] = () => { Write("deviceStatus5", new int[6]); Write("deviceStatus7", new int[6]); };
-            Actions["ClearAlarmHistory"] = () => Write("alarmHistory", 0u);
+            Actions["ClearAlarmHistory"] = () => Write("alarmHistory", new int[6]);
             Actions["ResetDevice"] = () => Write("resetCount", U("resetCount") + 1);
             Actions["ResetfactorySettings"] = () =>
             {
@@ -77,7 +77,8 @@ namespace Stubs.Device
                 }
             };
 
-            // Simulation: a simulated universal input replaces the measured one while it is switched on.
+            // Simulation: a simulated universal input (a decimal value) replaces the measured one while it is switched on.
+            Write("UniversalAI_SimulationValue", 0f);
             Actions["WriteSimulation"] = () =>
             {
                 if (U("UniversalAI_SimFunction") == 1)
