@@ -63,7 +63,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return;
             }
-            Sequences.Queue(() =>
+            Sequences.Post(() =>
             {
                 foreach (string name in CyclicItems)
                 {

@@ -133,7 +133,8 @@ namespace DRAVEVIO.DTM500.Library
             AppletItem item = Manager.Item(name);
             object value = Manager.Get(name, shadow) ?? DRAVEVIO.DTM500.Library.AppletItemManager.Zero(item.Type), registered;
             // As the type the view registered the item with.
-            return GetItemByName(name) != null && DRAVEVIO.DTM500.Library.AppletItemManager.TryConvert(GetItemByName(name).DataType, value, out registered) ? registered : value;
+            DTGSVItem svItem = GetItemByName(name);
+            return svItem != null && DRAVEVIO.DTM500.Library.AppletItemManager.TryConvert(svItem.DataType, value, out registered) ? registered : value;
         }
 
         public GeneralCodes GetItemCurrentFloatValue(string name, ref float value)

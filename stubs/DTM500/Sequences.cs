@@ -26,8 +26,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The sequences started, in order.</summary>
         public List<string> Started { get; private set; }
 
-        /// <summary>Work is queued and done in order once the caller that started it returns.</summary>
-        private void Post(System.Action work)
+        /// <summary>Work is queued and done in order once the caller that started it returns (a sequence a view
+        /// starts while it is told of a cyclic read runs once it has been told).</summary>
+        internal void Post(System.Action work)
         {
             _queue.Enqueue(work);
             if (_draining)
@@ -46,12 +47,6 @@ namespace DRAVEVIO.DTM500.Library
             {
                 _draining = false;
             }
-        }
-
-        /// <summary>Work queued behind what is running: a sequence a view starts while it is told of a read runs once it has been told.</summary>
-        internal void Queue(System.Action work)
-        {
-            Post(work);
         }
 
         public GeneralCodes Start(string name)

@@ -323,35 +323,6 @@ namespace VELVADEX.Tests
             }
         }
 
-        /// <summary>Clicks a print button; the print preview it opens (and under Mono without a printer its "no
-        /// printers" message) is closed once it shows; the document previewed.</summary>
-        private static System.Drawing.Printing.PrintDocument PrintPreview(Button print)
-        {
-            System.Drawing.Printing.PrintDocument shown = null;
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            using (Timer close = new Timer { Interval = 100 })
-            {
-                close.Tick += (s, e) =>
-                {
-                    Form[] opened = Application.OpenForms.Cast<Form>().Except(before).ToArray();
-                    PrintPreviewDialog preview = opened.OfType<PrintPreviewDialog>().FirstOrDefault();
-                    if (preview != null)
-                    {
-                        close.Stop();
-                        shown = preview.Document;
-                        preview.Document = null;
-                        foreach (Form form in Enumerable.Reverse(opened))
-                        {
-                            form.Close();
-                        }
-                    }
-                };
-                close.Start();
-                print.PerformClick();
-            }
-            return shown;
-        }
-
         /// <summary>Saves the page's list to a CSV file (answering the file dialog), prints it and deletes it; returns the file's lines.</summary>
         private static string[] SavePrintDelete(object page, ListView list, string save, string print, string delete)
         {
@@ -361,7 +332,7 @@ namespace VELVADEX.Tests
             try
             {
                 Field<Button>(page, save).PerformClick();
-                Assert.NotNull(PrintPreview(Field<Button>(page, print)));
+                Assert.NotNull(XyPlotTests.PreviewDocument(Field<Button>(page, print).PerformClick));
                 Field<Button>(page, delete).PerformClick();
                 Assert.Empty(list.Items);
                 return File.ReadAllLines(csv);
