@@ -38,6 +38,11 @@ namespace VELVADEX
         /// checkbox from the device value does not write that value back to the device.
         /// </summary>
         private bool _blnAlarmValueUpdated;
+        /// <summary>
+        /// While true, a parent node is being checked because one of its leaves is checked, so the
+        /// state is not pushed down to the other children.
+        /// </summary>
+        private bool _blnCheckingParent;
         private const string STR_CONFIG_FILE_NAME = "DRAVEVIO EDP300-HART DiagnosisConfig.xml";
         private ulong _lErrValue;
         private XmlNode[] _xNodes;
@@ -160,12 +165,16 @@ namespace VELVADEX
                     }
                     if (childNode.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
                     {
+                        _blnCheckingParent = true;
                         childNode.GetParentByDepth(childNode.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+                        _blnCheckingParent = false;
                     }
                 }
                 if (node.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
                 {
+                    _blnCheckingParent = true;
                     node.GetParentByDepth(node.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+                    _blnCheckingParent = false;
                 }
             }
         }
@@ -382,7 +391,7 @@ namespace VELVADEX
             {
                 //Case handled if dot file is not there.
             }
-            catch (AccessViolationException)
+            catch (UnauthorizedAccessException)
             {
                 //Case handled if dot file has wrong permission to access.
             }
@@ -632,14 +641,14 @@ namespace VELVADEX
         /// </summary>
         private void RadTreeViewConfigNodeCheckedChanged(object sender, RadTreeViewEventArgs e)
         {
-            if (e.Node.GetParentByDepth(e.Node.Level - 1) != null && e.Node.Level == 1)
+            if (e.Node.GetParentByDepth(e.Node.Level - 1) != null && e.Node.Level == 1 && !_blnCheckingParent)
             {
                 foreach (RadTreeNode childNode in e.Node.Nodes)
                 {
                     childNode.CheckState = e.Node.CheckState;
                 }
             }
-            if (e.Node.Level == 0)
+            if (e.Node.Level == 0 && !_blnCheckingParent)
             {
                 foreach (RadTreeNode childNode in e.Node.Nodes)
                 {
@@ -655,7 +664,9 @@ namespace VELVADEX
             }
             if (e.Node.Level == 2 && e.Node.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
             {
+                _blnCheckingParent = true;
                 e.Node.GetParentByDepth(e.Node.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+                _blnCheckingParent = false;
             }
             radTreeViewConfig.Refresh();
         }

@@ -173,6 +173,13 @@ namespace VELVADEX.Tests
                 Assert.Contains("WriteDiagnosisMasking", dtm.Manager.Sequences.Started);
                 Assert.Equal(Bits(2, 10), dtm.Device.Read("alarmMasking", new int[6]));
 
+                // The actuator category unchecked masks its conditions; checking one of them again unmasks only that one.
+                tree.Nodes[0].Nodes.Single(n => n.Text == "DIAG_ACTUATOR").Checked = false;
+                leaf("Seat leakage").Checked = true;
+                Assert.False(leaf("Valve stiction").Checked);
+                Apply(view);
+                Assert.Equal(Bits(2, 9, 11), dtm.Device.Read("alarmMasking", new int[6]));
+
                 Field<DTGCheckBox>(configuration, "dtgchkAlarmBell").Checked = true;
                 Assert.Equal(true, dtm.Manager.Get("ALARM_BELL_ENABLE", false));
             }
