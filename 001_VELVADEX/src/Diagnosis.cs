@@ -489,9 +489,9 @@ namespace VELVADEX
         /// </summary>
         private void DtgButtonControl1CancelButtonClick(object sender, EventArgs e)
         {
-            // This compares the stored key with localized text. The two match only when the
-            // resource text equals its key, so in practice the discard branch is the usual path.
-            if (_strControlName == _objAlwaysView.LoadResString("DTM_DIAG_OVERVIEW"))
+            // _strControlName holds the resource key passed to ShowControl, so it is compared
+            // with the key itself.
+            if (_strControlName == "DTM_DIAG_OVERVIEW")
             {
                 if (diagnosisOverview1.strActiveTree == _objAlwaysView.LoadResString("DTM_SIMULATION"))
                 {
