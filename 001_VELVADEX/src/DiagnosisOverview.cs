@@ -848,12 +848,12 @@ namespace VELVADEX
                             // tree, so entries without one are skipped.
                             if (htNodeData.ContainsKey("SimulationValue"))
                             {
-                                strPossibleCause = objAlwaysView.LoadResString(htNodeData["PossibleCause"].ToString());
-                                strSuggAction = objAlwaysView.LoadResString(htNodeData["SuggestedAction"].ToString());
-                                strCondition = objAlwaysView.LoadResString(htNodeData["Name"].ToString());
+                                strPossibleCause = objAlwaysView.LoadResString(Convert.ToString(htNodeData["PossibleCause"]));
+                                strSuggAction = objAlwaysView.LoadResString(Convert.ToString(htNodeData["SuggestedAction"]));
+                                strCondition = objAlwaysView.LoadResString(Convert.ToString(htNodeData["Name"]));
 
                                 batchResult = null;
-                                switch (htNodeData["Category"].ToString())
+                                switch (Convert.ToString(htNodeData["Category"]))
                                 {                                   
                                     case "DIAG_SENSOR":
                                         batchResult = RadTreeView.ExecuteBatchCommand(radCategory1.Nodes, -1, FindCmd, strCondition);
@@ -875,7 +875,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(strPossCause))
+                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -926,7 +926,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(strPossCause))
+                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -975,7 +975,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(strPossCause))
+                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1026,7 +1026,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(strPossCause))
+                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1076,7 +1076,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(strPossCause))
+                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1126,7 +1126,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(strPossCause))
+                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1172,13 +1172,15 @@ namespace VELVADEX
                 }
                 radRootNode.ExpandAll();
                 radSimlnDiagnosisTree.Refresh();
-                radSimlnDiagnosisTree.EndUpdate();
-
             }
             catch (IndexOutOfRangeException)
             { }
             catch (NullReferenceException)
             { }
+            finally
+            {
+                radSimlnDiagnosisTree.EndUpdate();
+            }
         }
 
         /// <summary>
@@ -1279,9 +1281,9 @@ namespace VELVADEX
                         {
                             if (htNodeData.Count > 0)
                             {
-                                strPossibleCause = objAlwaysView.LoadResString(htNodeData["PossibleCause"].ToString());
-                                strSuggAction = objAlwaysView.LoadResString(htNodeData["SuggestedAction"].ToString());
-                                strCondition = objAlwaysView.LoadResString(htNodeData["Name"].ToString());
+                                strPossibleCause = objAlwaysView.LoadResString(Convert.ToString(htNodeData["PossibleCause"]));
+                                strSuggAction = objAlwaysView.LoadResString(Convert.ToString(htNodeData["SuggestedAction"]));
+                                strCondition = objAlwaysView.LoadResString(Convert.ToString(htNodeData["Name"]));
                                 // The bell rings once per active condition that has config data,
                                 // so several conditions in one update ring several times.
                                 RingAlarm();
@@ -1289,7 +1291,7 @@ namespace VELVADEX
                                 {                                   
                                     case "DIAG_SENSOR":
                                         radDiagCondition = radCategory1.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(strPossCause))
+                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1314,7 +1316,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_ACTUATOR":
                                         radDiagCondition = radCategory2.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(strPossCause))
+                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1336,7 +1338,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_ELECTRONICS":
                                         radDiagCondition = radCategory3.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(strPossCause))
+                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1357,7 +1359,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_CONFIGURATION":
                                         radDiagCondition = radCategory4.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(strPossCause))
+                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1379,7 +1381,7 @@ namespace VELVADEX
 
                                     case "DIAG_PROCESS":
                                         radDiagCondition = radCategory5.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(strPossCause))
+                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                         {                                            
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1399,7 +1401,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_OPERATION":
                                         radDiagCondition = radCategory6.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(strPossCause))
+                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1438,10 +1440,13 @@ namespace VELVADEX
                 UpdateHealthTextAndStatusBar();
                 radRootNode.ExpandAll();
                 radActiveDiagnosisTree.Refresh();
-                radActiveDiagnosisTree.EndUpdate();
             }
             catch (NullReferenceException)
             { }
+            finally
+            {
+                radActiveDiagnosisTree.EndUpdate();
+            }
 
         }
 
@@ -1906,28 +1911,32 @@ namespace VELVADEX
         void UpdateDiagnosisRecording(Hashtable htNodeData)
         {
             // The Name key is kept as the tag. The other columns are stored as localized text.
-            string condition = htNodeData["Name"].ToString();
+            string condition = Convert.ToString(htNodeData["Name"]);
 
             ListViewItem lstItem = new ListViewItem(new string[]
                                     {
-                                        (((int)htNodeData["Severity"]).ToString(objAlwaysView.CurrentFrameCulture.NumberFormat)),
+                                        (Convert.ToString(htNodeData["Severity"], objAlwaysView.CurrentFrameCulture.NumberFormat)),
                                         (objAlwaysView.LoadResString(condition)),
-                                        (objAlwaysView.LoadResString(htNodeData["PossibleCause"].ToString())),
-                                        (objAlwaysView.LoadResString(htNodeData["SuggestedAction"].ToString())),
+                                        (objAlwaysView.LoadResString(Convert.ToString(htNodeData["PossibleCause"]))),
+                                        (objAlwaysView.LoadResString(Convert.ToString(htNodeData["SuggestedAction"]))),
                                         (DateTime.Now.ToString().Replace( '/', '.'))
                                     });
             lstItem.Tag = condition;
+            lstItem.Name = DateTime.Now.Ticks.ToString("D19", CultureInfo.InvariantCulture);
             
-            // When the log holds 100 rows it is sorted on the timestamp column and cut back to its
-            // first 49 rows. The sort direction toggles if that column was already the sort
-            // column.
+            // When the log holds 100 rows it is cut back to its 49 newest rows, ordered by the
+            // creation time kept in each row's Name.
             if (printableListView1.Items.Count >= 100)
             {                
-                ColumnClickEventArgs e = new ColumnClickEventArgs(4);
-                printableListView1_ColumnClick(new object(), e);
-                for (int i = printableListView1.Items.Count - 1; i >= 49; i--)  /* keep the first 49 records and delete the rest */
+                List<ListViewItem> lstRecords = new List<ListViewItem>();
+                foreach (ListViewItem item in printableListView1.Items)
                 {
-                    printableListView1.Items.RemoveAt(i);
+                    lstRecords.Add(item);
+                }
+                lstRecords.Sort((x, y) => string.CompareOrdinal(y.Name, x.Name));
+                for (int i = lstRecords.Count - 1; i >= 49; i--)  /* keep the newest 49 records and delete the rest */
+                {
+                    printableListView1.Items.Remove(lstRecords[i]);
                 }                
             }
 

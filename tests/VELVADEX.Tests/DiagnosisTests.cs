@@ -121,6 +121,20 @@ namespace VELVADEX.Tests
                 Assert.StartsWith("3,Travel counter limit exceeded,DIAG_CAUSE_OPERATION,DIAG_ACTION_OPERATION,", lines[1]);
                 Assert.Equal(4, lines.Length);
                 Assert.Empty(recording.Items);
+
+                // A full recording (100 rows) drops its oldest rows and keeps the newest.
+                for (int i = 0; i < 99; i++)
+                {
+                    dtm.Device.Write("deviceStatus7", Bits(i % 2));
+                    dtm.Manager.ReadCyclicItems();
+                }
+                System.Threading.Thread.Sleep(1100);
+                dtm.Device.Write("deviceStatus7", Bits(5));
+                dtm.Manager.ReadCyclicItems();
+                dtm.Device.Write("deviceStatus7", Bits(3));
+                dtm.Manager.ReadCyclicItems();
+                Assert.Equal(50, recording.Items.Count);
+                Assert.Contains("Control deviation", recording.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             }
         }
 
