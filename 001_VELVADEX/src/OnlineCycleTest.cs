@@ -576,18 +576,27 @@ namespace VELVADEX
                         _objSvItems.GetItemCurrentUIntValue("SelectTrend",ref enableDisable);
                         // A value of 0 shows the trend archive over the cycle test area with fixed
                         // bounds; any other value shows the cycle test group again.
-                        if (enableDisable == 0)
+                        MethodInvoker applyTrendView = () =>
                         {
-                            grpOnlineCycleTest.Visible = false;
-                            onlineTrendArchive1.Visible = true;
-                            onlineTrendArchive1.Location = new Point(1, 58);
-                            onlineTrendArchive1.Size = new Size(691, 553);
+                            if (enableDisable == 0)
+                            {
+                                grpOnlineCycleTest.Visible = false;
+                                onlineTrendArchive1.Visible = true;
+                                onlineTrendArchive1.Location = new Point(1, 58);
+                                onlineTrendArchive1.Size = new Size(691, 553);
+                            }
+                            else
+                            {
+                                grpOnlineCycleTest.Visible = true;
+                                onlineTrendArchive1.Visible = false;
+                            }
+                        };
+                        if (InvokeRequired == false)
+                        {
+                            applyTrendView();
                         }
                         else
-                        {
-                            grpOnlineCycleTest.Visible = true;
-                            onlineTrendArchive1.Visible = false;
-                        }
+                            BeginInvoke(applyTrendView);
                         break;
                 }
                 return ViewResult.OK;
