@@ -922,9 +922,11 @@ namespace VELVADEX
         {
             try
             {
-                // The handler is removed before the _disposed check so that a repeated call still
-                // detaches it.
+                // The handlers are removed before the _disposed check so that a repeated call still
+                // detaches them.
                 this._alwaysView.UpdateChangesAfterUpload -= this.ObjAlwaysViewUpdateReadSimulation;
+                this._alwaysView.FrameCultureChanged -= this.ObjAlwaysViewCultureChanged;
+                this._alwaysView.UserLevelUpdate -= this.ObjAlwaysViewUserLevelUpdate;
                 if (this._disposed)
                 {
                     return;
