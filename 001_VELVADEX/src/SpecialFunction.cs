@@ -682,13 +682,14 @@ namespace VELVADEX
                         {
                             blnConnected = false;
                         }
-                        if (blnConnected)
+                        bool blnEnable = blnConnected;
+                        if (this.InvokeRequired)
                         {
-                            this.Enabled = true;
+                            this.BeginInvoke(new MethodInvoker(delegate { this.Enabled = blnEnable; }));
                         }
                         else
                         {
-                            this.Enabled = false;
+                            this.Enabled = blnEnable;
                         }
                         break;
                     case "&&private_Fdt&&Locked":
@@ -708,7 +709,7 @@ namespace VELVADEX
                     case "&&private&&PreparetoRelease":
                     case "&&private&&PreparetoReleaseComm":
                         bool blnPreparetoRelease = false;
-                        objSvItems.GetItemCurrentBoolValue("&&private&&PreparetoRelease", ref blnPreparetoRelease);
+                        objSvItems.GetItemCurrentBoolValue(objItem.ItemName, ref blnPreparetoRelease);
                         if (blnPreparetoRelease == false)
                         {
                             break;
