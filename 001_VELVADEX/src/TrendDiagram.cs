@@ -310,21 +310,22 @@ namespace VELVADEX
         /// </summary>
         private void AddTrendCurves()
         {
-            // Reset is posted to the UI thread when called from another thread, while AddCurve
-            // below runs at once on the calling thread.
+            // Reset and AddCurve are posted together to the UI thread when called from another
+            // thread, so the curve is always added after the reset.
+            // The returned index is kept in intcurve1 and used by every later DrawCurve call.
             if (base.InvokeRequired)
             {
                 this.BeginInvoke((System.Windows.Forms.MethodInvoker)delegate()
                 {
                     dtgTrendDiagram.Reset();
+                    intcurve1 = dtgTrendDiagram.AddCurve(strCurve1);
                 });
             }
             else
             {
                 dtgTrendDiagram.Reset();
+                intcurve1 = dtgTrendDiagram.AddCurve(strCurve1);
             }
-            // The returned index is kept in intcurve1 and used by every later DrawCurve call.
-            intcurve1 = dtgTrendDiagram.AddCurve(strCurve1);
         }
 
         /// <summary>
@@ -360,6 +361,7 @@ namespace VELVADEX
             // The plot is cleared first so a new time frame replaces the old points instead of
             // adding to them.
             dtgTrendDiagram.Reset();
+            intcurve1 = intCurveIndex = dtgTrendDiagram.AddCurve(strCurve1);
             for (int i = 0; i < 12; i++)
             {
                 //Draws curves by reading the data from variables provided
