@@ -147,14 +147,14 @@ namespace VELVADEX
                                         {
                                             // With minor version 2, a patch below 6 still counts
                                             // as 01.01.00-capable but not as 01.02.06. Passing
-                                            // false also strips the enhanced records from the
+                                            // true keeps the enhanced records in the
                                             // EasySetup sequences.
                                             if (Convert.ToInt32(_strSoftwareRev.Substring(6, 2)) < 6)
                                             {
                                                 _isFirmware_01_01_00 = true;
                                                 _isFirmware_01_02_06 = false;
                                                 //call the function to remove enhanced records from all sequences 
-                                                RemoveEnhancedRecordsfromSequence(false);
+                                                RemoveEnhancedRecordsfromSequence(true);
                                             }
                                             else
                                             {
