@@ -542,6 +542,9 @@ namespace ButterflyDiagnostics
             points[0] = _ptIntSectionMidlineandLine1;
             points[1] = _ptInterSectionofBtrflyLines;
             points[2] = _ptIntSectionMidlineandLine2;
+            foreach (var point in points)
+                if (float.IsNaN(point.X) || float.IsInfinity(point.X) || float.IsNaN(point.Y) || float.IsInfinity(point.Y))
+                    return;
             // A crossing point exactly on the midline gets the below-midline colour.
             if (_ptInterSectionofBtrflyLines.Y < movedByIntegral)
                 brush = new SolidBrush(_colorAboveMidLine);
@@ -729,6 +732,7 @@ namespace ButterflyDiagnostics
             }
             catch (Exception exceptionIcon)
             {
+                if (exceptionIcon.InnerException == null) throw;
                 throw exceptionIcon.InnerException;
             }
         }
