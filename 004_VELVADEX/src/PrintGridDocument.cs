@@ -103,10 +103,10 @@ namespace VELVADEX
                         // If this text is larger than the current
                         // width for the column, set that to be the new
                         // width.
-                        var sizeF = e.Graphics.MeasureString(_dgvDataGrid[ctr, rowctr].ToString(), _fntDataGridPrint);
+                        var sizeF = e.Graphics.MeasureString(Convert.ToString(_dgvDataGrid[ctr, rowctr].Value), _fntDataGridPrint);
                         if (sizeF.Width > _arrintColBounds[ctr])
                         {
-                            _arrintColBounds[ctr] = (int)e.Graphics.MeasureString(_dgvDataGrid[ctr, rowctr].ToString(),
+                            _arrintColBounds[ctr] = (int)e.Graphics.MeasureString(Convert.ToString(_dgvDataGrid[ctr, rowctr].Value),
                                 _fntDataGridPrint).Width;
                         }
                     }
