@@ -192,6 +192,11 @@ namespace VELVADEX
                         // Must be reset before the next group, or it would start partway through.
                         _currDataRow = 0;
                         _nTextPosY = _nTextPosY + (int)_fntDataGridPrint.GetHeight(e.Graphics) + 8;
+                        if ((_nTextPosY - 110) > e.MarginBounds.Height && ctr < _dataMangers.Length - 1)
+                        {
+                            e.HasMorePages = true;
+                            return;
+                        }
                     }
                 }
             }
