@@ -431,9 +431,9 @@ namespace PrintComponent {
                     intIndex = (intCount * 2) + 3;
                     // When an enum index was read and the next placeholder names the same object,
                     // the first occurrence receives the numeric index and the second receives the
-                    // display text. This needs intIndex to be below intCount1.
+                    // display text. This needs intIndex to be below the number of pieces.
                     if (intDBSet != -5) {
-                        if (intIndex < intCount1) {
+                        if (intIndex < objStr.Length) {
                             if (objStr[(intCount * 2) + 1] == objStr[(intCount * 2) + 3]) {
                                 objStr[(intCount * 2) + 1] = intDBSet.ToString(CultureInfo.CurrentCulture);
                                 objStr[(intCount * 2) + 3] = strvalue;
@@ -559,17 +559,18 @@ namespace PrintComponent {
                         //Convert HTML AND sign to plain AND sign                        
                         PrintHelper.ReplaceEntity(ref objName, PrintConstants.HTML_CHAR_AMP, PrintConstants.CHAR_AMP);
                         // The first attempt uses the current shadow flag. If it fails, the item is
-                        // registered for device values (false), while blnValue is forced to true.
-                        // The read below then uses that flag.
-                        enErrorNumber = this.objPrViewAppletItemManager.fncRegisterViewAtAppletItem(objName, blnValue, intObjItemViewHandle, ref iOpenAppItemHandle, 0, 0);
+                        // registered for device values (false), and the read below uses that
+                        // flag for this item only.
+                        bool blnShadow = blnValue;
+                        enErrorNumber = this.objPrViewAppletItemManager.fncRegisterViewAtAppletItem(objName, blnShadow, intObjItemViewHandle, ref iOpenAppItemHandle, 0, 0);
                         if (enErrorNumber != DRAVEVIO.DTM500.Library.GeneralCodes.OK) {
-                            blnValue = true;
+                            blnShadow = false;
                             enErrorNumber = this.objPrViewAppletItemManager.fncRegisterViewAtAppletItem(objName, false, intObjItemViewHandle, ref iOpenAppItemHandle, 0, 0);
                         }
                         if (enErrorNumber == DRAVEVIO.DTM500.Library.GeneralCodes.OK) {
                             // A null read yields an empty string, and the item is left registered
                             // in this case.
-                            enErrorNumber = this.objPrViewAppletItemManager.fncGetAsString(iOpenAppItemHandle, ref objRead, blnValue);
+                            enErrorNumber = this.objPrViewAppletItemManager.fncGetAsString(iOpenAppItemHandle, ref objRead, blnShadow);
                             if (objRead == null)
                                 return String.Empty;
                             //Remove the null chars
@@ -595,7 +596,7 @@ namespace PrintComponent {
                            
                             // Each item is registered only for the duration of one read and is
                             // unregistered afterwards.
-                            enErrorNumber = (DRAVEVIO.DTM500.Library.GeneralCodes)this.objPrViewAppletItemManager.fncUnRegisterViewAtAppletItem(intObjItemViewHandle, iOpenAppItemHandle, blnValue);
+                            enErrorNumber = (DRAVEVIO.DTM500.Library.GeneralCodes)this.objPrViewAppletItemManager.fncUnRegisterViewAtAppletItem(intObjItemViewHandle, iOpenAppItemHandle, blnShadow);
                         } else
                             objRead = strSource;
                         break;
