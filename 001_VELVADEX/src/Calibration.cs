@@ -420,7 +420,7 @@ namespace VELVADEX
                         {
 
                             bool blnPrepareToRelease = false;
-                            objSvItems.GetItemCurrentBoolValue("&&private&&PreparetoRelease", ref blnPrepareToRelease);
+                            objSvItems.GetItemCurrentBoolValue(objItem.ItemName, ref blnPrepareToRelease);
                             if (blnPrepareToRelease)
                             {
                                 objSvItems.CloseActivex(strInvokeID);

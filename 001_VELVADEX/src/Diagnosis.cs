@@ -1236,13 +1236,12 @@ namespace VELVADEX
                         }
 
                         break;
-                    // Both release items share one branch, but only "&&private&&PreparetoRelease"
-                    // is read. A change to the Comm item therefore closes the view only when the
-                    // plain item is also true.
+                    // Both release items share one branch, and the item that raised the
+                    // notification is read.
                     case "&&private&&PreparetoReleaseComm":
                     case "&&private&&PreparetoRelease":
                         var blnPrepareToRelease = false;
-                        _objSvItems.GetItemCurrentBoolValue("&&private&&PreparetoRelease", ref blnPrepareToRelease);
+                        _objSvItems.GetItemCurrentBoolValue(objDtgSvItem.ItemName, ref blnPrepareToRelease);
                         if (blnPrepareToRelease)
                         {
                             _objSvItems.CloseActivex(_strInvokeID);

@@ -300,12 +300,12 @@ namespace VELVADEX
                             }
                         }
                         break;
-                    // Both release items are handled the same way, and both read the
-                    // PreparetoRelease value, not the item that raised the notification.
+                    // Both release items are handled the same way: the item that raised the
+                    // notification is read.
                     case "&&private&&PreparetoRelease":
                     case "&&private&&PreparetoReleaseComm":
                         bool devicestate= false;
-                        this._svItems.GetItemCurrentBoolValue("&&private&&PreparetoRelease", ref devicestate);
+                        this._svItems.GetItemCurrentBoolValue(item.ItemName, ref devicestate);
                       
                         if (devicestate)
                         {
