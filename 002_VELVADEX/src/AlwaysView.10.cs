@@ -815,17 +815,17 @@ namespace VELVADEX
                 }
                 #endregion
                 // The item list type is updated only for these four access types. For any other
-                // type the previous value of _objEnumType is kept.
+                // type the previous value of _objItemListType is kept.
                 if (type == SingleDataAccessType.WriteValueOffline || type == SingleDataAccessType.WriteError)
                 {
                     // An offline write or a write error selects the offline list.
-                    _objEnumType = ItemListtype.OFFLINE_ITEM_LIST; // This is OFFLINE Device item list
+                    _objItemListType = ItemListtype.OFFLINE_ITEM_LIST; // This is OFFLINE Device item list
                 }
                 else if (type == SingleDataAccessType.ReadValueOffline || type == SingleDataAccessType.ReadError)
                 {
                     // An offline read or a read error selects the online list, not the offline
                     // one.
-                    _objEnumType = ItemListtype.ONLINE_ITEM_LIST; // This is Online Device item list
+                    _objItemListType = ItemListtype.ONLINE_ITEM_LIST; // This is Online Device item list
                 }
 
                 return result;// return it back
@@ -904,7 +904,7 @@ namespace VELVADEX
 
             // The value is truncated to int, and only bit 1 (mask 2) is tested. For example, a
             // status of 3 or 2 gives true, while 1 or 0 gives false.
-            if ((((int)Status) & 2) != 0)
+            if ((((int)Status) & (int)MenuStatusMasks.IsActive) != 0)
             {
                 return true;
             }
@@ -1047,7 +1047,7 @@ namespace VELVADEX
             // data access verification. Nothing happens if no callback is attached.
             if (null != _objFDTManagerCallback)
             {
-                _objFDTManagerCallback.OnItemListChanged(_objEnumType);
+                _objFDTManagerCallback.OnItemListChanged(_objItemListType);
             }
 
         }

@@ -228,8 +228,7 @@ namespace VELVADEX
                         break;
 
                     case "univCmdRev":
-                        int univCmd550Supported = Convert.ToInt32(objValue, _objCurrentCultureInfo.NumberFormat);
-                        _intHARTSupported = univCmd550Supported;
+                        _intHARTSupported = Convert.ToInt32(objValue, _objCurrentCultureInfo.NumberFormat);
                         break;
 
                     case "&&private&&CountryCode":
@@ -257,9 +256,9 @@ namespace VELVADEX
                         // reset so that the state does not stay active while disconnected.
                         if (!_blnIsConnected)
                         {
-                            bool objManualMode;
-                            Helper.GetItemBooleanValue("&&private&&CommunicationActive", false, out objManualMode);
-                            if (objManualMode == true)
+                            bool blnCommunicationActive;
+                            Helper.GetItemBooleanValue("&&private&&CommunicationActive", false, out blnCommunicationActive);
+                            if (blnCommunicationActive == true)
                             { 
                                 Helper.PutItemValue("&&private&&CommunicationActive", false, DataType.Boolean);
                             }
@@ -296,10 +295,9 @@ namespace VELVADEX
                         // The options value is rounded and narrowed to a byte before being turned
                         // into the display string. For example, 5.4 becomes 5. A value outside 0
                         // to 255 makes Convert.ToByte throw.
-                        double jmp = Math.Round(Convert.ToDouble(_objSvItems.GetItemCurrentValue("activatedOptions", bShadowValue), _objCurrentCultureInfo));
-                        int intjmp = (int)jmp;
-                        string strabc = BuildOptionsString(Convert.ToByte(intjmp));
-                        _objSvItems.PutItemValue("IdenactivatedOptions", strabc);
+                        double dblOptions = Math.Round(Convert.ToDouble(_objSvItems.GetItemCurrentValue("activatedOptions", bShadowValue), _objCurrentCultureInfo));
+                        int intOptions = (int)dblOptions;
+                        _objSvItems.PutItemValue("IdenactivatedOptions", BuildOptionsString(Convert.ToByte(intOptions)));
                         
                         break;
 
@@ -639,7 +637,7 @@ namespace VELVADEX
                                 // event.
                                 if (Helper.CurrentSequenceName == "EasySetup_Download")
                                 {
-                                    Helper.PutItemValue("userMode", 0, DataType.UInt);
+                                    Helper.PutItemValue("userMode", (int)Enum_UserMode.USERMODEOFF, DataType.UInt);
                                     _blnIsEasySetupFinishClick = true;
                                 }
 

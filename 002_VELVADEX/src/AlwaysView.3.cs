@@ -66,7 +66,7 @@ namespace VELVADEX
                     _objSequenceManager = new DTGSequenceManager(_objSvItems);
 
                     //Create an instance of culture information
-                    _objCurrentCultureInfo = new CultureInfo(1033);
+                    _objCurrentCultureInfo = new CultureInfo(Constants.ENGLISH);
 
                     // Menus are registered before the items below. Menu registration uses only the
                     // managers created just above.
@@ -564,7 +564,7 @@ namespace VELVADEX
                 // For a Celsius reading, the raw value is stored as DegC and the other three
                 // scales are derived from it. For example, 25 °C gives 77 °F, 298.15 K and 536.67
                 // °R.
-                case 0x20: //C
+                case Constants.DEGREE_C: //C
                     Helper.PutItemValue("electronicTemperatureDegC",
                        dblTempratureValue, DataType.Float);
                     //F=1.8*C+32
@@ -584,7 +584,7 @@ namespace VELVADEX
 
                 // For a Fahrenheit reading, the raw value is stored as DegF and the other scales
                 // are derived from it, using 0.555 as the degree-size factor.
-                case 0x21://F
+                case Constants.DEGREE_F://F
                     Helper.PutItemValue("electronicTemperatureDegF",
                        dblTempratureValue, DataType.Float);
                     dblConvertedValue = ((dblTempratureValue - 32) * 0.555);
@@ -602,7 +602,7 @@ namespace VELVADEX
 
                 // For a Rankine reading, the raw value is stored as DegR and the other scales are
                 // derived from it.
-                case 0x22://R
+                case Constants.DEGREE_R://R
                     Helper.PutItemValue("electronicTemperatureDegR",
                        dblTempratureValue, DataType.Float);
                     dblConvertedValue = ((dblTempratureValue - 491.67) * 0.555);
@@ -620,7 +620,7 @@ namespace VELVADEX
 
                 // For a Kelvin reading, the raw value is stored as DegK and the other scales are
                 // derived from it. For example, 300 K gives 26.85 °C, 80.33 °F and 540 °R.
-                case 0x23://K
+                case Constants.DEGREE_K://K
                     Helper.PutItemValue("electronicTemperatureDegK",
                        dblTempratureValue, DataType.Float);
                     dblConvertedValue = dblTempratureValue - 273.15;
@@ -678,7 +678,7 @@ namespace VELVADEX
                 // Both handlers are removed from every sequence, whichever of them was actually
                 // attached. Removing one that is not attached leaves the event unchanged.
                 seq.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(SeqUploadSequenceStateChanged);
-                seq.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(ObjSequenceSpOvrPstArchive1SequenceStateChanged);
+                seq.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(SeqDownloadSequenceStateChanged);
             }
         }
 
@@ -724,12 +724,12 @@ namespace VELVADEX
             {
                 // The value is formatted with the fixed culture created at start-up (LCID 1033).
                 // This keeps decimal separators independent of the machine's regional settings.
-                string temp = Convert.ToString(_objSvItems.GetItemCurrentValue(objectName, shadow), _objCurrentCultureInfo);
+                string strValue = Convert.ToString(_objSvItems.GetItemCurrentValue(objectName, shadow), _objCurrentCultureInfo);
 
                 // The index must lie within the dataset array, or this throws
                 // IndexOutOfRangeException. The entry is filled only when an item exists.
                 dataset[index].Parameter = objectName;
-                dataset[index].Value = temp;
+                dataset[index].Value = strValue;
             }
             else
             {

@@ -288,7 +288,7 @@ namespace VELVADEX
             rState = RecordState.Okay;
             bCheck = false;
             bFunctionCode = false;
-            int[] records = currentRecord.GetRecordResponseCode();//response code info of failed command
+            int[] responseCodes = currentRecord.GetRecordResponseCode();//response code info of failed command
             _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Current Record: " +
                                             currentRecord.Identifier);
             _objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information, "Record sate: " + rState);
@@ -298,14 +298,14 @@ namespace VELVADEX
             if (recordState == RecordState.NOK_Basic || recordState == RecordState.NOK_Manufacturer)
             {
                 bCheck = true;
-                // records[1] holds the response code and records[2] is tested alongside it, so the
-                // array must have at least three entries when the state is NOK.
-                int responseValue = records[1];//value of response code
+                // responseCodes[1] holds the response code and responseCodes[2] is tested alongside
+                // it, so the array must have at least three entries when the state is NOK.
+                int responseValue = responseCodes[1];//value of response code
                 responseCode = responseValue;
-                // A code of 0 with records[2] also 0, or a code of 255, is not reported. Check is
+                // A code of 0 with responseCodes[2] also 0, or a code of 255, is not reported. Check is
                 // reset to false so that HandleResponse takes its no-dialog path, and 255 there
                 // aborts the sequence.
-                if ((responseValue == 0 && records[2] == 0) || responseValue == 255)
+                if ((responseValue == 0 && responseCodes[2] == 0) || responseValue == 255)
                 {
                     bCheck = false;
                     rState = RecordState.Okay;
@@ -316,7 +316,7 @@ namespace VELVADEX
                     // Each identifier excluded in this switch gets no message and keeps state Okay
                     // for that code. With check still true and an empty message, HandleResponse
                     // acknowledges the record as Okay.
-                    case 2:
+                    case Constants.RES_INVALIDSELECTION:
                         if (currentRecord.Identifier != "HART_CMD_160R_161W" && currentRecord.Identifier != "HART_CMD_166W" &&
                             currentRecord.Identifier != "HART_CMD_166W_1" && currentRecord.Identifier != "HART_CMD_166W_3")
                         {
@@ -324,11 +324,11 @@ namespace VELVADEX
                             rState = RecordState.Fail;
                         }
                         break;
-                    case 3:
+                    case Constants.RES_PARMETERTOOLARGE:
                         _strResponseMessage = LoadResString("RESPONSE_PARAMETERTOOLARGE");
                         rState = RecordState.Fail;
                         break;
-                    case 4:
+                    case Constants.RES_PARMETERTOOSMALL:
                         if (currentRecord.Identifier != "HART_CMD_219W")
                         {
                             _strResponseMessage = LoadResString("RESPONSE_PARAMETERTOOSMALL");
@@ -348,11 +348,11 @@ namespace VELVADEX
                                  currentRecord.Identifier;
                         rState = RecordState.Fail;
                         break;
-                    case 7:
+                    case Constants.RES_WRITEPROTECTED:
                         _strResponseMessage = LoadResString("RESPONSE_WRITEPROTECTED");
                         rState = RecordState.Fail;
                         break;
-                    case 8:
+                    case Constants.RES_SETTONEARSETPOSSIBLEVALUE:
                         if (currentRecord.Identifier != "HART_CMD_200R_201W")
                         {
                             _strResponseMessage = "Response Code :" + LoadResString("RESPONSE_SETTONEARSETPOSSIBLEVALUE") + " Record Name :" +
@@ -360,7 +360,7 @@ namespace VELVADEX
                             rState = RecordState.Fail;
                         }
                         break;
-                    case 16:
+                    case Constants.RES_ACCESSRESTRICTED:
                         _strResponseMessage = LoadResString("RESPONSE_ACCESSRESTRICTED");
                         rState = RecordState.Fail;
                         // Access restricted is the only code that sets bFunctionCode. It limits
@@ -369,9 +369,9 @@ namespace VELVADEX
                         break;
                     // With _intHARTSupported equal to 7, code 64 is never reported, whatever the
                     // record.
-                    case 64:
+                    case Constants.RES_COMMANDNOTIMPLEMENTED:
                         if (currentRecord.Identifier != "HART_CMD_131R" && currentRecord.Identifier != "HART_CMD_204R" &&
-                            currentRecord.Identifier != "HART_CMD_211W" && _intHARTSupported != 7)
+                            currentRecord.Identifier != "HART_CMD_211W" && _intHARTSupported != Constants.HART7)
                         {
                             _strResponseMessage = LoadResString("RESPONSE_COMMANDNOTIMPLEMENTED");
                             rState = RecordState.Fail;

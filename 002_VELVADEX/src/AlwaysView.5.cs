@@ -33,164 +33,164 @@ namespace VELVADEX
             DTGSequence objSequenceSpOvrPstLoadArchive1 =
                 _objSequenceManager.RegisterSequence("SpeedOverPosition_LoadArchive1", (short) 0);
             objSequenceSpOvrPstLoadArchive1.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceNamurLoadArchive =
                 _objSequenceManager.RegisterSequence("NamurConfiguration_DownLoad", (short) 0);
             objSequenceNamurLoadArchive.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceIdentifyDownload =
                 _objSequenceManager.RegisterSequence("Identify_Download", (short) 0);
             objSequenceIdentifyDownload.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceParameterizeDownload =
                 _objSequenceManager.RegisterSequence("Parameterize_Download", (short) 0);
             objSequenceParameterizeDownload.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             // The generic download sequence uses the shared handler too, but it has no case in the
             // Ready switch, so it gets only the flag handling.
             DTGSequence objSequenceDownload = _objSequenceManager.RegisterSequence("Download", (short) 0);
             objSequenceDownload.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceUserCurveDownload =
                 _objSequenceManager.RegisterSequence("DownloadUserCurve", (short) 0);
             objSequenceUserCurveDownload.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceEasySetupDownload =
                 _objSequenceManager.RegisterSequence("EasySetup_Download", (short) 0);
             objSequenceEasySetupDownload.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceStopAuto =
                 _objSequenceManager.RegisterSequence("StopAutoAdjust", (short) 0);
             objSequenceStopAuto.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceAutoAdjust =
                 _objSequenceManager.RegisterSequence("StartAutoAdjust1", (short) 0);
             objSequenceAutoAdjust.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceSpeedOverPosition =
                 _objSequenceManager.RegisterSequence("SpeedOverPosition_Download", (short) 0);
             objSequenceSpeedOverPosition.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceStepResponse =
                 _objSequenceManager.RegisterSequence("StepResponse_Download", (short) 0);
             objSequenceStepResponse.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
-            DTGSequence objSequenceValidDiagStop =
+                SeqDownloadSequenceStateChanged;
+            DTGSequence objSequenceValveDiagStop =
                 _objSequenceManager.RegisterSequence("ValveDiagnosis_Stop", (short) 0);
-            objSequenceValidDiagStop.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+            objSequenceValveDiagStop.SequenceStateChanged +=
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceSPOvrPstSaveArchive =
                 _objSequenceManager.RegisterSequence("SpeedOverPosition_SaveArchive", (short) 0);
             objSequenceSPOvrPstSaveArchive.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceSPOvrPstArchive =
                 _objSequenceManager.RegisterSequence("SpeedOverPosition_LoadArchive1", (short) 0);
             objSequenceSPOvrPstArchive.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceOperationMode =
                  _objSequenceManager.RegisterSequence("WriteOperationMode", (short)0);
             objSequenceOperationMode.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceManulSetpoint =
               _objSequenceManager.RegisterSequence("WriteManulSetpoint", (short)0);
             objSequenceManulSetpoint.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceDiagnosis =
                  _objSequenceManager.RegisterSequence("WriteDiagnosisSettings", (short)0);
             objSequenceDiagnosis.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceTimeStamp =
                 _objSequenceManager.RegisterSequence("WriteHostTimeStamp", (short)0);
             objSequenceTimeStamp.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceValveMTS =
                 _objSequenceManager.RegisterSequence("WriteValveMountingTimeStamp", (short)0);
             objSequenceValveMTS.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceDiagnosisMasking =
                 _objSequenceManager.RegisterSequence("WriteDiagnosisMasking", (short)0);
             objSequenceDiagnosisMasking.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceDiagnosisSimulationON =
                 _objSequenceManager.RegisterSequence("WRITE_DIAG_SIMLN", (short) 0);
             objSequenceDiagnosisSimulationON.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceDiagnosisSimulationOFF =
                 _objSequenceManager.RegisterSequence("WRITE_DIAG_SIMLN_OFF", (short) 0);
             objSequenceDiagnosisSimulationOFF.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceLeakageTestStart =
                 _objSequenceManager.RegisterSequence("LeakageTestStart", (short) 0);
             objSequenceLeakageTestStart.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceLeakageTestStop =
                 _objSequenceManager.RegisterSequence("LeakageTestStop", (short) 0);
             objSequenceLeakageTestStop.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceValveSeatTestStart =
                 _objSequenceManager.RegisterSequence("ValveSeatTest_Start", (short) 0);
             objSequenceValveSeatTestStart.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceDataAndCounters =
               _objSequenceManager.RegisterSequence("WriteDataAndCounters", (short)0);
             objSequenceDataAndCounters.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceVenPressureY1Y2 =
               _objSequenceManager.RegisterSequence("Ventilate_PressureY1Y2", (short)0);
             objSequenceVenPressureY1Y2.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceCalibOutputSensor =
                 _objSequenceManager.RegisterSequence("Calib_OutputSensor", (short) 0);
             objSequenceCalibOutputSensor.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceCalibAllSensors =
                 _objSequenceManager.RegisterSequence("Calib_AllSensors", (short) 0);
             objSequenceCalibAllSensors.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceCalibPressureY1 =
                 _objSequenceManager.RegisterSequence("Calib_PressureY1", (short) 0);
             objSequenceCalibPressureY1.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceCalibPressureY2 =
                 _objSequenceManager.RegisterSequence("Calib_PressureY2", (short) 0);
             objSequenceCalibPressureY2.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceCancelCalibration =
                 _objSequenceManager.RegisterSequence("Cancel_Calibration", (short) 0);
             objSequenceCancelCalibration.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceAlarmMasking =
                 _objSequenceManager.RegisterSequence("WriteAlarmMasking_Downoad", (short) 0);
             objSequenceAlarmMasking.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceFrictionStiction =
                 _objSequenceManager.RegisterSequence("WriteFrictionStiction", (short) 0);
             objSequenceFrictionStiction.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequencePartialStriokeTest =
                 _objSequenceManager.RegisterSequence("PartialStrokeTest_Start", (short) 0);
             objSequencePartialStriokeTest.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequenceValveHealthConfiguration =
                 _objSequenceManager.RegisterSequence("ValveHealthConfig_Download", (short) 0);
             objSequenceValveHealthConfiguration.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
             DTGSequence objSequencecommand79 =
                 _objSequenceManager.RegisterSequence("WriteUserdefinedUniversalAICharacteristic", (short)0);
             objSequencecommand79.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
           
             // The write protection download is the only sequence whose Ready handling calls Adjust
             // on the current sequence object.
             DTGSequence objSequenceWriteProtection =
                 _objSequenceManager.RegisterSequence("WriteProtection_Download", (short)0);
             objSequenceWriteProtection.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
 
             DTGSequence objSequenceWriteSimulation =
                 _objSequenceManager.RegisterSequence("WriteSimulation", (short)0);
             objSequenceWriteSimulation.SequenceStateChanged +=
-                ObjSequenceSpOvrPstArchive1SequenceStateChanged;
+                SeqDownloadSequenceStateChanged;
         }
 
         /// <summary>
@@ -253,9 +253,9 @@ namespace VELVADEX
                 _objSequenceManager.RegisterSequence("DragIndicator_DpOver", (short) 0);
             objSequenceReadDragIndicatorDpOver.SequenceStateChanged +=
                 SeqUploadSequenceStateChanged;
-            DTGSequence objSequenceReadDataAndCounters =
+            DTGSequence objSequenceReadEventBuffer =
                 _objSequenceManager.RegisterSequence("ReadEventBuffer", (short) 0);
-            objSequenceReadDataAndCounters.SequenceStateChanged +=
+            objSequenceReadEventBuffer.SequenceStateChanged +=
                 SeqUploadSequenceStateChanged;
             DTGSequence objSequenceReadHistory =
                 _objSequenceManager.RegisterSequence("READ_HISTORY", (short) 0);
@@ -358,7 +358,7 @@ namespace VELVADEX
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ObjSequenceSpOvrPstArchive1SequenceStateChanged(object sender,
+        private void SeqDownloadSequenceStateChanged(object sender,
             SequenceStateEventArgs e)
         {
             // Any exception in the handler is swallowed, so one failing follow-up step cannot

@@ -16,7 +16,7 @@ namespace VELVADEX
         {          
             // Stays true until the first mismatch. Line 810 maps it to NoMismatch or
             // MismatchExisting.
-            bool bCompareDone = true;
+            bool bNoMismatch = true;
             try
             {
                 // The slots are allocated before the null check, so even the early return hands
@@ -43,7 +43,7 @@ namespace VELVADEX
                 // counts: 1.0 against 1.0000001 is a mismatch.
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     // The text names the parameter and the page it belongs to. Checks from here
                     // through softwareRevision are labelled 'Identify'.
                     statusInfo[ipos].description = "values mismatch for 'mfrId' in 'Identify'";
@@ -58,7 +58,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("mfrDeviceType", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'mfrDeviceType' in 'Identify'";
                     statusInfo[ipos].name = "mfrDeviceType";                    
                     statusInfo[ipos].index = ipos;
@@ -69,7 +69,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("deviceIdNumber", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'deviceIdNumber' in 'Identify'";
                     statusInfo[ipos].name = "deviceIdNumber";                    
                     statusInfo[ipos].index = ipos;
@@ -80,7 +80,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("deviceRevisionLevel", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'deviceRevisionLevel' in 'Identify'";
                     statusInfo[ipos].name = "deviceRevisionLevel";                    
                     statusInfo[ipos].index = ipos;
@@ -91,7 +91,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("univCmdRev", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'univCmdRev' in 'Identify'";
                     statusInfo[ipos].name = "univCmdRev";                    
                     statusInfo[ipos].index = ipos;
@@ -102,7 +102,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("hwWriteProtection", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     // The description uses 'writeProtection' while name holds the key that was
                     // read, 'hwWriteProtection'. Code that matches entries should use name, not
                     // the description.
@@ -116,7 +116,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("deviceInstallDate", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'deviceInstallDate' in 'Identify'";
                     statusInfo[ipos].name = "deviceInstallDate";                    
                     statusInfo[ipos].index = ipos;
@@ -127,7 +127,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("tag", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'tag' in 'Identify'";
                     statusInfo[ipos].name = "tag";                    
                     statusInfo[ipos].index = ipos;
@@ -138,7 +138,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("descriptor", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'descriptor' in 'Identify'";
                     statusInfo[ipos].name = "descriptor";                    
                     statusInfo[ipos].index = ipos;
@@ -149,7 +149,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("deviceMessage", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'deviceMessage' in 'Identify'";
                     statusInfo[ipos].name = "deviceMessage";                    
                     statusInfo[ipos].index = ipos;
@@ -160,7 +160,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("finalAssyNumber", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'finalAssyNumber' in 'Identify'";
                     statusInfo[ipos].name = "finalAssyNumber";                    
                     statusInfo[ipos].index = ipos;
@@ -171,7 +171,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("ipType", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'ipType' in 'Identify'";
                     statusInfo[ipos].name = "ipType";                    
                     statusInfo[ipos].index = ipos;
@@ -182,7 +182,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("activatedOptions", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'activatedOptions' in 'Identify'";
                     statusInfo[ipos].name = "activatedOptions";                    
                     statusInfo[ipos].index = ipos;
@@ -193,7 +193,7 @@ namespace VELVADEX
     dValue2 = Helper.GetFloatObjectValue("hardwareRevision", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'hardwareRevision' in 'Identify'";
                     statusInfo[ipos].name = "hardwareRevision";                    
                     statusInfo[ipos].index = ipos;
@@ -204,7 +204,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("softwareRevision", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'softwareRevision' in 'Identify'";
                     statusInfo[ipos].name = "softwareRevision";                    
                     statusInfo[ipos].index = ipos;
@@ -216,7 +216,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("SCALINGMA_0", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'SCALINGMA_0' in 'Parameterize'";
                     statusInfo[ipos].name = "SCALINGMA_0";                    
                     statusInfo[ipos].index = ipos;
@@ -227,7 +227,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("SCALINGMA_1", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'SCALINGMA_1' in 'Parameterize'";
                     statusInfo[ipos].name = "SCALINGMA_1";                    
                     statusInfo[ipos].index = ipos;
@@ -238,7 +238,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("rampOpen", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'rampOpen' in 'Parameterize'";
                     statusInfo[ipos].name = "rampOpen";                    
                     statusInfo[ipos].index = ipos;
@@ -249,7 +249,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("rampClose", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'rampClose' in 'Parameterize'";
                     statusInfo[ipos].name = "rampClose";                    
                     statusInfo[ipos].index = ipos;
@@ -260,7 +260,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("t1", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 't1' in 'Parameterize'";
                     statusInfo[ipos].name = "t1";                    
                     statusInfo[ipos].index = ipos;
@@ -271,7 +271,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("binaryInputFunction", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'binaryInputFunction' in 'Parameterize'";
                     statusInfo[ipos].name = "binaryInputFunction";                    
                     statusInfo[ipos].index = ipos;
@@ -282,7 +282,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("binaryInputActiveLevel", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'binaryInputActiveLevel' in 'Parameterize'";
                     statusInfo[ipos].name = "binaryInputActiveLevel";                    
                     statusInfo[ipos].index = ipos;
@@ -293,7 +293,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("binaryInputSetpoint", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'binaryInputSetpoint' in 'Parameterize'";
                     statusInfo[ipos].name = "binaryInputSetpoint";                    
                     statusInfo[ipos].index = ipos;
@@ -304,7 +304,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("out1ExhaustPosition", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'out1ExhaustPosition' in 'Parameterize'";
                     statusInfo[ipos].name = "out1ExhaustPosition";                    
                     statusInfo[ipos].index = ipos;
@@ -315,7 +315,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("actuatorType", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'actuatorType' in 'Parameterize'";
                     statusInfo[ipos].name = "actuatorType";                    
                     statusInfo[ipos].index = ipos;
@@ -326,7 +326,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("effectiveDirection", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'effectiveDirection' in 'Parameterize'";
                     statusInfo[ipos].name = "effectiveDirection";                    
                     statusInfo[ipos].index = ipos;
@@ -337,7 +337,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("Setpoint_characteristics", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'Setpoint_characteristics' in 'Parameterize'";
                     statusInfo[ipos].name = "Setpoint_characteristics";                    
                     statusInfo[ipos].index = ipos;
@@ -347,7 +347,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("operatingRange_0", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'operatingRange_0' in 'Parameterize'";
                     statusInfo[ipos].name = "operatingRange_0";                    
                     statusInfo[ipos].index = ipos;
@@ -358,7 +358,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("operatingRange_1", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'operatingRange_1' in 'Parameterize'";
                     statusInfo[ipos].name = "operatingRange_1";                    
                     statusInfo[ipos].index = ipos;
@@ -369,7 +369,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("Setpoint_outputScaling_0", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'Setpoint_outputScaling_0' in 'Parameterize'";
                     statusInfo[ipos].name = "Setpoint_outputScaling_0";                    
                     statusInfo[ipos].index = ipos;
@@ -380,7 +380,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("Setpoint_outputScaling_1", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'Setpoint_outputScaling_1' in 'Parameterize'";
                     statusInfo[ipos].name = "Setpoint_outputScaling_1";                    
                     statusInfo[ipos].index = ipos;
@@ -391,7 +391,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("valveTravelCounterLimit", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'valveTravelCounterLimit' in 'Parameterize'";
                     statusInfo[ipos].name = "valveTravelCounterLimit";                    
                     statusInfo[ipos].index = ipos;
@@ -402,7 +402,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("valveCycleCounterLimit", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'valveCycleCounterLimit' in 'Parameterize'";
                     statusInfo[ipos].name = "valveCycleCounterLimit";                    
                     statusInfo[ipos].index = ipos;
@@ -413,7 +413,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("valveCycleCounterHysteresis", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'valveCycleCounterHysteresis' in 'Parameterize'";
                     statusInfo[ipos].name = "valveCycleCounterHysteresis";                    
                     statusInfo[ipos].index = ipos;
@@ -424,7 +424,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("UniversalAI_inputScaling_0", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'UniversalAI_inputScaling_0' in 'Parameterize'";
                     statusInfo[ipos].name = "UniversalAI_inputScaling_0";                    
                     statusInfo[ipos].index = ipos;
@@ -435,7 +435,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("UniversalAI_inputScaling_1", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'UniversalAI_inputScaling_1' in 'Parameterize'";
                     statusInfo[ipos].name = "UniversalAI_inputScaling_1";                    
                     statusInfo[ipos].index = ipos;
@@ -446,7 +446,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("inputDamping", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     // The description writes 'InputDamping' with a capital I, while name keeps the
                     // key 'inputDamping'.
                     statusInfo[ipos].description = "values mismatch for 'InputDamping' in 'Parameterize'";
@@ -459,7 +459,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("UniversalAI_characteristics", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'UniversalAI_characteristics' in 'Parameterize'";
                     statusInfo[ipos].name = "UniversalAI_characteristics";                    
                     statusInfo[ipos].index = ipos;
@@ -470,7 +470,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("engineeringUnit", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'engineeringUnit' in 'Parameterize'";
                     statusInfo[ipos].name = "engineeringUnit";                    
                     statusInfo[ipos].index = ipos;
@@ -481,7 +481,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("UniversalAI_outputScaling_0", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'UniversalAI_outputScaling_0' in 'Parameterize'";
                     statusInfo[ipos].name = "UniversalAI_outputScaling_0";                    
                     statusInfo[ipos].index = ipos;
@@ -492,7 +492,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("UniversalAI_outputScaling_1", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'UniversalAI_outputScaling_1' in 'Parameterize'";
                     statusInfo[ipos].name = "UniversalAI_outputScaling_1";                    
                     statusInfo[ipos].index = ipos;
@@ -503,7 +503,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("UniversalAI_scaledOutValue", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'UniversalAI_scaledOutValue' in 'Parameterize'";
                     statusInfo[ipos].name = "UniversalAI_scaledOutValue";                    
                     statusInfo[ipos].index = ipos;
@@ -514,7 +514,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("limitPositionBehaviourSwitchDn", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'limitPositionBehaviourSwitchDn' in 'Parameterize'";
                     statusInfo[ipos].name = "limitPositionBehaviourSwitchDn";                    
                     statusInfo[ipos].index = ipos;
@@ -525,7 +525,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("limitPositionBehaviourSwitchUp", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'limitPositionBehaviourSwitchUp' in 'Parameterize'";
                     statusInfo[ipos].name = "limitPositionBehaviourSwitchUp";                    
                     statusInfo[ipos].index = ipos;
@@ -536,7 +536,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("lowCutOff", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'lowCutOff' in 'Parameterize'";
                     statusInfo[ipos].name = "lowCutOff";                    
                     statusInfo[ipos].index = ipos;
@@ -547,7 +547,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("highCutOff", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'highCutOff' in 'Parameterize'";
                     statusInfo[ipos].name = "highCutOff";                    
                     statusInfo[ipos].index = ipos;
@@ -558,7 +558,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("deadAngleOpen", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'deadAngleOpen' in 'Parameterize'";
                     statusInfo[ipos].name = "deadAngleOpen";                    
                     statusInfo[ipos].index = ipos;
@@ -569,7 +569,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("deadAngleClose", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'deadAngleClose' in 'Parameterize'";
                     statusInfo[ipos].name = "deadAngleClose";                    
                     statusInfo[ipos].index = ipos;
@@ -580,7 +580,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("pidParKPup", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'pidParKPup' in 'Parameterize'";
                     statusInfo[ipos].name = "pidParKPup";                    
                     statusInfo[ipos].index = ipos;
@@ -591,7 +591,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("pidParKPdown", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'pidParKPdown' in 'Parameterize'";
                     statusInfo[ipos].name = "pidParKPdown";                    
                     statusInfo[ipos].index = ipos;
@@ -602,7 +602,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("pidParTVup", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'pidParTVup' in 'Parameterize'";
                     statusInfo[ipos].name = "pidParTVup";                    
                     statusInfo[ipos].index = ipos;
@@ -613,7 +613,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("pidParTVdown", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'pidParTVdown' in 'Parameterize'";
                     statusInfo[ipos].name = "pidParTVdown";                    
                     statusInfo[ipos].index = ipos;
@@ -624,7 +624,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("deadband", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'deadband' in 'Parameterize'";
                     statusInfo[ipos].name = "deadband";                    
                     statusInfo[ipos].index = ipos;
@@ -635,7 +635,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("ipOffsetVenting", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'ipOffsetVenting' in 'Parameterize'";
                     statusInfo[ipos].name = "ipOffsetVenting";                    
                     statusInfo[ipos].index = ipos;
@@ -646,7 +646,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("ipOffsetExhaust", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'ipOffsetExhaust' in 'Parameterize'";
                     statusInfo[ipos].name = "ipOffsetExhaust";                    
                     statusInfo[ipos].index = ipos;
@@ -657,7 +657,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("parS0", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'parS0' in 'Parameterize'";
                     statusInfo[ipos].name = "parS0";                    
                     statusInfo[ipos].index = ipos;
@@ -668,7 +668,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("parN", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'parN' in 'Parameterize'";
                     statusInfo[ipos].name = "parN";                    
                     statusInfo[ipos].index = ipos;
@@ -679,7 +679,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("adaptionSwitch", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'adaptionSwitch' in 'Parameterize'";
                     statusInfo[ipos].name = "adaptionSwitch";                    
                     statusInfo[ipos].index = ipos;
@@ -690,7 +690,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("aoCurrentRange_lolim", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'aoCurrentRange_lolim' in 'Parameterize'";
                     statusInfo[ipos].name = "aoCurrentRange_lolim";                    
                     statusInfo[ipos].index = ipos;
@@ -701,7 +701,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("aoCurrentRange_hilim", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'aoCurrentRange_hilim' in 'Parameterize'";
                     statusInfo[ipos].name = "aoCurrentRange_hilim";                    
                     statusInfo[ipos].index = ipos;
@@ -712,7 +712,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("aoActing", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'aoActing' in 'Parameterize'";
                     statusInfo[ipos].name = "aoActing";                    
                     statusInfo[ipos].index = ipos;
@@ -723,7 +723,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("readbackCharacteristic", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'readbackCharacteristic' in 'Parameterize'";
                     statusInfo[ipos].name = "readbackCharacteristic";                    
                     statusInfo[ipos].index = ipos;
@@ -734,7 +734,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switchingPoint1", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switchingPoint1' in 'Parameterize'";
                     statusInfo[ipos].name = "switchingPoint1";                    
                     statusInfo[ipos].index = ipos;
@@ -745,7 +745,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switchingPoint2", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switchingPoint2' in 'Parameterize'";
                     statusInfo[ipos].name = "switchingPoint2";                    
                     statusInfo[ipos].index = ipos;
@@ -756,7 +756,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switch1Function", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switch1Function' in 'Parameterize'";
                     statusInfo[ipos].name = "switch1Function";                    
                     statusInfo[ipos].index = ipos;
@@ -767,7 +767,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switch2Function", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switch2Function' in 'Parameterize'";
                     statusInfo[ipos].name = "switch2Function";                    
                     statusInfo[ipos].index = ipos;
@@ -778,7 +778,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switch1ActiveLevel", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switch1ActiveLevel' in 'Parameterize'";
                     statusInfo[ipos].name = "switch1ActiveLevel";                    
                     statusInfo[ipos].index = ipos;
@@ -789,7 +789,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switch2ActiveLevel", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switch2ActiveLevel' in 'Parameterize'";
                     statusInfo[ipos].name = "switch2ActiveLevel";                    
                     statusInfo[ipos].index = ipos;
@@ -800,7 +800,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switch1Trigger", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switch1Trigger' in 'Parameterize'";
                     statusInfo[ipos].name = "switch1Trigger";                    
                     statusInfo[ipos].index = ipos;
@@ -811,7 +811,7 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("switch2Trigger", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'switch2Trigger' in 'Parameterize'";
                     statusInfo[ipos].name = "switch2Trigger";                    
                     statusInfo[ipos].index = ipos;
@@ -822,17 +822,17 @@ namespace VELVADEX
                 dValue2 = Helper.GetFloatObjectValue("aoConnectionLostAlarm", true);
                 if (Math.Abs(dValue2 - dValue1) > Double.Epsilon && (!Double.IsNaN(dValue2)) && (!Double.IsNaN(dValue1)))
                 {
-                    bCompareDone = false;
+                    bNoMismatch = false;
                     statusInfo[ipos].description = "values mismatch for 'aoConnectionLostAlarm' in 'Parameterize'";
                     statusInfo[ipos].name = "aoConnectionLostAlarm";                    
                     statusInfo[ipos].index = ipos;
                 }
 
 		_objDebugHelper.DTGTraceMessage("Alwaysview Express", Severity.Information, "Exception Occured in IDTMStartAlwaysCallback.CompareOnlineDiagnosisDataset and status is: " +
-			bCompareDone.ToString(CultureInfo.InvariantCulture.NumberFormat));
+			bNoMismatch.ToString(CultureInfo.InvariantCulture.NumberFormat));
                 // status is set only after every check has run, so it reflects all entries
                 // recorded above.
-                status = (bCompareDone == true) ? DatasetComparisonStatusFlag.NoMismatch : DatasetComparisonStatusFlag.MismatchExisting;
+                status = (bNoMismatch == true) ? DatasetComparisonStatusFlag.NoMismatch : DatasetComparisonStatusFlag.MismatchExisting;
 			
                 // Reaching this line means every check completed, whether or not any mismatch was
                 // found.

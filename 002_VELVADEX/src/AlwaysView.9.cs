@@ -29,17 +29,17 @@ namespace VELVADEX
                     return true;
                 }
 
-                bool blnRet;
+                bool blnShadow;
 
                 // The same flag is passed to every entry. It is true only for Write and Validate
                 // requests and false for reads.
                 if (SingleDataAccessType.Write == type || SingleDataAccessType.Validate == type)
                 {
-                    blnRet = true;
+                    blnShadow = true;
                 }
                 else
                 {
-                    blnRet = false;
+                    blnShadow = false;
 
                 }
 
@@ -49,85 +49,85 @@ namespace VELVADEX
                 int index = 0;
                 // Each call is joined with && onto the running result. Once one call fails, the
                 // calls after it are not made and the method returns false.
-                bool blnResult = UpdateDataSetforSingleDataAccess("mfrId", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet);
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("mfrDeviceType", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceIdNumber", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceRevisionLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("univCmdRev", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("softwareRevisionStr", DataTypeId.DS_ASCII, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("hwWriteProtection", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceInstallDate", DataTypeId.DS_TIME, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("tag", DataTypeId.PACKEDASCII, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("descriptor", DataTypeId.PACKEDASCII, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceMessage", DataTypeId.PACKEDASCII, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("finalAssyNumber", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                bool blnResult = UpdateDataSetforSingleDataAccess("mfrId", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow);
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("mfrDeviceType", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceIdNumber", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceRevisionLevel", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("univCmdRev", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("softwareRevisionStr", DataTypeId.DS_ASCII, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("hwWriteProtection", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceInstallDate", DataTypeId.DS_TIME, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("tag", DataTypeId.PACKEDASCII, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("descriptor", DataTypeId.PACKEDASCII, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deviceMessage", DataTypeId.PACKEDASCII, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("finalAssyNumber", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
 
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("ipType", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("activatedOptions", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampOpen", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampClose", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("t1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputFunction", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputActiveLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputSetpoint", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveTravelCounterLimit", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveCycleCounterLimit", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveCycleCounterHysteresis", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputCurrent", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputDamping", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_characteristics", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("engineeringUnit", DataTypeId.DS_ASCII, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_scaledOutValue", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("ipType", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("activatedOptions", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_0", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("SCALINGMA_1", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampOpen", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("rampClose", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("t1", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputFunction", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputActiveLevel", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("binaryInputSetpoint", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveTravelCounterLimit", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveCycleCounterLimit", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("valveCycleCounterHysteresis", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputCurrent", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_0", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_inputScaling_1", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("inputDamping", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_characteristics", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("engineeringUnit", DataTypeId.DS_ASCII, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_0", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_outputScaling_1", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("UniversalAI_scaledOutValue", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
 
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("limitPositionBehaviourSwitchDn", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("limitPositionBehaviourSwitchUp", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("lowCutOff", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("highCutOff", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleOpen", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleClose", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("limitPositionBehaviourSwitchDn", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("limitPositionBehaviourSwitchUp", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("lowCutOff", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("highCutOff", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleOpen", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadAngleClose", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
 
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_lolim", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_hilim", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoActing", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("readbackCharacteristic", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoConnectionLostAlarm", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint2", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1Trigger", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2Trigger", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1Function", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2Function", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1ActiveLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2ActiveLevel", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_lolim", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoCurrentRange_hilim", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoActing", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("readbackCharacteristic", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("aoConnectionLostAlarm", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint1", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switchingPoint2", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1Trigger", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2Trigger", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1Function", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2Function", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch1ActiveLevel", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("switch2ActiveLevel", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
 
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPup", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPdown", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVup", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVdown", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadband", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("adaptionSwitch", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("out1ExhaustPosition", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("actuatorType", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("effectiveDirection", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPup", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPdown", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVup", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVdown", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadband", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("adaptionSwitch", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("out1ExhaustPosition", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("actuatorType", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("effectiveDirection", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
 
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_characteristics", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_0", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_1", DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_characteristics", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_0", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("operatingRange_1", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_0", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Setpoint_outputScaling_1", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
 
                                 // The point count is listed before the points themselves.
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Linearizationpoint_Count", DataTypeId.DS_UNSIGNED, 36, index++, ref dataset, blnRet));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("Linearizationpoint_Count", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 // This adds 22 input points, 0 to 21, with two-digit suffixes. For
                                 // example, i = 7 gives "Linearizationpoint_login_07" and i = 21
                                 // gives "Linearizationpoint_login_21".
@@ -136,7 +136,7 @@ namespace VELVADEX
                                     StringBuilder sb = new StringBuilder("Linearizationpoint_login_");
                                     if (i < 10) { sb.Append("0" + i); }else{sb.Append(i);};
                                     String sID = sb.ToString();
-                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 }
                                 // This adds the 22 matching output points with the same two-digit
                                 // numbering, after all the input points.
@@ -146,7 +146,7 @@ namespace VELVADEX
                                     StringBuilder sb = new StringBuilder(sID);
                                     if (i < 10) { sb.Append("0" + i); } else { sb.Append(i); };
                                     sID = sb.ToString();
-                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.FLOAT, 36, index++, ref dataset, blnRet));
+                                    blnResult = blnResult && (UpdateDataSetforSingleDataAccess(sID, DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 }
                                 
 

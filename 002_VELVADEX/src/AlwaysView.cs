@@ -35,7 +35,7 @@ namespace VELVADEX
         private DTGMenuManager _menuManager;
         private DTGSequence _objCurrentSequence = null;
         private DTGRecord _objRecord;
-        private ItemListtype _objEnumType = ItemListtype.Eunits1793;
+        private ItemListtype _objItemListType = ItemListtype.Eunits1793;
         private System.Globalization.CultureInfo _objCurrentCultureInfo = null;
         private DTGSVItems _objSvItems = null;        
         private SV4USER _objUserLevel;
