@@ -857,7 +857,7 @@ namespace VELVADEX
         {
             get
             {
-                return 1058;
+                return Constants.ADJUST_SETVALUE_HELPINDEX;
             }
         }
 
@@ -957,7 +957,7 @@ namespace VELVADEX
         /// <returns></returns>
         internal ViewResult RegisterCyclicControlObjects()
         {
-            bool blnError = true;
+            bool blnRegIsOk = true;
 
             // Cyclic items use intGroupHdl, which stays -1 in this class.
             if (svItems.Register(DataTypeId.FLOAT, SVD_COORDINATOR_SETPOINTOUT, true,
@@ -965,48 +965,48 @@ namespace VELVADEX
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object CurrentIn_percentValue");
-                blnError = false;
+                blnRegIsOk = false;
             }
             if (svItems.Register(DataTypeId.FLOAT, SVD_POSITIONEXTERN, true,
                                        intGroupHdl, (short)10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object Coordinator_setpointBkOut");
-                blnError = false;
+                blnRegIsOk = false;
             }
             if (svItems.Register(DataTypeId.FLOAT, "UniversalAI_scaledOutValue", true,
                                        intGroupHdl, (short)10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME, "Failed to Register SVD Object UniversalAI_scaledOutValue");
-                blnError = false;
+                blnRegIsOk = false;
             }
             if (svItems.Register(DataTypeId.FLOAT, "CurrentIn_current", true, intGroupHdl,
                                        (short)10, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object CurrentIn_current ");
-                blnError = false;
+                blnRegIsOk = false;
             }
             if (svItems.Register(DataTypeId.FLOAT, SVD_CONTROLDEVIATION, true, intGroupHdl, (short)10,
                                        DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object Coordinator_controlDeviation ");
-                blnError = false;
+                blnRegIsOk = false;
             }
             if (svItems.Register(DataTypeId.FLOAT, "electronicTemperature", true, intGroupHdl, (short)10,
                                        DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object electronicTemperature ");
-                blnError = false;
+                blnRegIsOk = false;
             }
             if (svItems.Register(DataTypeId.FLOAT, "PressureZ", true, intGroupHdl, (short)10,
                                        DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
             {
                 DebugTrace.LogError(LOG_COMPONENT_NAME,
                                     "Failed to Register SVD Object PressureZ ");
-                blnError = false;
+                blnRegIsOk = false;
             }
             // Only the status item matching the device's supported revision is registered, and
             // unregistration below uses the same test. The two must agree or an item stays
@@ -1017,7 +1017,7 @@ namespace VELVADEX
                                      DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     DebugTrace.LogError(LOG_COMPONENT_NAME, "Failed to Register SVD Object Hart 5 Device Status");
-                    blnError = false;
+                    blnRegIsOk = false;
                 }
             }
             else if (objAlwaysView.EdphartSupport == 7)
@@ -1027,12 +1027,12 @@ namespace VELVADEX
                 {
                     // The revision 7 branch logs the same message text as revision 5.
                     DebugTrace.LogError(LOG_COMPONENT_NAME, "Failed to Register SVD Object Hart 5 Device Status");
-                    blnError = false;
+                    blnRegIsOk = false;
                 }
             }
 
             
-            if (blnError)
+            if (blnRegIsOk)
                 return ViewResult.OK;
 
             return ViewResult.ERROR;

@@ -119,9 +119,9 @@ namespace VELVADEX
                 key.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}");
                 key.CreateSubKey("MiscStatus").SetValue("", "131457"); // Key to say it is an Insertable ActiveX control                         
                 key.CreateSubKey("TypeLib").SetValue("", System.Runtime.InteropServices.Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
-                System.Globalization.CultureInfo install = System.Globalization.CultureInfo.InvariantCulture;
+                System.Globalization.CultureInfo invariantCulture = System.Globalization.CultureInfo.InvariantCulture;
                 Version v = type.Assembly.GetName().Version;
-                string versionKey = (v.Major.ToString(install) + "." + v.Minor.ToString(install));
+                string versionKey = (v.Major.ToString(invariantCulture) + "." + v.Minor.ToString(invariantCulture));
                 key.CreateSubKey("Version").SetValue("", versionKey);
                 key.Close();
             }
@@ -770,9 +770,7 @@ namespace VELVADEX
                 objFDTManagerRef = dtm as DRAVEVIO.DTM500.Library.IFDTManagerCallback;
                 bool flag = false;
 
-                DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback objDTMAcessAlwaysView = objFDTManagerRef.FetchStartAlwaysView();
-
-                objAlwaysView = (IAlwaysView)objDTMAcessAlwaysView;
+                objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
 
                 objIView = this;
 
@@ -860,7 +858,7 @@ namespace VELVADEX
         {
             get
             {
-                return 1056;
+                return (int)HelpIdDefines.HID_Calibration;
             }
         }
         #endregion

@@ -262,21 +262,21 @@ namespace VELVADEX
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             int viewHandle = 0;
-            bool bIsError = true;
+            bool bSuccess = true;
 
             // The manager reference is kept even when registration fails below.
             _clsAppletItemManager = clsAppletItemManager;
 
             
-            // Both registrations are always attempted, even when the first one fails. Despite its
-            // name, bIsError turns false on a failure, so a failure of either one returns
+            // Both registrations are always attempted, even when the first one fails.
+            // bSuccess turns false on a failure, so a failure of either one returns
             // ErrorStateView.
             if (clsAppletItemManager.fncRegisterViewAtAppletItem("actuatorType", false, lViewHandle, ref viewHandle, 0, 0) != GeneralCodes.OK)
-                bIsError = false;
+                bSuccess = false;
             if (clsAppletItemManager.fncRegisterViewAtAppletItem("softwareFeatures", true, lViewHandle, ref viewHandle, 0, 0) != GeneralCodes.OK)
-                bIsError = false;
+                bSuccess = false;
 
-            if (bIsError == false)
+            if (bSuccess == false)
                 return ViewResult.ERROR;
 
             return ViewResult.OK;

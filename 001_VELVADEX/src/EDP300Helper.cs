@@ -584,12 +584,12 @@ namespace VELVADEX
             // The upper 12 bits of the low 24 bits are placed in the top 12 bits of a 16-bit word;
             // reading it as short then dividing by 256 gives a signed value with 8 fractional
             // bits.
-            ushort itemp1 = (ushort)((bytValue[2] << 8) | (bytValue[1] & 0xF0));
+            ushort usRawValue1 = (ushort)((bytValue[2] << 8) | (bytValue[1] & 0xF0));
             // The lower 12 bits are shifted into the top 12 bits the same way. Example: 0x100100
             // gives 16.0 for both values.
-            ushort itemp2 = (ushort)(((bytValue[1] << 12) & 0xF000) | (bytValue[0] << 4));
-            dblValue1 = (short)itemp1 / 256.0;
-            dblValue2 = (short)itemp2 / 256.0;
+            ushort usRawValue2 = (ushort)(((bytValue[1] << 12) & 0xF000) | (bytValue[0] << 4));
+            dblValue1 = (short)usRawValue1 / 256.0;
+            dblValue2 = (short)usRawValue2 / 256.0;
         }
 
 

@@ -861,8 +861,7 @@ namespace VELVADEX
 
             if (_objFDTManagerRef != null)
             {
-                var objAlwaysViewRef = _objFDTManagerRef.FetchStartAlwaysView();
-                _objAlwaysView = (IAlwaysView)objAlwaysViewRef;
+                _objAlwaysView = (IAlwaysView)_objFDTManagerRef.FetchStartAlwaysView();
             }
 
             _objIView = this;
@@ -938,7 +937,7 @@ namespace VELVADEX
         int IContextHelp.ContextHelpID
         {
             // This is the fixed context help topic id for this page.
-            get { return 1045; }
+            get { return Constants.EASYSETUP_HELPINDEX; }
         }
 
         #endregion

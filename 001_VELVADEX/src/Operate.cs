@@ -49,7 +49,7 @@ namespace VELVADEX {
 		/// with a set that depends on the pressure, universal AI and ipType values, so every index
 		/// listed there must exist in that array.
 		/// </summary>
-		private int[] arrTest = new int[1];
+		private int[] arrObserveIndexes = new int[1];
 		private string strInvokeID;
 		/// <summary>
 		/// Disposed or not.
@@ -79,7 +79,7 @@ namespace VELVADEX {
 		///<summary>
 		///Intial VariableList_struct type.
 		///</summary>
-		private DRAVEVIO.DTM500.Library.ObserveObject_struct[] arrTempmuObserveObject_struct;
+		private DRAVEVIO.DTM500.Library.ObserveObject_struct[] arrAllObserveObjects;
 
 		///<summary>
 		///Array of ObserveObject_struct type variables holds the structures of the ObserveObject to be observed.
@@ -88,7 +88,7 @@ namespace VELVADEX {
 
 		/// <summary>
 		/// Semicolon-separated list written to TREND_FILTER in FillObserverParams. It is chosen
-		/// together with arrTest, so the two must be changed as a pair.
+		/// together with arrObserveIndexes, so the two must be changed as a pair.
 		/// </summary>
 		private string strTrendFilter = "";
 		private bool blnFdtLocked = false;
@@ -287,18 +287,18 @@ namespace VELVADEX {
 
         /// <summary>
         /// Builds the observe list from the library's full observe objects, picking them by the
-        /// indexes in arrTest. An index outside that array throws here, and nothing in this method
+        /// indexes in arrObserveIndexes. An index outside that array throws here, and nothing in this method
         /// catches it.
         /// </summary>
-        private void FillObserverParams(int[] arrTest)
+        private void FillObserverParams(int[] arrObserveIndexes)
         {
-            arrTempmuObserveObject_struct = svItems.GetObserveObjects();
+            arrAllObserveObjects = svItems.GetObserveObjects();
 
-            observeObjects = new ObserveObject_struct[arrTest.Length];
+            observeObjects = new ObserveObject_struct[arrObserveIndexes.Length];
 
-            for (int i = 0; i < arrTest.Length; i++)
+            for (int i = 0; i < arrObserveIndexes.Length; i++)
             {
-                observeObjects.SetValue(arrTempmuObserveObject_struct.GetValue(arrTest[i]), i);
+                observeObjects.SetValue(arrAllObserveObjects.GetValue(arrObserveIndexes[i]), i);
             }
 
             // TREND_FILTER is registered only long enough to push the filter string and is then
@@ -813,12 +813,12 @@ namespace VELVADEX {
                 {
                     if (uTempIpValue == 3 || uTempIpValue == 2)
                     {
-                        arrTest = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 };
+                        arrObserveIndexes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 };
                         strTrendFilter = "1;2;3;4;5;6;7;8;9;10";
                     }
                     else
                     {
-                        arrTest = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+                        arrObserveIndexes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
                         strTrendFilter = "1;2;3;4;5;6;7;8;10";
                     }
                 }
@@ -826,25 +826,25 @@ namespace VELVADEX {
                 {
                     if (uTempIpValue == 3 || uTempIpValue == 2)
                     {
-                        arrTest = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 10, 11, 12 };
+                        arrObserveIndexes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 10, 11, 12 };
                         strTrendFilter = "1;2;3;4;5;6;7;8;9";
                     }
                     else
                     {
-                        arrTest = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 10, 11 };
+                        arrObserveIndexes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 10, 11 };
                         strTrendFilter = "1;2;3;4;5;6;7;8";
                     }
 
                 }
                 else if (intUniversalAI == 1)
                 {
-					arrTest = new int[] { 0, 1, 2, 3, 4, 5, 9, 10, 11};
+					arrObserveIndexes = new int[] { 0, 1, 2, 3, 4, 5, 9, 10, 11};
 					strTrendFilter = "1;2;3;4;5;10";
                   
                 }
                 else
                 {
-                    arrTest = new int[] { 0, 1, 2, 3, 4, 5, 10, 11 };
+                    arrObserveIndexes = new int[] { 0, 1, 2, 3, 4, 5, 10, 11 };
                     strTrendFilter = "1;2;3;4;5";
                    
                 }
@@ -855,12 +855,12 @@ namespace VELVADEX {
                 if (this.InvokeRequired)
                 {
                     MethodInvoker mi =
-                        () => { FillObserverParams(arrTest); };
+                        () => { FillObserverParams(arrObserveIndexes); };
                     this.BeginInvoke(mi);
                 }
                 else
                 {
-                    FillObserverParams(arrTest);
+                    FillObserverParams(arrObserveIndexes);
                 }
 
                 if (blnConnected == false)
@@ -1212,7 +1212,7 @@ namespace VELVADEX {
 				objAlwaysView.LoadResString("DTM_SEPERATOR") + " " + objAlwaysView.LoadResString("DTM_OBSERVE");
 			// The help topic follows the page shown. It is set by each Show method and read
 			// through IContextHelp.
-			intHelpIndex = 1008;
+			intHelpIndex = (int)HelpIdDefines.HID_OperateGtObserve;
             observe1.Dock = System.Windows.Forms.DockStyle.Fill;
 		}
 
@@ -1227,7 +1227,7 @@ namespace VELVADEX {
 			observe1.Visible = false;
 			this.lblCptOperate.Text = objAlwaysView.LoadResString("DTM_OPERATE") + " " +
 				objAlwaysView.LoadResString("DTM_SEPERATOR") + " " + objAlwaysView.LoadResString("DTM_TREND");
-			intHelpIndex = 1009;
+			intHelpIndex = (int)HelpIdDefines.HID_OperateGtTrend;
             dtgTrend1.Dock = System.Windows.Forms.DockStyle.Fill;
 		}
 

@@ -98,9 +98,9 @@ namespace VELVADEX
                     return ViewResult.ERROR;
                 }
             }
-            catch (NullReferenceException COMEx)
+            catch (NullReferenceException nEx)
             {
-                objDebugHelper.DTGTraceMessage(Name, Severity.Error, COMEx.Message + COMEx.StackTrace);
+                objDebugHelper.DTGTraceMessage(Name, Severity.Error, nEx.Message + nEx.StackTrace);
                 return ViewResult.ERROR;
             }
         }

@@ -38,7 +38,7 @@ namespace VELVADEX
         private bool _devIsSimulating = false;
         int IContextHelp.ContextHelpID
         {
-            get { return 1059; }
+            get { return Constants.SIMULATION_HELPINDEX; }
         }
 
         #endregion
@@ -218,9 +218,9 @@ namespace VELVADEX
             {
                 // FetchHelpFileName and the country code both need the page to be initialised;
                 // before that the NullReferenceException is shown as a help error.
-                string f = this._svItems.FetchHelpFileName();
+                string helpFileName = this._svItems.FetchHelpFileName();
                
-                this._help.ShowHelp(this, Convert.ToInt32(this._alwaysView.GetCountryCode), f);
+                this._help.ShowHelp(this, Convert.ToInt32(this._alwaysView.GetCountryCode), helpFileName);
             }
             catch (NullReferenceException ex)
             {
@@ -304,10 +304,10 @@ namespace VELVADEX
                     // notification is read.
                     case "&&private&&PreparetoRelease":
                     case "&&private&&PreparetoReleaseComm":
-                        bool devicestate= false;
-                        this._svItems.GetItemCurrentBoolValue(item.ItemName, ref devicestate);
+                        bool prepareToRelease= false;
+                        this._svItems.GetItemCurrentBoolValue(item.ItemName, ref prepareToRelease);
                       
-                        if (devicestate)
+                        if (prepareToRelease)
                         {
                             this._svItems.CloseActivex(this._invokeID);
                         }
@@ -563,8 +563,7 @@ namespace VELVADEX
                 {
                     return false;
                 }
-                IDTMStartAlwaysCallback _startalways = this._fdtManagerRef.FetchStartAlwaysView();
-                this._alwaysView = (IAlwaysView)_startalways;
+                this._alwaysView = (IAlwaysView)this._fdtManagerRef.FetchStartAlwaysView();
                 EDP300Helper.ObjAlwaysView = _alwaysView;
                 this._iView = this;
                 // Register with FDT Frame
@@ -1101,11 +1100,11 @@ namespace VELVADEX
         {
             // Each feature value of 0 means the feature is not available, so its check box stays
             // disabled; the alarm output box is always enabled.
-            uint returnValue;
-            // returnValue holds whatever GetUIntValue yields; its return code is not checked here.
-            EDP300Helper.GetUIntValue("ENM_UNIVERSAL_AI", false, out returnValue);
+            uint optionValue;
+            // optionValue holds whatever GetUIntValue yields; its return code is not checked here.
+            EDP300Helper.GetUIntValue("ENM_UNIVERSAL_AI", false, out optionValue);
 
-            if (returnValue == 0)
+            if (optionValue == 0)
             {
                 this.dtgChkUniversalInput.Enabled = false;
             }
@@ -1113,8 +1112,8 @@ namespace VELVADEX
             {
                 this.dtgChkUniversalInput.Enabled = true;
             }
-            EDP300Helper.GetUIntValue("ENM_DIGITAL_FB", false, out returnValue);
-            if (returnValue == 0)
+            EDP300Helper.GetUIntValue("ENM_DIGITAL_FB", false, out optionValue);
+            if (optionValue == 0)
             {
                 this.dtgChkSwitchPt1.Enabled = false;
                 this.dtgChkSwitchPt2.Enabled = false;
@@ -1125,8 +1124,8 @@ namespace VELVADEX
                 this.dtgChkSwitchPt2.Enabled = true;
             }
 
-            EDP300Helper.GetUIntValue("ENM_ANALOG_FB", false, out returnValue);
-            if (returnValue == 0)
+            EDP300Helper.GetUIntValue("ENM_ANALOG_FB", false, out optionValue);
+            if (optionValue == 0)
             {
                 this.dtgChkAlarmViaAnlogFeedBack.Enabled = false;
             }

@@ -757,7 +757,7 @@ namespace VELVADEX
         {
             try
             {
-                bool blnFailedToRegister = true;
+                bool blnItemsRegistered = true;
                 // The item set has to exist before anything registers against it. Later steps and
                 // the help handler dereference objSvItems.
                 objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
@@ -781,34 +781,34 @@ namespace VELVADEX
                 // that fails to register never produces a notification.
                 if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&Connect", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    blnFailedToRegister = false;
+                    blnItemsRegistered = false;
                 }
 
                 if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    blnFailedToRegister = false;
+                    blnItemsRegistered = false;
                 }
 
 
                 if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    blnFailedToRegister = false;
+                    blnItemsRegistered = false;
                 }
 
                 if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "&&private&&PreparetoRelease", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    blnFailedToRegister = false;
+                    blnItemsRegistered = false;
                 }
 
                 if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "univCmdRev", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
                     objDebugHelper.DTGTraceMessage(this.Name, Severity.Error, "Failed to register univCmdRev");
-                    blnFailedToRegister = false;
+                    blnItemsRegistered = false;
                 }
 
                 if (objSvItems.Register(DataTypeId.DS_UNSIGNED, "lockDeviceStatus", false, DTGSVItemType.DTGSVITEM_TYPE_LOCAL) == null)
                 {
-                    blnFailedToRegister = false;
+                    blnItemsRegistered = false;
                 }
 
                 //Read Rev value during loading of the DTM and start the sequences based on Rev.
@@ -833,7 +833,7 @@ namespace VELVADEX
                 }
                 // One failed item registration turns the whole result into an error, but the
                 // sequences and connect request above have already been issued.
-                if (blnFailedToRegister)
+                if (blnItemsRegistered)
                     return ViewResult.OK;
                 return ViewResult.ERROR;
             }
@@ -956,8 +956,7 @@ namespace VELVADEX
                 this.Visible = false;
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 bool RetValue = false;
-                IDTMStartAlwaysCallback clsStartAlways = objFDTManagerRef.FetchStartAlwaysView();
-                objAlwaysView = (IAlwaysView)(clsStartAlways);
+                objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
                 EDP300Helper.ObjAlwaysView = objAlwaysView;
                 objIView = this;
                 // Registering the view passes objIView by reference, so the frame can call back
@@ -972,8 +971,8 @@ namespace VELVADEX
 
                 // The form is started by its full type name. This string must match the namespace
                 // and class name.
-                GeneralCodes clsApp = objAppManager.fncStartFormbyRef(ref objIView, "VELVADEX.SpecialFunction");
-                if (clsApp != GeneralCodes.OK)
+                GeneralCodes enmRetCode = objAppManager.fncStartFormbyRef(ref objIView, "VELVADEX.SpecialFunction");
+                if (enmRetCode != GeneralCodes.OK)
                     return false;
                 strInvokeID = invokeId;
                 // The static helper is given the shared objects that its PutItemValue and MakeTree
@@ -1034,7 +1033,7 @@ namespace VELVADEX
         #region IContextHelp
         int IContextHelp.ContextHelpID
         {
-            get { return 1040; }
+            get { return Constants.EXTRAS_HELPINDEX; }
         }
         #endregion
 

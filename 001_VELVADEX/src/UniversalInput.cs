@@ -323,19 +323,19 @@ namespace VELVADEX
         /// </summary>
         private void UpdateSetpointMaxLimit()
         {
-            float fltMax = 0;
+            float fltInputMin = 0;
             string strMax = string.Empty;
 
-            objSvItems.GetItemCurrentFloatValue("UniversalAI_inputScaling_0", ref fltMax);
+            objSvItems.GetItemCurrentFloatValue("UniversalAI_inputScaling_0", ref fltInputMin);
             // Keeps a minimum span of 1.6 between the input range ends. The lowest allowed max is
             // min + 1.6, rounded to one decimal to match the field precision. Example: min 4.0
             // gives a max range of "5.6 …20.0 mA".
-            strMax = Convert.ToString(Math.Round((fltMax + 1.6), 1), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            strMax = Convert.ToString(Math.Round((fltInputMin + 1.6), 1), objAlwaysView.CurrentFrameCulture.NumberFormat);
             dtgLTUInputRangeMax.ToolTipText = strMax + " …20.0 mA";
 
             // Pushes the derived lower limit onto the max field via the "&&CurrentLimitMin&&"
             // prefix. Without it the max field would accept values closer to min than 1.6.
-            EDP300Helper.PutItemValue("&&CurrentLimitMin&&UniversalAI_inputScaling_1", Math.Round(fltMax + 1.6, 1), DataType.Float);
+            EDP300Helper.PutItemValue("&&CurrentLimitMin&&UniversalAI_inputScaling_1", Math.Round(fltInputMin + 1.6, 1), DataType.Float);
 
         }
 
@@ -345,19 +345,19 @@ namespace VELVADEX
         /// </summary>
         private void UpdateSetpointMinLimit()
         {
-            float fltMin = 0;
+            float fltInputMax = 0;
             string strMin = string.Empty;
 
-            objSvItems.GetItemCurrentFloatValue("UniversalAI_inputScaling_1", ref fltMin);
+            objSvItems.GetItemCurrentFloatValue("UniversalAI_inputScaling_1", ref fltInputMax);
             // Mirror of the max-limit rule. The highest allowed min is max - 1.6, rounded to one
             // decimal. Example: max 20.0 gives a min range of "4.0 …18.4 mA".
-            strMin = Convert.ToString(Math.Round((fltMin - 1.6), 1), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            strMin = Convert.ToString(Math.Round((fltInputMax - 1.6), 1), objAlwaysView.CurrentFrameCulture.NumberFormat);
             dtgLTUInputRangeMin.ToolTipText = "4.0 …" + strMin + " mA";
 
             // Writes the derived upper limit onto the min field via the "&&CurrentLimitMax&&"
             // prefix. The tooltip and the limit use the same rounded value so the two cannot
             // disagree.
-            EDP300Helper.PutItemValue("&&CurrentLimitMax&&UniversalAI_inputScaling_0", Math.Round(fltMin - 1.6, 1), DataType.Float);
+            EDP300Helper.PutItemValue("&&CurrentLimitMax&&UniversalAI_inputScaling_0", Math.Round(fltInputMax - 1.6, 1), DataType.Float);
         }
 
 
@@ -366,11 +366,11 @@ namespace VELVADEX
         /// </summary>
         private void UpdateScalingMinLimits()
         {
-            float fltMin = 0;
-            objSvItems.GetItemCurrentFloatValue("UniversalAI_outputScaling_1", ref fltMin);
+            float fltOutputMax = 0;
+            objSvItems.GetItemCurrentFloatValue("UniversalAI_outputScaling_1", ref fltOutputMax);
             // Output scaling allows no gap between its ends. The current max becomes the min
             // field's upper limit as it stands, with no offset and no rounding.
-            EDP300Helper.PutItemValue("&&CurrentLimitMax&&UniversalAI_outputScaling_0", fltMin, DataType.Float);
+            EDP300Helper.PutItemValue("&&CurrentLimitMax&&UniversalAI_outputScaling_0", fltOutputMax, DataType.Float);
         }
 
 
@@ -379,12 +379,12 @@ namespace VELVADEX
         /// </summary>
         private void UpdateScalingMaxLimits()
         {
-            float fltMax = 0;
+            float fltOutputMin = 0;
 
-            objSvItems.GetItemCurrentFloatValue("UniversalAI_outputScaling_0", ref fltMax);
+            objSvItems.GetItemCurrentFloatValue("UniversalAI_outputScaling_0", ref fltOutputMin);
             // The current output min becomes the max field's lower limit, so the max may equal the
             // min but never go below it.
-            EDP300Helper.PutItemValue("&&CurrentLimitMin&&UniversalAI_outputScaling_1", fltMax, DataType.Float);
+            EDP300Helper.PutItemValue("&&CurrentLimitMin&&UniversalAI_outputScaling_1", fltOutputMin, DataType.Float);
         }
         
         /// <summary>
@@ -392,13 +392,13 @@ namespace VELVADEX
         /// </summary>
         private void EnableDisableButton()
         {
-            int intBtn = 0;
+            int intCharacteristics = 0;
 
-            objSvItems.GetItemCurrentUIntValue("UniversalAI_characteristics", ref intBtn);
+            objSvItems.GetItemCurrentUIntValue("UniversalAI_characteristics", ref intCharacteristics);
            
             // Only the enum value 1 enables the curve editor button. Any other value, including a
             // failed read that leaves 0, disables it.
-            if (intBtn == 1)
+            if (intCharacteristics == 1)
             {
                 btnEdit.Enabled = true;
             }
