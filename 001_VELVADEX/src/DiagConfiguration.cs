@@ -184,7 +184,7 @@ namespace VELVADEX
         /// </summary>
         /// <param name="nodeName"></param>
         /// <returns></returns>
-        private bool GetCheckState(string nodeName)
+        private bool IsUnchecked(string nodeName)
         {
             if (radTreeViewConfig.Nodes.Count == 0)
             {
@@ -259,8 +259,7 @@ namespace VELVADEX
                     if (InvokeRequired)
                     {
                         //To update the configuration tree once the notification received.
-                        var delupdateTree = new MethodInvoker(UpdateConfigTree);
-                        _objAsyncResult = BeginInvoke(delupdateTree);
+                        _objAsyncResult = BeginInvoke(new MethodInvoker(UpdateConfigTree));
                         EndInvoke(_objAsyncResult);
                     }
                     else
@@ -307,8 +306,7 @@ namespace VELVADEX
                 // The guard must be raised before Checked is set, because setting Checked fires
                 // DtgchkAlarmBellCheckedChanged.
                 _blnAlarmValueUpdated = true;
-                object oValue = _objDtgItems.GetItemCurrentValue("ALARM_BELL_ENABLE");
-                dtgchkAlarmBell.Checked = Convert.ToBoolean(oValue, _objAlwaysView.CurrentFrameCulture);
+                dtgchkAlarmBell.Checked = Convert.ToBoolean(_objDtgItems.GetItemCurrentValue("ALARM_BELL_ENABLE"), _objAlwaysView.CurrentFrameCulture);
                 _blnAlarmValueUpdated = false;
                 // A failed registration of "Connect" or "alarmMasking" only marks the result as
                 // failed. The view is still built below.
@@ -321,8 +319,7 @@ namespace VELVADEX
                 // tree exists.
                 if (InvokeRequired)
                 {
-                    var BeginInvokeMethod = new MethodInvoker(InitDiagnosisView);
-                    BeginInvoke(BeginInvokeMethod);
+                    BeginInvoke(new MethodInvoker(InitDiagnosisView));
                 }
                 else
                 {
@@ -478,7 +475,7 @@ namespace VELVADEX
                 radTreeViewConfig.BeginUpdate();
                 _strDeviceHealth = "DTM_HEALTH";
                 // The root node is added again on every call, so calling this twice gives two
-                // roots. SetCheckState and GetCheckState only look at Nodes[0].
+                // roots. SetCheckState and IsUnchecked only look at Nodes[0].
                 _radRootNode = new RadTreeNode(_objAlwaysView.LoadResString(_strDeviceHealth), 0, 0);
                 _radRootNode.Text = _objAlwaysView.LoadResString(_strDeviceHealth);
                 radTreeViewConfig.Nodes.Add(_radRootNode);
@@ -508,7 +505,7 @@ namespace VELVADEX
                         // build stops early without reaching EndUpdate.
                         if (objTreeNodeElementValues.ContainsKey("SimulationValue"))
                         {
-                            RadTreeNode radParentNode;
+                            RadTreeNode radConditionNode;
                             string strName = _objAlwaysView.LoadResString(objTreeNodeElementValues["Name"].ToString());
                             int iSimulationValue = (int)objTreeNodeElementValues["SimulationValue"];
                             // A category that is not one of the six known keys is skipped
@@ -516,36 +513,36 @@ namespace VELVADEX
                             switch (objTreeNodeElementValues["Category"].ToString())
                             {
                                 case "DIAG_SENSOR":
-                                    radParentNode = new RadTreeNode(strName, 0, 0);
+                                    radConditionNode = new RadTreeNode(strName, 0, 0);
                                     // The Tag carries the simulation value. The mask mapping does
                                     // not use it; it goes by the node text.
-                                    radParentNode.Tag = iSimulationValue;
-                                    _radCategory1.Nodes.Add(radParentNode);
+                                    radConditionNode.Tag = iSimulationValue;
+                                    _radCategory1.Nodes.Add(radConditionNode);
                                     break;
                                 case "DIAG_ACTUATOR":
-                                    radParentNode = new RadTreeNode(strName, 0, 0);
-                                    radParentNode.Tag = iSimulationValue;
-                                    _radCategory2.Nodes.Add(radParentNode);
+                                    radConditionNode = new RadTreeNode(strName, 0, 0);
+                                    radConditionNode.Tag = iSimulationValue;
+                                    _radCategory2.Nodes.Add(radConditionNode);
                                     break;
                                 case "DIAG_ELECTRONICS":
-                                    radParentNode = new RadTreeNode(strName, 0, 0);
-                                    radParentNode.Tag = iSimulationValue;
-                                    _radCategory3.Nodes.Add(radParentNode);
+                                    radConditionNode = new RadTreeNode(strName, 0, 0);
+                                    radConditionNode.Tag = iSimulationValue;
+                                    _radCategory3.Nodes.Add(radConditionNode);
                                     break;
                                case "DIAG_CONFIGURATION":
-                                    radParentNode = new RadTreeNode(strName, 0, 0);
-                                    radParentNode.Tag = iSimulationValue;
-                                    _radCategory4.Nodes.Add(radParentNode);
+                                    radConditionNode = new RadTreeNode(strName, 0, 0);
+                                    radConditionNode.Tag = iSimulationValue;
+                                    _radCategory4.Nodes.Add(radConditionNode);
                                     break;
                                 case "DIAG_PROCESS":
-                                    radParentNode = new RadTreeNode(strName, 0, 0);
-                                    radParentNode.Tag = iSimulationValue;
-                                    _radCategory5.Nodes.Add(radParentNode);
+                                    radConditionNode = new RadTreeNode(strName, 0, 0);
+                                    radConditionNode.Tag = iSimulationValue;
+                                    _radCategory5.Nodes.Add(radConditionNode);
                                     break;
                                 case "DIAG_OPERATION":
-                                    radParentNode = new RadTreeNode(strName, 0, 0);
-                                    radParentNode.Tag = iSimulationValue;
-                                    _radCategory6.Nodes.Add(radParentNode);
+                                    radConditionNode = new RadTreeNode(strName, 0, 0);
+                                    radConditionNode.Tag = iSimulationValue;
+                                    _radCategory6.Nodes.Add(radConditionNode);
                                     break;
                             }
                         }
@@ -585,11 +582,11 @@ namespace VELVADEX
                 // Bits with no enum text are always written as 0, that is, not masked.
                 if (!string.IsNullOrEmpty(strMaskingString))
                 {
-                    bool blnYesNo;
-                    blnYesNo = GetCheckState(_objAlwaysView.LoadResString(strMaskingString));
+                    bool blnMasked;
+                    blnMasked = IsUnchecked(_objAlwaysView.LoadResString(strMaskingString));
                     // An unchecked leaf sets its bit (masked). A checked leaf leaves the bit
                     // clear.
-                    if (blnYesNo)
+                    if (blnMasked)
                     {
                         intParamValue[iByteNumber] = intParamValue[iByteNumber] + Convert.ToInt32(Math.Pow(2.0, iBitNumber));
                     }
@@ -607,8 +604,7 @@ namespace VELVADEX
         {
             if (InvokeRequired)
             {
-                var delUpdateTree = new MethodInvoker(UpdateConfigTree);
-                _objAsyncResult = BeginInvoke(delUpdateTree);
+                _objAsyncResult = BeginInvoke(new MethodInvoker(UpdateConfigTree));
                 EndInvoke(_objAsyncResult);
             }
             else

@@ -187,8 +187,7 @@ namespace VELVADEX
                     return false;
                 }
 
-                var objIteDtmStartAlways = _objFDTManagerRef.FetchStartAlwaysView();
-                _objAlwaysView = (IAlwaysView) objIteDtmStartAlways;
+                _objAlwaysView = (IAlwaysView) _objFDTManagerRef.FetchStartAlwaysView();
                 _objIView = this;
 
                 // The view must be registered through the manager before the applet item manager
@@ -251,8 +250,7 @@ namespace VELVADEX
                 // queued.
                 if (InvokeRequired)
                 {
-                    MethodInvoker objmethodInvokerForEnableDisableTree=new MethodInvoker(EnableDisableTree);
-                    _objAsyncRestult = BeginInvoke(objmethodInvokerForEnableDisableTree);
+                    _objAsyncRestult = BeginInvoke(new MethodInvoker(EnableDisableTree));
                     EndInvoke(_objAsyncRestult);
                 }
                 else
@@ -272,8 +270,7 @@ namespace VELVADEX
 
                 if (InvokeRequired)
                 {
-                    var dele = new MethodInvoker(CheckAccess);
-                    BeginInvoke(dele);
+                    BeginInvoke(new MethodInvoker(CheckAccess));
                 }
                 else
                 {
@@ -289,8 +286,7 @@ namespace VELVADEX
 
                 if (InvokeRequired)
                 {
-                    var dele = new MethodInvoker(StartUpload);
-                    BeginInvoke(dele);
+                    BeginInvoke(new MethodInvoker(StartUpload));
                 }
                 else
                 {
@@ -385,9 +381,7 @@ namespace VELVADEX
         {
             try
             {
-                var setGeneralsettings = _objAlwaysView.StartSequence("ReadDiagnosisSettings");
-
-                if (setGeneralsettings != GeneralCodes.OK)
+                if (_objAlwaysView.StartSequence("ReadDiagnosisSettings") != GeneralCodes.OK)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, 
                         " Error in Starting Sequence");
@@ -712,7 +706,7 @@ namespace VELVADEX
                             diagConfiguration1.Visible = true;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_CONFIGURATION");
-                            _intHelpIndex = 1013;
+                            _intHelpIndex = (int)HelpIdDefines.HID_DiagnosticsConfiguration;
                             break;
                         }
                     case "DTM_TRENDHIST":
@@ -720,7 +714,7 @@ namespace VELVADEX
                             trendHistogram1.Visible = true;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_TRENDHIST");
-                            _intHelpIndex = 1075;
+                            _intHelpIndex = (int)HelpIdDefines.HID_TrendHistogram;
                             break;
                         }
                     case "DTM_TRENDDIAGRAM":
@@ -728,7 +722,7 @@ namespace VELVADEX
                             trendDiagram1.Visible = true;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_TRENDDIAGRAM");
-                            _intHelpIndex = 1076;
+                            _intHelpIndex = (int)HelpIdDefines.HID_TrendDiagram;
                             break;
                         }
                     case "DTM_DRAGIND":
@@ -736,7 +730,7 @@ namespace VELVADEX
                             diagDragIndicator1.Visible = true;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_DRAGIND");
-                            _intHelpIndex = 1074;
+                            _intHelpIndex = (int)HelpIdDefines.HID_DragIndicator;
                             break;
                         }
                     case "DTM_EVENTHISTORY":
@@ -766,7 +760,7 @@ namespace VELVADEX
                             EDP300Helper.PutItemValue("NamurUpdated", 2, DataType.UInt);
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DIA_NECONFIG");
-                            _intHelpIndex = 1078;
+                            _intHelpIndex = (int)HelpIdDefines.HID_NE107Configuration;
                             break;
                         }
                     case "DTM_GENERALSETTINGS":
@@ -809,7 +803,7 @@ namespace VELVADEX
                             partialStrokeTest1.Visible = true;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_PARTSTKETEST");
-                            _intHelpIndex = 1073;
+                            _intHelpIndex = (int)HelpIdDefines.HID_PartialStrokeTest;
                             break;
                         }
                     case "DTM_DATACOUNT":
@@ -828,7 +822,7 @@ namespace VELVADEX
                             dataCounters1.Visible = true;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_DATACOUNT");
-                            _intHelpIndex = 1081;
+                            _intHelpIndex = (int)HelpIdDefines.HID_CountersAndData;
                             break;
                         }
                     case "DTM_ALARMMASKING":
@@ -843,7 +837,7 @@ namespace VELVADEX
                             butterflyDiagnosis1.Visible = true;
                             _strDisplay = _strDisplay + _objAlwaysView.LoadResString("DTM_SEPERATOR") +
                                           _objAlwaysView.LoadResString("DTM_BUTTERFLYDIAG");
-                            _intHelpIndex = 1080;
+                            _intHelpIndex = (int)HelpIdDefines.HID_ButterflyDiagnostics;
                             break;
                         }
                 }
@@ -1254,8 +1248,7 @@ namespace VELVADEX
                         // with the values just read.
                         if (InvokeRequired)
                         {
-                            var dele = new MethodInvoker(EnableDisableTree);
-                            _objAsyncRestult = BeginInvoke(dele);
+                            _objAsyncRestult = BeginInvoke(new MethodInvoker(EnableDisableTree));
                             EndInvoke(_objAsyncRestult);
                         }
                         else
@@ -1294,11 +1287,11 @@ namespace VELVADEX
         private void EnableDisableTree()
         {
             uint uPressure;
-            uint uIn616;
-            EDP300Helper.GetUIntValue("ENM_UNIVERSAL_AI", false, out uIn616);
+            uint uUniversalAI;
+            EDP300Helper.GetUIntValue("ENM_UNIVERSAL_AI", false, out uUniversalAI);
             EDP300Helper.GetUIntValue("ENM_PRESSURE", false, out uPressure);
 
-            if (uIn616 == 0 && uPressure == 0)
+            if (uUniversalAI == 0 && uPressure == 0)
             {
                     SetTreeNode("DTM_VALVESIGN", false);
             }
@@ -1322,7 +1315,7 @@ namespace VELVADEX
         /// Matches first-level nodes by localized text and applies the state to their direct
         /// children only. If nothing matches, or the tree is empty, nothing changes.
         /// </summary>
-        private void SetTreeNode(string strteeNode,bool value)
+        private void SetTreeNode(string strTreeNode,bool value)
         {
             if (radTreeView1.Nodes.Count > 0 )
             {
@@ -1330,7 +1323,7 @@ namespace VELVADEX
                 {
                     foreach (var objRadTreeNode in radTreeView1.Nodes[0].Nodes)
                     {
-                        if (objRadTreeNode.Text.Equals(_objAlwaysView.LoadResString(strteeNode)))
+                        if (objRadTreeNode.Text.Equals(_objAlwaysView.LoadResString(strTreeNode)))
                         {
                             objRadTreeNode.Enabled = value;
                             foreach (var objRadTreeNode2 in objRadTreeNode.Nodes)

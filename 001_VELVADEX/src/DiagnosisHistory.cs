@@ -180,12 +180,12 @@ namespace VELVADEX
                 // The device counts time of day in 1/32 ms ticks; dividing by 32 gives whole
                 // milliseconds, e.g. 1,152,000,000 ticks -> 36,000,000 ms -> 10:00:00.
                 uiTimetochecking = uiTimetochecking / 32;
-                TimeSpan AlertTimeMaxRaw;
-                AlertTimeMaxRaw = TimeSpan.FromMilliseconds(uiTimetochecking);
+                TimeSpan alarmTimeOfDay;
+                alarmTimeOfDay = TimeSpan.FromMilliseconds(uiTimetochecking);
                 _strAlarmTimeStamp = uiDay.ToString("00") + "/" + uiMonth.ToString("00") + "/" +
-                    uiYear.ToString("0000") + "  " + AlertTimeMaxRaw.Hours.ToString("00") + ":" +
-                    AlertTimeMaxRaw.Minutes.ToString("00") + ":" +
-                    AlertTimeMaxRaw.Seconds.ToString("00");
+                    uiYear.ToString("0000") + "  " + alarmTimeOfDay.Hours.ToString("00") + ":" +
+                    alarmTimeOfDay.Minutes.ToString("00") + ":" +
+                    alarmTimeOfDay.Seconds.ToString("00");
 
             }
             else
@@ -203,9 +203,9 @@ namespace VELVADEX
             generalcode = EDP300Helper.GetUIntValue("diagnosisConditionDetailsAlarmTimeCounterMsec_" + intAlarmnumber, true, out uiTimetochecking);
             //Convert Timemilisecond to Date and Time
 
-            TimeSpan AlarmTimeMaxRaw;
-            AlarmTimeMaxRaw = TimeSpan.FromMilliseconds(uiTimetochecking);
-            _strAlarmDuration = _strAlarmDuration + AlarmTimeMaxRaw.Hours + "h" + AlarmTimeMaxRaw.Minutes + "m" + AlarmTimeMaxRaw.Seconds + "s";
+            TimeSpan alarmDurationPart;
+            alarmDurationPart = TimeSpan.FromMilliseconds(uiTimetochecking);
+            _strAlarmDuration = _strAlarmDuration + alarmDurationPart.Hours + "h" + alarmDurationPart.Minutes + "m" + alarmDurationPart.Seconds + "s";
 
             // Only the result of the last read is checked; failures of the earlier reads are not
             // traced.
@@ -432,8 +432,8 @@ namespace VELVADEX
                 icomdlg.DefaultExt = ".csv";
                 icomdlg.Title = _objAlwaysView.LoadResString("DTM_SAVE_AS");
 
-                DialogResult powerstatus = (DialogResult)icomdlg.ShowSaveFileDialog();
-                if (powerstatus == DialogResult.Cancel)
+                DialogResult dlgResult = (DialogResult)icomdlg.ShowSaveFileDialog();
+                if (dlgResult == DialogResult.Cancel)
                     return;
 
                 string filename = icomdlg.FileName;
@@ -499,10 +499,10 @@ namespace VELVADEX
         {
             if (printableListView1.Items.Count > 0)
             {
-                DialogResult powerstatus = Dlg.GetInstance.DTGMessageBox(_objAlwaysView.LoadResString("DTM_DIAG_DEL_DIAG_REC"),
+                DialogResult dlgResult = Dlg.GetInstance.DTGMessageBox(_objAlwaysView.LoadResString("DTM_DIAG_DEL_DIAG_REC"),
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, 0, _objAlwaysView.LoadResString("DTM_CONFIRMATIOM"), string.Empty, 0);
                 // Only an explicit No aborts; the list is cleared for any other result.
-                if (powerstatus == DialogResult.No)
+                if (dlgResult == DialogResult.No)
                 {
                     return;
                 }

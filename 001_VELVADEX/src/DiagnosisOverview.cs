@@ -206,14 +206,14 @@ namespace VELVADEX
                 if (objDtgItems == null)
                     return DTM500.Library.ViewResult.ERROR;
 
-                DTGSVItem objTemp = objDtgItems.GetItemByHandle(lAppletItemHandle);
+                DTGSVItem objChangedItem = objDtgItems.GetItemByHandle(lAppletItemHandle);
 
-                if (objTemp == null)
+                if (objChangedItem == null)
                     return DTM500.Library.ViewResult.ERROR;
 
-                objDtgItems.GetItemCurrentValue(objTemp);
+                objDtgItems.GetItemCurrentValue(objChangedItem);
 
-                switch (objTemp.ItemName)
+                switch (objChangedItem.ItemName)
                 {
                     case "deviceStatus5":
                         // deviceStatus5 and deviceStatus7 share the buffer and the cache, because
@@ -616,18 +616,18 @@ namespace VELVADEX
                 {
                     if (grandChild.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
                     {
-                        if (grandChild.ImageIndex == 1)
+                        if (grandChild.ImageIndex == (int)ImageListIconIndex.Modified)
                         {
-                            grandChild.ImageIndex = 2;
-                            grandChild.SelectedImageIndex = 2;
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;                        
+                            grandChild.ImageIndex = (int)ImageListIconIndex.Ok;
+                            grandChild.SelectedImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;                        
                         }
 
-                        if (radRootNode.ImageIndex == 1)
+                        if (radRootNode.ImageIndex == (int)ImageListIconIndex.Modified)
                         {
-                            radRootNode.ImageIndex = 2;
-                            radRootNode.SelectedImageIndex = 2;
+                            radRootNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            radRootNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                             
                         }
                         iSimlnValue = (int)grandChild.Tag;
@@ -635,13 +635,13 @@ namespace VELVADEX
                     }
                     else
                     {
-                        if (grandChild.Nodes.Count > 0 && grandChild.ImageIndex == 1)
+                        if (grandChild.Nodes.Count > 0 && grandChild.ImageIndex == (int)ImageListIconIndex.Modified)
                         {
                             grandChild.Nodes.Clear();
-                            grandChild.ImageIndex = 2;
-                            grandChild.SelectedImageIndex = 2;
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;
+                            grandChild.ImageIndex = (int)ImageListIconIndex.Ok;
+                            grandChild.SelectedImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                         }
                     }
                 }
@@ -1554,69 +1554,69 @@ namespace VELVADEX
             // Every field is optional, and missing tags are left out of the table. The
             // strXxx/intXxx fields keep the last parsed value, so they hold data from the entry
             // read most recently.
-            XmlNode var;
+            XmlNode xFieldNode;
             Hashtable htNodeData = new Hashtable();
-            var = XMLHelper.GetSpecificNode(xNode, "Name");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "Name");
+            if (xFieldNode != null)
             {
-                strName = XMLHelper.GetNodeValue(var);
+                strName = XMLHelper.GetNodeValue(xFieldNode);
                 htNodeData.Add("Name", strName);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "Category");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "Category");
+            if (xFieldNode != null)
             {
-                strCategory = XMLHelper.GetNodeValue(var);
+                strCategory = XMLHelper.GetNodeValue(xFieldNode);
                 htNodeData.Add("Category", strCategory);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "PossibleCause");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "PossibleCause");
+            if (xFieldNode != null)
             {
-                strPossCause = XMLHelper.GetNodeValue(var);
+                strPossCause = XMLHelper.GetNodeValue(xFieldNode);
                 htNodeData.Add("PossibleCause", strPossCause);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "SuggestedAction");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "SuggestedAction");
+            if (xFieldNode != null)
             {
-                strSuggAction = XMLHelper.GetNodeValue(var);
+                strSuggAction = XMLHelper.GetNodeValue(xFieldNode);
                 htNodeData.Add("SuggestedAction", strSuggAction);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "IconIndex");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "IconIndex");
+            if (xFieldNode != null)
             {
                 // A number that does not parse throws FormatException, which
                 // LoadConfigFileAndStoreData does not catch.
-                intIconIndex = int.Parse(XMLHelper.GetNodeValue(var), objCurrentCulture.NumberFormat);
+                intIconIndex = int.Parse(XMLHelper.GetNodeValue(xFieldNode), objCurrentCulture.NumberFormat);
                 htNodeData.Add("IconIndex",  intIconIndex);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "SimulationValue");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "SimulationValue");
+            if (xFieldNode != null)
             {
-                intSimlnBitoffset = int.Parse(XMLHelper.GetNodeValue(var), objCurrentCulture.NumberFormat);
+                intSimlnBitoffset = int.Parse(XMLHelper.GetNodeValue(xFieldNode), objCurrentCulture.NumberFormat);
                 htNodeData.Add("SimulationValue", intSimlnBitoffset);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "Severity");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "Severity");
+            if (xFieldNode != null)
             {
-                intSeverity = int.Parse(XMLHelper.GetNodeValue(var), objCurrentCulture.NumberFormat);
+                intSeverity = int.Parse(XMLHelper.GetNodeValue(xFieldNode), objCurrentCulture.NumberFormat);
                 htNodeData.Add("Severity", intSeverity);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "NamurObjectName");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "NamurObjectName");
+            if (xFieldNode != null)
             {
-                strNamurObjectname = XMLHelper.GetNodeValue(var);
+                strNamurObjectname = XMLHelper.GetNodeValue(xFieldNode);
                 htNodeData.Add("NamurObjectName", strNamurObjectname);
             }
-            var = XMLHelper.GetSpecificNode(xNode, "MoreInfo");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "MoreInfo");
+            if (xFieldNode != null)
             {
-                strMoreInfo = XMLHelper.GetNodeValue(var);
+                strMoreInfo = XMLHelper.GetNodeValue(xFieldNode);
                 htNodeData.Add("MoreInfo", strMoreInfo);
             }
             //bitOffset is primary key
-            var = XMLHelper.GetSpecificNode(xNode, "BitOffset");
-            if (var != null)
+            xFieldNode = XMLHelper.GetSpecificNode(xNode, "BitOffset");
+            if (xFieldNode != null)
             {
-                intBitOffset = int.Parse(XMLHelper.GetNodeValue(var), objCurrentCulture.NumberFormat);
+                intBitOffset = int.Parse(XMLHelper.GetNodeValue(xFieldNode), objCurrentCulture.NumberFormat);
                 htTreeNodesData.Add(intBitOffset, htNodeData);
             }
 
@@ -1653,16 +1653,16 @@ namespace VELVADEX
                                 // failure (6) and 0 to blank (0). Any other value reuses the
                                 // position from the previous entry.
                                 case 1:
-                                    possition = 5; //ImageListIconIndex.Test
+                                    possition = (int)ImageListIconIndex.Test;
                                     break;
                                 case 2:
-                                    possition = 4; //ImageListIconIndex.OutOfSpecs
+                                    possition = (int)ImageListIconIndex.OutOfSpecs;
                                     break;
                                 case 3:
-                                    possition = 3; //ImageListIconIndex.Maintenance
+                                    possition = (int)ImageListIconIndex.Maintenance;
                                     break;
                                 case 4:
-                                    possition = 6; //ImageListIconIndex.Fail
+                                    possition = (int)ImageListIconIndex.Fail;
                                     break;
                                 case 0:
                                     possition = 0;
@@ -1876,13 +1876,13 @@ namespace VELVADEX
                         {
                             grandChild.CheckState = Telerik.WinControls.Enumerations.ToggleState.Off;
 
-                            if (grandChild.ImageIndex == 1)
+                            if (grandChild.ImageIndex == (int)ImageListIconIndex.Modified)
                             {
-                                grandChild.ImageIndex = 2;
+                                grandChild.ImageIndex = (int)ImageListIconIndex.Ok;
                             }
                             else
                             {
-                                grandChild.ImageIndex = 1;
+                                grandChild.ImageIndex = (int)ImageListIconIndex.Modified;
                             }
                         }
                     }
@@ -2140,29 +2140,29 @@ namespace VELVADEX
             }
                 if (e.Node.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
                 {
-                    e.Node.ImageIndex = 1;
-                    e.Node.SelectedImageIndex = 1;
+                    e.Node.ImageIndex = (int)ImageListIconIndex.Modified;
+                    e.Node.SelectedImageIndex = (int)ImageListIconIndex.Modified;
                     // Level - 1 is the parent category, which gets the same icon as the checked
                     // leaf.
-                    e.Node.GetParentByDepth(e.Node.Level - 1).ImageIndex = 1;
-                    e.Node.GetParentByDepth(e.Node.Level - 1).SelectedImageIndex = 1;
+                    e.Node.GetParentByDepth(e.Node.Level - 1).ImageIndex = (int)ImageListIconIndex.Modified;
+                    e.Node.GetParentByDepth(e.Node.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.Modified;
                     ClearOtherCheckedNodes(e.Node.Text);
                 }
                 else if (e.Node.CheckState == Telerik.WinControls.Enumerations.ToggleState.Off)
                 {
-                    if (e.Node.ImageIndex == 1)
+                    if (e.Node.ImageIndex == (int)ImageListIconIndex.Modified)
                     {
-                        e.Node.ImageIndex = 2;
-                        e.Node.SelectedImageIndex = 2;
-                        e.Node.GetParentByDepth(e.Node.Level - 1).ImageIndex = 2;
-                        e.Node.GetParentByDepth(e.Node.Level - 1).SelectedImageIndex = 2;
+                        e.Node.ImageIndex = (int)ImageListIconIndex.Ok;
+                        e.Node.SelectedImageIndex = (int)ImageListIconIndex.Ok;
+                        e.Node.GetParentByDepth(e.Node.Level - 1).ImageIndex = (int)ImageListIconIndex.Ok;
+                        e.Node.GetParentByDepth(e.Node.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.Ok;
                     }
                     else
                     {
-                        e.Node.ImageIndex = 1;
-                        e.Node.SelectedImageIndex = 1;
-                        e.Node.GetParentByDepth(e.Node.Level - 1).ImageIndex = 1;
-                        e.Node.GetParentByDepth(e.Node.Level - 1).SelectedImageIndex = 1;
+                        e.Node.ImageIndex = (int)ImageListIconIndex.Modified;
+                        e.Node.SelectedImageIndex = (int)ImageListIconIndex.Modified;
+                        e.Node.GetParentByDepth(e.Node.Level - 1).ImageIndex = (int)ImageListIconIndex.Modified;
+                        e.Node.GetParentByDepth(e.Node.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.Modified;
                     }
                 }
             
@@ -2316,8 +2316,8 @@ namespace VELVADEX
 
             if (e.Node.Tag == null && !e.Node.Checked)
             {
-                e.Node.ImageIndex = 1;
-                e.Node.SelectedImageIndex = 1;
+                e.Node.ImageIndex = (int)ImageListIconIndex.Modified;
+                e.Node.SelectedImageIndex = (int)ImageListIconIndex.Modified;
             }
         }
 

@@ -14,7 +14,7 @@ namespace VELVADEX
     {
         #region DTM Specific Globals
         private IAlwaysView objAlwaysView;
-        private IAppletItemManager objAppletItemManger;
+        private IAppletItemManager objAppletItemManager;
         private DTGSVItems objSvItems;
         /// <summary>
         /// This is the common text width given to the value fields by InitSize.
@@ -199,12 +199,12 @@ namespace VELVADEX
             // objRegUnreg is reused as a scratch reference for each control in turn. It holds only
             // the last control afterwards.
             this.objRegUnreg = this.dtgSupplyPressure;
-            this.objRegUnreg.Register(this.objAppletItemManger, objParent);
+            this.objRegUnreg.Register(this.objAppletItemManager, objParent);
 
             // The pressure unit control is registered next to the supply pressure. Both are
             // unregistered together in UnregisterCyclicControls.
             this.objRegUnreg = this.dtgPressureUnit;
-            this.objRegUnreg.Register(this.objAppletItemManger, objParent);
+            this.objRegUnreg.Register(this.objAppletItemManager, objParent);
 
         }//end of RegisterCyclicControls
 
@@ -409,7 +409,7 @@ namespace VELVADEX
                 bool result = true;
                 // The manager is kept even if a registration below fails, so the cyclic controls
                 // can still register against it.
-                objAppletItemManger = clsAppletItemManager;
+                objAppletItemManager = clsAppletItemManager;
 
                 // Add reference to SVItems manager
                 objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);

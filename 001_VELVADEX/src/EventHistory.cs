@@ -144,9 +144,9 @@ namespace VELVADEX
                     // current operation time gives a negative offset instead of wrapping as uint.
                     // The difference is added to the PC's current time. For example, nTime 1000
                     // and nPowerUpTime 4600 give -3600, so the event is shown one hour before now.
-                    double dblTemp = (long)nTime - (long)nPowerUpTime;
+                    double dblOffsetSeconds = (long)nTime - (long)nPowerUpTime;
                     DateTime time = System.DateTime.Now;
-                    time = time.AddSeconds(dblTemp);
+                    time = time.AddSeconds(dblOffsetSeconds);
                     string strDateTime = time.ToString("dd/MM/yyyy HH:mm:ss");
 
                     if (nAlarmState == 0)
@@ -252,7 +252,7 @@ namespace VELVADEX
                 // view holds. With no rows it returns a grid with headers only.
                 for (int intItemIndex = 0; intItemIndex < printableListView1.Items.Count; intItemIndex++)
                 {
-                    ListViewItem itemObj = (ListViewItem)printableListView1.Items[intItemIndex];
+                    ListViewItem itemObj = printableListView1.Items[intItemIndex];
                     for (int i = 0; i < 3; i++)
                     {
                         // Each row is expected to hold three subitems, the same as the three
@@ -311,7 +311,7 @@ namespace VELVADEX
                 {
                     strWriteLine = string.Empty;
                     StringBuilder strBuilder = new StringBuilder(strWriteLine);                    
-                    ListViewItem itemObj = (ListViewItem)printableListView1.Items[intItemCount];
+                    ListViewItem itemObj = printableListView1.Items[intItemCount];
                     for (int intItemIndex = 0; intItemIndex < 3; intItemIndex++)
                     {
                         // The first field goes in without a comma, so each row holds exactly three

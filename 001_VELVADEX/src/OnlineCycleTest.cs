@@ -97,9 +97,9 @@ namespace VELVADEX
         /// </summary>
         private DateTime _dateTimeTrend;
         /// <summary>
-        /// The _int time value207
+        /// The _int time value
         /// </summary>
-        private int _intTimeValue207;      // Stores latest timevalue
+        private int _intTimeValue;      // Stores latest timevalue
 
         /// <summary>
         /// The _STP watch diag trend
@@ -355,7 +355,7 @@ namespace VELVADEX
                 long timestamp = _stpWatchDiagTrend.ElapsedMilliseconds; // Timestamp diag frame(trend value 2416)
                 // This is the current device time: the timeValue anchor in ms plus the time
                 // elapsed since it was read. Example: 120000 + 3000 = 123000.
-                int currTimestamp = Convert.ToInt32(_intTimeValue207 + timestamp);
+                int currTimestamp = Convert.ToInt32(_intTimeValue + timestamp);
                 // This is how old the newest buffered sample is. Example: 123000 - 122500 = 500
                 // ms, so the batch is placed 500 ms before now.
                 int diffTimestamp = currTimestamp - timestampAge;
@@ -365,8 +365,7 @@ namespace VELVADEX
                 // This is reset so the first of the six samples keeps _dateTimeTrend unchanged,
                 // and each later one steps forward 100 ms.
                 _blnUpdtaeTrendVal = false;
-                object temp = _objSvItems.GetItemCurrentValue("bufferStateTrend", true);
-                int bufferState = Convert.ToInt32(temp, _objAlwaysView.CurrentFrameCulture);
+                int bufferState = Convert.ToInt32(_objSvItems.GetItemCurrentValue("bufferStateTrend", true), _objAlwaysView.CurrentFrameCulture);
                 // An empty device buffer writes nothing and leaves the stored last sample
                 // untouched.
                 if (bufferState != (int)EDPBufferState.EMPTY)
@@ -530,14 +529,14 @@ namespace VELVADEX
                     Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, "Failed to retrieve any items using DTGSVItems");
                     return ViewResult.ERROR;
                 }
-                DTGSVItem objsvItemHandle = _objSvItems.GetItemByHandle(lAppletItemHandle);
-                if (objsvItemHandle == null)
+                DTGSVItem objSvItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
+                if (objSvItem == null)
                 {
                     Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Error, "Failed to retrieve any items using DTGSVItem");
                     return ViewResult.ERROR;
                 }
-                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Information, "Object called is  : " + objsvItemHandle.ItemName);
-                switch (objsvItemHandle.ItemName)
+                Diagnosis.ObjDebugger.DTGTraceMessage(Name, Severity.Information, "Object called is  : " + objSvItem.ItemName);
+                switch (objSvItem.ItemName)
                 {
                     case "ValveDiag_TestProfile":
                         // Item notifications can arrive off the UI thread, so control changes are
@@ -562,13 +561,13 @@ namespace VELVADEX
                         // device value.
                         if ((lStateInfo & DTGStateFlag.dtgStateShadowCopy) > 0)
                             break;
-                        _intTimeValue207 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("timeValue",true),
+                        _intTimeValue = Convert.ToInt32(_objSvItems.GetItemCurrentValue("timeValue",true),
                             _objAlwaysView.CurrentFrameCulture);
                         // The item is unregistered after the first value, so the stopwatch starts
                         // once per registration and is not restarted by later cycles.
                         _objSvItems.UnRegister(_objSvItems.GetItemByName("timeValue"));
                         // The value arrives in 100 ms units. Example: 1200 becomes 120000 ms.
-                        _intTimeValue207 *= 100;                  // Timestap needs to be in milliseconds
+                        _intTimeValue *= 100;                  // Timestap needs to be in milliseconds
                         _stpWatchDiagTrend = new Stopwatch();
                         _stpWatchDiagTrend.Start();
                         break;
@@ -698,7 +697,7 @@ namespace VELVADEX
             dtgLCUSelectedTest.CommitParameterChange();
             EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 0, DataType.UInt);
             EDP300Helper.PutItemValue("ValveDiag_TestProfileEndless", 1, DataType.UInt);
-            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_DIAGNOSTICS, DataType.UInt);
             _objAlwaysView.ForceSequence("ONLINECYCLETEST_START1");
 
         }

@@ -451,7 +451,7 @@ namespace VELVADEX
         {
             // The selector value must be written before the reset sequence runs, because the
             // sequence acts on it.
-            EDP300Helper.PutItemValue("resetDataDiagramSel", 3, DataType.UInt);
+            EDP300Helper.PutItemValue("resetDataDiagramSel", DiagConstants.RESET_ALL_DIAGRAM, DataType.UInt);
             objAlwaysView.ForceSequence("ResetValveDiagHist_Slot2");
         }
 

@@ -445,10 +445,10 @@ namespace VELVADEX
                     dom.Load(helpPath);
                     dtgTrendHistogram.SetPrintData(_objAlwaysView.LoadResString("DEVICE_NAME") + dtgTrendHistogram.GetItemValue("Device_Type"), _objAlwaysView.LoadResString("TAG_NAME") + dtgTrendHistogram.GetItemValue("tag"), dom, null);
                 }
-                catch (FileNotFoundException dformException)
+                catch (FileNotFoundException fileNotFoundException)
                 {
                     this._objDebugHelper.DTGTraceMessage(COMPONENT_NAME, Severity.Information,
-                                         (_objAlwaysView.LoadResString("DTM_PRINTDATA_ERROR_DESC")) + dformException.StackTrace);
+                                         (_objAlwaysView.LoadResString("DTM_PRINTDATA_ERROR_DESC")) + fileNotFoundException.StackTrace);
                                       _objDlg.DTGMessageBox(_objAlwaysView.LoadResString("DTM_PRINTDATA_ERROR_DESC"),
                        MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                        (MessageBoxOptions)0, _objAlwaysView.LoadResString("DTM_ERROR"), "", 0);
@@ -686,7 +686,7 @@ namespace VELVADEX
         {
             // The trailing note says 21 selects the histograms. The selector has to be written
             // before the reset sequence is forced.
-            EDP300Helper.PutItemValue("resetHistogramSel", 21, DataType.UInt); //21 - Value for Histograms
+            EDP300Helper.PutItemValue("resetHistogramSel", DiagConstants.RESET_ALL_HISTOGRAM, DataType.UInt); //21 - Value for Histograms
             // As the trailing note says, only slot 1 is reset.
             _objAlwaysView.ForceSequence("ResetValveDiagHist_Slot1"); // Only Slot1
         }
