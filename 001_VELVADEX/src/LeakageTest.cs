@@ -80,36 +80,36 @@ namespace VELVADEX
                 {
                     return ViewResult.ERROR;
                 }
-                DTGSVItem coTempItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
-                switch (coTempItem.ItemName)
+                DTGSVItem objChangedItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
+                switch (objChangedItem.ItemName)
                 {
                     case "ValveDiag_OfflineDiagnosis":
                         {
-                            uint updateOnDevice = 0;
-                            _objAppletItemManger.GetUIntEx(lAppletItemHandle, ref updateOnDevice, true);
+                            uint offlineDiagnosisResult = 0;
+                            _objAppletItemManager.GetUIntEx(lAppletItemHandle, ref offlineDiagnosisResult, true);
                             // _testStarted is set only as the last step of StartLeakageTest, so a
                             // value that arrives while the start sequence is still running is
                             // ignored.
-                            if (updateOnDevice > 0 && _testStarted)
+                            if (offlineDiagnosisResult > 0 && _testStarted)
                             {
-                                switch (updateOnDevice)
+                                switch (offlineDiagnosisResult)
                                 {
                                     case UNSUPPORTED_USERMODE:
                                         // LeakageTestStatus values written in this class: 0 reset,
                                         // 1 running, 2 not started, 3 passed, 4 failed.
-                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)2, DataType.UInt);
+                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)DiagConstants.ValveLeakageTestDisplayStatus.TestCouldNotStart, DataType.UInt);
                                         TestResult = EDP300Helper.ValveHealthTestResult.NotStarted;
                                         break;
                                     case PASSED:
-                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)3, DataType.UInt);
+                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)DiagConstants.ValveLeakageTestDisplayStatus.TestPassed, DataType.UInt);
                                         TestResult = EDP300Helper.ValveHealthTestResult.Passed;
                                         break;
                                     case FAILED:
-                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)4, DataType.UInt);
+                                        EDP300Helper.PutItemValue("LeakageTestStatus", (uint)DiagConstants.ValveLeakageTestDisplayStatus.TestFailed, DataType.UInt);
                                         TestResult = EDP300Helper.ValveHealthTestResult.Failed;
                                         break;
                                 }
-                                _objSvItems.UnRegister(coTempItem);
+                                _objSvItems.UnRegister(objChangedItem);
                                 // Clearing the flag makes further results ignored until the next
                                 // start.
                                 _testStarted = false;
@@ -117,7 +117,7 @@ namespace VELVADEX
                                 {
                                     // The sequence gets 140 as the finished value. During the run
                                     // it gets 1, then 6, then the device percentage plus 6.
-                                    MethodInvoker action1 = () => UpdateAutoTestStatus(140, _objAlwaysView.LoadResString("DTM_FINISHED"));
+                                    MethodInvoker action1 = () => UpdateAutoTestStatus(DiagConstants.TEST_FINISH_VALUE, _objAlwaysView.LoadResString("DTM_FINISHED"));
                                     // Invoke waits until the UI thread has run the update, so
                                     // the sequence sees the finish before the buttons are
                                     // re-enabled.
@@ -175,7 +175,7 @@ namespace VELVADEX
                                 {
                                     // The +6 continues from the 6 reported at start. For example,
                                     // 50 % on the device is reported as 56.
-                                    MethodInvoker action = () => UpdateAutoTestStatus(testProgress + 6, _objAlwaysView.LoadResString("ENM_TEST_IN_PROGRESS"));
+                                    MethodInvoker action = () => UpdateAutoTestStatus(testProgress + DiagConstants.TEST_PROGRESS_OFFSET, _objAlwaysView.LoadResString("ENM_TEST_IN_PROGRESS"));
                                     Invoke(action);
                                 }
                             }
@@ -202,7 +202,7 @@ namespace VELVADEX
         {
             try
             {
-                _objAppletItemManger = clsAppletItemManager;
+                _objAppletItemManager = clsAppletItemManager;
                 // Items are created per view handle. They must exist before any Register,
                 // RegisterCyclicObjects or NotifyChanged call.
                 _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
@@ -244,7 +244,7 @@ namespace VELVADEX
         private TestProgressArgs _leakageTestProgress;
         private bool _testStarted;
         private IAlwaysView _objAlwaysView;
-        private IAppletItemManager _objAppletItemManger;
+        private IAppletItemManager _objAppletItemManager;
         private IDlg _objDlg;
         IRegUnregister _objRegUnReg;
         private DTGSVItem _objSvItem;
@@ -308,7 +308,7 @@ namespace VELVADEX
         private void RegisterEdpxyPlot(IResource objParent)
         {
             _objRegUnReg = _dtgxyPlot;
-            _objRegUnReg.Register(_objAppletItemManger, objParent);
+            _objRegUnReg.Register(_objAppletItemManager, objParent);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace VELVADEX
         {
             _objValveDiagnosisStatus = new FrmValveDiagnosisStatus();
             _objValveDiagnosisStatus.RefreshStrings(_objAlwaysView, "DTM_LEAKTEST");
-            _objAppletItemManger.fncRegisterView(_objValveDiagnosisStatus);
+            _objAppletItemManager.fncRegisterView(_objValveDiagnosisStatus);
             _objValveDiagnosisStatus.TopMost = true;
             _objValveDiagnosisStatus.StartPosition = FormStartPosition.CenterParent;
             _objValveDiagnosisStatus.ShowDialog();
@@ -355,7 +355,7 @@ namespace VELVADEX
         {
             // Calling this when no status window was created does nothing.
             if (_objValveDiagnosisStatus == null) return;
-            _objAppletItemManger.fncUnRegisterView(_objValveDiagnosisStatus);
+            _objAppletItemManager.fncUnRegisterView(_objValveDiagnosisStatus);
             _objValveDiagnosisStatus.Close();
         }
 
@@ -425,23 +425,23 @@ namespace VELVADEX
             _leakageTestProgress = new TestProgressArgs();
             if (_autoTestInProgress)
             {
-                UpdateAutoTestStatus(1, _objAlwaysView.LoadResString("PREPARE_TEST"));
+                UpdateAutoTestStatus(DiagConstants.TEST_START_VALUE, _objAlwaysView.LoadResString("PREPARE_TEST"));
             }
 
             // Offline diagnosis mode and user mode 19 are written before the start sequence is
             // forced.
             EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 1, DataType.UInt);
-            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_DIAGNOSTICS, DataType.UInt);
             _objAlwaysView.ForceSequence("LeakageTestStart");
 
             RegisterCyclicObjects();
             _blnStartTest = true;
             if (_autoTestInProgress)
             {
-                UpdateAutoTestStatus(6, _objAlwaysView.LoadResString("PREPARE_TEST"));
+                UpdateAutoTestStatus(DiagConstants.TEST_DOWNLOAD_START_VALUE, _objAlwaysView.LoadResString("PREPARE_TEST"));
             }
 
-            EDP300Helper.PutItemValue("LeakageTestStatus", (uint)1, DataType.UInt);
+            EDP300Helper.PutItemValue("LeakageTestStatus", (uint)DiagConstants.ValveLeakageTestDisplayStatus.TestInProgress, DataType.UInt);
             _testStarted = true;
         }
 
@@ -452,7 +452,7 @@ namespace VELVADEX
         internal void AbortTest()
         {
             // Writing user mode 0 takes the device out of the test mode set in StartLeakageTest.
-            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_USER_MODE_OFF, DataType.UInt);
             _objAlwaysView.ForceSequence("LeakageTestStop");
             UnRegisterCyclicObjects();
             TestResult = EDP300Helper.ValveHealthTestResult.Aborted;
@@ -527,7 +527,7 @@ namespace VELVADEX
         {
             IView objPrint = new PrintComponent.PrintPreviewBrowser { PrintFileName = "LeakageTest_Print.xml" };
             // The preview is shown only if the host accepted the view registration.
-            if (_objAppletItemManger.fncRegisterView(objPrint) == GeneralCodes.OK)
+            if (_objAppletItemManager.fncRegisterView(objPrint) == GeneralCodes.OK)
                 objPrint.Show();
         }
     }

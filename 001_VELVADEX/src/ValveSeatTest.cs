@@ -20,7 +20,7 @@ namespace VELVADEX
         private EDP300_XYPlot dtgxyPlot;
 
         IAlwaysView _objAlwaysView;
-        IAppletItemManager _objAppletItemManger;
+        IAppletItemManager _objAppletItemManager;
         DTGSVItems _objSvItems;
         readonly DTGDebuggerHelper _objDebugHelper;
         bool _blnStartTest;        
@@ -73,7 +73,7 @@ namespace VELVADEX
         /// </summary>
         internal void AbortTest()
         {
-            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_USER_MODE_OFF, DataType.UInt);
             _objAlwaysView.StartSequenceInQueue("ValveDiagnosis_Stop");
             UnRegisterCyclicObjects();
             TestResult = EDP300Helper.ValveHealthTestResult.Aborted;
@@ -100,16 +100,16 @@ namespace VELVADEX
             _valveSeatTestProgress = new TestProgressArgs();
 
             if (_autoTestInProgress)
-                UpdateAutoTestStatus(1, _objAlwaysView.LoadResString("PREPARE_TEST"));
+                UpdateAutoTestStatus(DiagConstants.TEST_START_VALUE, _objAlwaysView.LoadResString("PREPARE_TEST"));
 
             RegisterCyclicObjects();
             EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 6, DataType.UInt);
-            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_DIAGNOSTICS, DataType.UInt);
             _objAlwaysView.ForceSequence("ValveSeatTest_Start");
             _blnStartTest = true;
 
             if (_autoTestInProgress)
-                UpdateAutoTestStatus(6, _objAlwaysView.LoadResString("PREPARE_TEST"));
+                UpdateAutoTestStatus(DiagConstants.TEST_DOWNLOAD_START_VALUE, _objAlwaysView.LoadResString("PREPARE_TEST"));
 
             EDP300Helper.PutItemValue("ValveseatTestStatus", 1u, DataType.UInt);
             _testStarted = true;
@@ -177,7 +177,7 @@ namespace VELVADEX
         private void RegisterEdpxyPlot(IResource objParent)
         {
             _objRegUnReg = dtgxyPlot;
-            _objRegUnReg.Register(_objAppletItemManger, objParent);
+            _objRegUnReg.Register(_objAppletItemManager, objParent);
         }
 
 
@@ -245,7 +245,7 @@ namespace VELVADEX
                     case "ValveDiag_OfflineDiagnosis":
                         {
                             uint hartVariable = 0;
-                            _objAppletItemManger.GetUIntEx(lAppletItemHandle, ref hartVariable, true);
+                            _objAppletItemManager.GetUIntEx(lAppletItemHandle, ref hartVariable, true);
 
                             //During test start, offline diagnosis will be 0
                             if (hartVariable > 0)
@@ -283,7 +283,7 @@ namespace VELVADEX
                                         // Progress 140 marks the finished state reported to the
                                         // automatic run.
                                         if (finishedDelegate == null)
-                                            finishedDelegate = delegate { UpdateAutoTestStatus(140, _objAlwaysView.LoadResString("DTM_FINISHED")); };
+                                            finishedDelegate = delegate { UpdateAutoTestStatus(DiagConstants.TEST_FINISH_VALUE, _objAlwaysView.LoadResString("DTM_FINISHED")); };
 
                                         // Invoke blocks this thread until the UI thread has
                                         // raised the progress event, so it is reported before the
@@ -346,7 +346,7 @@ namespace VELVADEX
                                             // reported as 1 and 6. For example, device progress 40
                                             // is sent as 46, and the largest value sent this way,
                                             // 99, is sent as 105.
-                                            UpdateAutoTestStatus(progress + 6,
+                                            UpdateAutoTestStatus(progress + DiagConstants.TEST_PROGRESS_OFFSET,
                                                                  _objAlwaysView.LoadResString("ENM_TEST_IN_PROGRESS"));
                                         };
                                         Invoke(progressDelegate);
@@ -391,7 +391,7 @@ namespace VELVADEX
         {
             try
             {
-                _objAppletItemManger = clsAppletItemManager;
+                _objAppletItemManager = clsAppletItemManager;
                 _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 _objDlg = Dlg.GetInstance;
                 if (_objSvItems == null)
@@ -656,7 +656,7 @@ namespace VELVADEX
             objPrintView = new PrintPreviewBrowser();
             (objPrintView as PrintPreviewBrowser).PrintFileName = "ValveSeatTest_Print.xml";
             // The preview is only shown if the item manager accepted its registration.
-            if (_objAppletItemManger.fncRegisterView(objPrintView) == GeneralCodes.OK)
+            if (_objAppletItemManager.fncRegisterView(objPrintView) == GeneralCodes.OK)
                 objPrintView.Show();
 
         }

@@ -17,7 +17,7 @@ namespace VELVADEX
 		private const string COMPONENT_NAME = "ABBDTM EDP300 HART -> Diagnosis -> Valve Signature";
 		private const int INT_OFFLINE_STATE_HDL = 123;
 
-        private IAppletItemManager? _objAppletItemManger = null;
+        private IAppletItemManager? _objAppletItemManager = null;
         private IAlwaysView? _objAlwaysView = null;
         private DTGSVItems? _objSvItems = null;
 		private readonly DTGDebuggerHelper _objDebugHelper;
@@ -107,7 +107,7 @@ namespace VELVADEX
                 // abort not needed, test is already finished or communication to device is not established
                 return;
             }
-            EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_USER_MODE_OFF, DataType.UInt);
             _objAlwaysView!.ForceSequence("ValveDiagnosis_Stop");
             EDP300Helper.PutItemValue("&&private&&CommunicationActive", false, DataType.Boolean);
             UnRegisterDiagnosisFlags();
@@ -142,7 +142,7 @@ namespace VELVADEX
             _valveSignatureTestProgress = new TestProgressArgs();
             if (_autoTestInProgress)
             {
-                UpdateAutoTestStatus(1, _objAlwaysView!.LoadResString("PREPARE_TEST"));
+                UpdateAutoTestStatus(DiagConstants.TEST_START_VALUE, _objAlwaysView!.LoadResString("PREPARE_TEST"));
             }
             // The device buffer items 0 to 120 are cleared before a new run, so the DrawGraph
             // handler never reads the previous run's values.
@@ -161,13 +161,13 @@ namespace VELVADEX
             // NotifyChanged) is what sets _testInProgress, so progress updates are ignored until
             // it arrives.
             EDP300Helper.PutItemValue("ValveDiag_OfflineDianosisMode", 4, DataType.UInt);
-            EDP300Helper.PutItemValue("userMode", 19, DataType.UInt);
+            EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_DIAGNOSTICS, DataType.UInt);
             ((IRegUnregister)dtgValveSignatureSteps).CommitParameterChange();
             _objAlwaysView!.ForceSequence("StepResponse_Download");
             RegisterCyclicObjects();
             if (_autoTestInProgress)
             {
-                UpdateAutoTestStatus(6, _objAlwaysView.LoadResString("PREPARE_TEST"));
+                UpdateAutoTestStatus(DiagConstants.TEST_DOWNLOAD_START_VALUE, _objAlwaysView.LoadResString("PREPARE_TEST"));
             }
             EDP300Helper.PutItemValue("&&private&&CommunicationActive", true, DataType.Boolean);
             _blnDrawValveSignature = true;
@@ -443,7 +443,7 @@ namespace VELVADEX
                         // A value of 140 is the final step of the auto test progress. It follows 1
                         // and 6 for preparation, progress + 6 while running, and 110 while loading
                         // the result.
-                        UpdateAutoTestStatus(140, _objAlwaysView!.LoadResString("DTM_FINISHED"));
+                        UpdateAutoTestStatus(DiagConstants.TEST_FINISH_VALUE, _objAlwaysView!.LoadResString("DTM_FINISHED"));
                     };
                     Invoke(updateStatus);
                 }
@@ -454,9 +454,9 @@ namespace VELVADEX
 		{
 			if (!_blnLoadArvhive) return;
 
-			double intSeconds;
+			double dblMilliseconds;
 			uint uintDay;
-			uint uintMillSeconds;
+			uint uintBufferTime;
 			uint uintYear;
 			uint uintMonth;
 			uint uintHour;
@@ -465,7 +465,7 @@ namespace VELVADEX
 			string strDateTime;
 
 			EDP300Helper.GetUIntValue("ValveDiag_ArchiveBufferDay", true, out uintDay);								// day
-			EDP300Helper.GetUIntValue("ValveDiag_ArchiveBufferTime1", true, out uintMillSeconds);                   // time since last midnight
+			EDP300Helper.GetUIntValue("ValveDiag_ArchiveBufferTime1", true, out uintBufferTime);                   // time since last midnight
 			EDP300Helper.GetUIntValue("ValveDiag_ArchiveBufferYear", true, out uintYear);                       // year - 1900
 			EDP300Helper.GetUIntValue("ValveDiag_ArchiveBufferMonth", true, out uintMonth);                        // month
 
@@ -474,11 +474,11 @@ namespace VELVADEX
 			uintYear = uintYear + 1900;
 
             // convert buffer time to milliseconds
-			intSeconds = Convert.ToDouble(uintMillSeconds) * 0.03125;			//  ms
-			var canTimeSpan = TimeSpan.FromMilliseconds(intSeconds);
-			uintHour = Convert.ToUInt32(canTimeSpan.Hours);
-			uintMinute = Convert.ToUInt32(canTimeSpan.Minutes);
-			uintSecond = Convert.ToUInt32(canTimeSpan.Seconds);
+			dblMilliseconds = Convert.ToDouble(uintBufferTime) * 0.03125;			//  ms
+			var objTimeSinceMidnight = TimeSpan.FromMilliseconds(dblMilliseconds);
+			uintHour = Convert.ToUInt32(objTimeSinceMidnight.Hours);
+			uintMinute = Convert.ToUInt32(objTimeSinceMidnight.Minutes);
+			uintSecond = Convert.ToUInt32(objTimeSinceMidnight.Seconds);
 
 			// An empty slot is listed with a 1-based number. For example, slot index 2 is shown as
 			// "EMPTY ARCHIVE 3".
@@ -627,7 +627,7 @@ namespace VELVADEX
         {
             _objValveDiagnosisStatus = new FrmValveDiagnosisStatus();
             _objValveDiagnosisStatus.RefreshStrings(_objAlwaysView!, "DTM_VALVESIGNATURE");
-            _objAppletItemManger!.fncRegisterView(_objValveDiagnosisStatus);
+            _objAppletItemManager!.fncRegisterView(_objValveDiagnosisStatus);
             _objValveDiagnosisStatus.TopMost = true;
             _objValveDiagnosisStatus.StartPosition = FormStartPosition.CenterParent;
             _objValveDiagnosisStatus.ShowDialog();
@@ -836,7 +836,7 @@ namespace VELVADEX
                                 {
                                     MethodInvoker updateStatus = () =>
                                     {
-                                        UpdateAutoTestStatus(110, _objAlwaysView!.LoadResString("VAL_HLTH_LOAD_RESULT"));
+                                        UpdateAutoTestStatus(DiagConstants.TEST_RESULT_UPLOAD_START_VALUE, _objAlwaysView!.LoadResString("VAL_HLTH_LOAD_RESULT"));
                                     };
                                     Invoke(updateStatus);
                                 }
@@ -861,7 +861,7 @@ namespace VELVADEX
                                 AbortTest();
                                 if (_blnStopTest)
                                 {
-                                    EDP300Helper.PutItemValue("userMode", 0, DataType.UInt);
+                                    EDP300Helper.PutItemValue("userMode", DiagConstants.ENM_MODE_USER_MODE_OFF, DataType.UInt);
                                     _blnOfflineMode = false;
                                 }
                             }
@@ -907,7 +907,7 @@ namespace VELVADEX
                                     {
                                         // Device progress runs from 0 to 99 and is shifted by 6,
                                         // so it continues on from the preparation step at 6.
-                                        UpdateAutoTestStatus(progress + 6, _objAlwaysView!.LoadResString("ENM_TEST_IN_PROGRESS"));
+                                        UpdateAutoTestStatus(progress + DiagConstants.TEST_PROGRESS_OFFSET, _objAlwaysView!.LoadResString("ENM_TEST_IN_PROGRESS"));
                                     };
                                     Invoke(updateStatus);
                                 }
@@ -1011,7 +1011,7 @@ namespace VELVADEX
 		{
             try
             {
-                _objAppletItemManger = clsAppletItemManager;
+                _objAppletItemManager = clsAppletItemManager;
                 _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 var blnResult = true;
 
@@ -1119,8 +1119,7 @@ namespace VELVADEX
 			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferYear", DateTime.Now.Year - 1900, DataType.UInt);
 			// This is the inverse of the 0.03125 ms unit used when loading. For example, 12:00
 			// equals 43200000 ms, which is 1382400000 units.
-			var intReadOut = Convert.ToSingle(DateTime.Now.TimeOfDay.TotalMilliseconds / 0.03125);
-			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferTime1", intReadOut, DataType.UInt);
+			EDP300Helper.PutItemValue("ValveDiag_ArchiveBufferTime1", Convert.ToSingle(DateTime.Now.TimeOfDay.TotalMilliseconds / 0.03125), DataType.UInt);
 			_objAlwaysView.StartSequenceInQueue("SpeedOverPosition_SaveArchive");
 		}
 
