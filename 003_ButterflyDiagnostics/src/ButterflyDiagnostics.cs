@@ -28,10 +28,10 @@ namespace ButterflyDiagnostics
         double _dblLeftArchive = 0;
         double _dblRightArchive = 0;
 
-        double _dblLeftUpTemp = 0;
-        double _dblRightUpTemp = 0;
-        double _dblLeftArchiveTemp = 0;
-        double _dblRightArchiveTemp = 0;
+        double _dblLeftUpValue = 0;
+        double _dblRightUpValue = 0;
+        double _dblLeftArchiveValue = 0;
+        double _dblRightArchiveValue = 0;
 
         bool _blnRegisterStatus;
 
@@ -224,14 +224,14 @@ namespace ButterflyDiagnostics
         [Browsable(false)]
         public double LeftUpValue
         {
-            get { return _dblLeftUpTemp; }
+            get { return _dblLeftUpValue; }
             set
             {
                 try
                 {
                     // Stored unscaled. CalculateProportion converts it to pixels on the next
                     // paint.
-                    _dblLeftUpTemp = value;
+                    _dblLeftUpValue = value;
                     Invalidate();
                 }
                 catch (ArgumentNullException)
@@ -251,12 +251,12 @@ namespace ButterflyDiagnostics
         [Browsable(false)]
         public double RightUpValue
         {
-            get { return _dblRightUpTemp; }
+            get { return _dblRightUpValue; }
             set
             {
                 try
                 {
-                    _dblRightUpTemp = value;
+                    _dblRightUpValue = value;
                     Invalidate();
                 }
                 catch (ArgumentNullException)
@@ -277,12 +277,12 @@ namespace ButterflyDiagnostics
         [Browsable(false)]
         public double LeftArchiveValue
         {
-            get { return _dblLeftArchiveTemp; }
+            get { return _dblLeftArchiveValue; }
             set
             {
                 try
                 {
-                    _dblLeftArchiveTemp = value;
+                    _dblLeftArchiveValue = value;
                     Invalidate();
                 }
                 catch (ArgumentNullException)
@@ -305,12 +305,12 @@ namespace ButterflyDiagnostics
         [Browsable(false)]
         public double RightArchiveValue
         {
-            get { return _dblRightArchiveTemp; }
+            get { return _dblRightArchiveValue; }
             set
             {
                 try
                 {
-                    _dblRightArchiveTemp = value;
+                    _dblRightArchiveValue = value;
                     Invalidate();
                 }
                 catch (ArgumentNullException)
@@ -469,10 +469,10 @@ namespace ButterflyDiagnostics
             _graphics = e.Graphics;
 
             //Adding up all the values that needs proportion to be calculated
-            _dblValueCollection[0] = _dblLeftUpTemp;
-            _dblValueCollection[1] = _dblRightUpTemp;
-            _dblValueCollection[2] = _dblLeftArchiveTemp;
-            _dblValueCollection[3] = _dblRightArchiveTemp;
+            _dblValueCollection[0] = _dblLeftUpValue;
+            _dblValueCollection[1] = _dblRightUpValue;
+            _dblValueCollection[2] = _dblLeftArchiveValue;
+            _dblValueCollection[3] = _dblRightArchiveValue;
             var maxVal = GetMaxVal(_dblValueCollection);
 
             // Leaves a 10 px margin on the left, top and right and 30 px below the frame. For
@@ -538,7 +538,7 @@ namespace ButterflyDiagnostics
             SolidBrush brush;
             PointF[] points = new PointF[3];
             var midPointDistance = _rectButterfly.Height / 2.0;
-            var movedByIntegral = midPointDistance + _rectButterfly.Top;
+            var yMidLine = midPointDistance + _rectButterfly.Top;
             points[0] = _ptIntSectionMidlineandLine1;
             points[1] = _ptInterSectionofBtrflyLines;
             points[2] = _ptIntSectionMidlineandLine2;
@@ -546,7 +546,7 @@ namespace ButterflyDiagnostics
                 if (float.IsNaN(point.X) || float.IsInfinity(point.X) || float.IsNaN(point.Y) || float.IsInfinity(point.Y))
                     return;
             // A crossing point exactly on the midline gets the below-midline colour.
-            if (_ptInterSectionofBtrflyLines.Y < movedByIntegral)
+            if (_ptInterSectionofBtrflyLines.Y < yMidLine)
                 brush = new SolidBrush(_colorAboveMidLine);
             else
                 brush = new SolidBrush(_colorBelowMidLine);
@@ -561,7 +561,7 @@ namespace ButterflyDiagnostics
             // Works in screen coordinates, where Y grows downward, so a smaller Y is higher on the
             // control. Both lines span the full frame width, so each slope's denominator is the
             // frame width.
-            double xtmp, ytmp, yMidLine2, y1tmp, xMidLine1, yMidLine1,x2MidLine2,y2MidLine2;
+            double xIntersection, yIntersection, yMidLine2, intercept1, xMidLine1, yMidLine1,x2MidLine2,intercept2;
             // Tan of the aimed triangle
             double m1 =
                 (float)
@@ -578,34 +578,34 @@ namespace ButterflyDiagnostics
 
             //Y=MX+C
             //C=  -MX+Y
-            y1tmp = (-(m1 *_pointBtrFlyLeftUp.X)) + _pointBtrFlyLeftUp.Y;
+            intercept1 = (-(m1 *_pointBtrFlyLeftUp.X)) + _pointBtrFlyLeftUp.Y;
             // Intercepts use C = Y - M * X, taken from a point known to lie on each line.
-            y2MidLine2 = -m2*_pointBtrFlyArchiveLeftDown.X + _pointBtrFlyArchiveLeftDown.Y;
+            intercept2 = -m2*_pointBtrFlyArchiveLeftDown.X + _pointBtrFlyArchiveLeftDown.Y;
 
             //Y1=Y2
             //MX+C1=MX+C2
             //MX-M2X = C2-C1
             //X(M-M2) = C2- C1
             //X= C2-C1/ (M-M2)
-            xtmp = (y2MidLine2 -y1tmp) /(m1 - m2);
+            xIntersection = (intercept2 -intercept1) /(m1 - m2);
             //Tan=m1 where m1=Y/X
             //Y=m1*X 
-            ytmp = m1* xtmp + y1tmp;
+            yIntersection = m1* xIntersection + intercept1;
 
             // xMidLine is 0, so this reduces to (yMid - C1) / m1, which is the X where line 1
             // crosses the horizontal midline. For example, with a frame at (10, 10, 180, 100), the
             // midline Y is 60. Line 1 runs from (10, 10) to (190, 110), so m1 is about 0.556, C1
             // is about 4.44, and it crosses the midline at X = 100.
-            xMidLine1 = (yMidLine - y1tmp)/(m1 - xMidLine);
-            yMidLine1 = m1 * xMidLine1 + y1tmp;
+            xMidLine1 = (yMidLine - intercept1)/(m1 - xMidLine);
+            yMidLine1 = m1 * xMidLine1 + intercept1;
 
             // Same midline crossing, for line 2.
-            x2MidLine2 = (yMidLine - y2MidLine2)/(m2 - xMidLine);
-            yMidLine2 = m2*x2MidLine2 + y2MidLine2;
+            x2MidLine2 = (yMidLine - intercept2)/(m2 - xMidLine);
+            yMidLine2 = m2*x2MidLine2 + intercept2;
 
             // These three points form the triangle that FillInterSectionColor fills. They must be
             // computed on every paint before that fill runs.
-            _ptInterSectionofBtrflyLines = new PointF((float) xtmp, (float) ytmp);
+            _ptInterSectionofBtrflyLines = new PointF((float) xIntersection, (float) yIntersection);
             _ptIntSectionMidlineandLine1 = new PointF((float) xMidLine1, (float) yMidLine1);
             _ptIntSectionMidlineandLine2 = new PointF((float) x2MidLine2, (float) yMidLine2);
         }
@@ -655,10 +655,10 @@ namespace ButterflyDiagnostics
             _pointBtrFlyLeftUp = new PointF(_rectButterfly.Left, topLeftRow);
 
             //Right Archive Condition
-            var topLeftCol = _rectButterfly.Left + _rectButterfly.Width;
-            var topRightRow = (float) _rectButterfly.Top + HalfRow;
-            var bottomRightRow = topRightRow + (float) _dblRightArchive;
-            _pointBtrFlyArchiveRightDown = new PointF(topLeftCol, bottomRightRow);
+            var rightCol = _rectButterfly.Left + _rectButterfly.Width;
+            var midRow = (float) _rectButterfly.Top + HalfRow;
+            var bottomRightRow = midRow + (float) _dblRightArchive;
+            _pointBtrFlyArchiveRightDown = new PointF(rightCol, bottomRightRow);
 
             // Line 1 joins the left current value to the right archive value.
             _graphics.DrawLine(pen, _pointBtrFlyLeftUp, _pointBtrFlyArchiveRightDown);
@@ -668,8 +668,8 @@ namespace ButterflyDiagnostics
             _pointBtrFlyArchiveLeftDown = new PointF(_rectButterfly.Left, bottomLeftRow);
 
             //Right Up Condition
-            var bottomRightRow1 = _rectButterfly.Top + HalfRow - (float)_dblRightUp;
-            _pointBtrFlyRightUp = new PointF(topLeftCol, bottomRightRow1);
+            var topRightRow = _rectButterfly.Top + HalfRow - (float)_dblRightUp;
+            _pointBtrFlyRightUp = new PointF(rightCol, topRightRow);
            
             // Line 2 joins the left archive value to the right current value, so the two lines
             // cross.
@@ -689,10 +689,10 @@ namespace ButterflyDiagnostics
             // scaling), so the old shape is redrawn.
             if (maxVal > 0)
             {
-                _dblLeftUp = _dblLeftUpTemp*(_rectButterfly.Height/2)/maxVal;
-                _dblRightUp = _dblRightUpTemp*(_rectButterfly.Height/2)/maxVal;
-                _dblLeftArchive = _dblLeftArchiveTemp*(_rectButterfly.Height/2)/maxVal;
-                _dblRightArchive = _dblRightArchiveTemp*(_rectButterfly.Height/2)/maxVal;
+                _dblLeftUp = _dblLeftUpValue*(_rectButterfly.Height/2)/maxVal;
+                _dblRightUp = _dblRightUpValue*(_rectButterfly.Height/2)/maxVal;
+                _dblLeftArchive = _dblLeftArchiveValue*(_rectButterfly.Height/2)/maxVal;
+                _dblRightArchive = _dblRightArchiveValue*(_rectButterfly.Height/2)/maxVal;
             }
         }
         #endregion
@@ -730,10 +730,10 @@ namespace ButterflyDiagnostics
                 // reported only through the message above.
                 return GeneralCodes.OK;
             }
-            catch (Exception exceptionIcon)
+            catch (Exception exception)
             {
-                if (exceptionIcon.InnerException == null) throw;
-                throw exceptionIcon.InnerException;
+                if (exception.InnerException == null) throw;
+                throw exception.InnerException;
             }
         }
 
@@ -841,8 +841,7 @@ namespace ButterflyDiagnostics
             ObjDlg.AppletItemMngRef = clsAppletItemManager;
             ObjParent = Parent;
 
-            var retval1 = Register(clsAppletItemManager);
-            return retval1;
+            return Register(clsAppletItemManager);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace ButterflyDiagnostics
         /// </summary>
         private bool CheckFormatLim ( string sObjectName )
         {
-            bool blnDuration = false;
+            bool blnFormatValid = false;
             try
             {
                 int handle;
@@ -82,11 +82,11 @@ namespace ButterflyDiagnostics
                         // control displays the values as doubles.
                         if ((objectFormat == FormatId.Fomt_Integer) || (objectFormat == FormatId.Fomt_Floating_Point))
                         {
-                            blnDuration = true;
+                            blnFormatValid = true;
                         }
                     }
                 }
-                return blnDuration;
+                return blnFormatValid;
             }
             catch (NullReferenceException exc)
             {
@@ -416,7 +416,7 @@ namespace ButterflyDiagnostics
         /// <returns></returns>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            var strTemp = string.Empty;
+            var strItemValue = string.Empty;
             try
             {
                 GeneralCodes intRes;
@@ -427,56 +427,56 @@ namespace ButterflyDiagnostics
                 switch (lUserlong)
                 {
                     case USERHANDLE_LEFT_UP:
-                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemLeftUpHandle, ref strTemp, false);
+                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemLeftUpHandle, ref strItemValue, false);
                         if (intRes == GeneralCodes.OK)
                         {
 
-                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strTemp, 0);
+                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strItemValue, 0);
                             // The display is updated only when the culture-formatted text differs
                             // from the object name. When the object name itself holds a literal
                             // number equal to the value, the control is left unchanged.
                             if (strCultureText != null && !strCultureText.Equals(_objControl.ObjectNameLeftUp))
                             {
-                                // strTemp is parsed with the current culture. Text that does not
+                                // strItemValue is parsed with the current culture. Text that does not
                                 // fit it throws FormatException, which the NullReferenceException
                                 // handler does not catch.
-                                _objControl.LeftUpValue = Convert.ToDouble(strTemp, ObjCurrentCultureInfo);
+                                _objControl.LeftUpValue = Convert.ToDouble(strItemValue, ObjCurrentCultureInfo);
                             }
                         }
                         break;
                     case USERHANDLE_RIGHT_UP:
-                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemRightUpHandle, ref strTemp, false);
+                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemRightUpHandle, ref strItemValue, false);
                         if (intRes == GeneralCodes.OK)
                         {
 
-                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strTemp, 0);
+                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strItemValue, 0);
                             if (strCultureText != null && !strCultureText.Equals(_objControl.ObjectNameRightUp))
                             {
-                                _objControl.RightUpValue = Convert.ToDouble(strTemp, ObjCurrentCultureInfo);
+                                _objControl.RightUpValue = Convert.ToDouble(strItemValue, ObjCurrentCultureInfo);
                             }
                         }
                         break;
                     case USERHANDLE_LEFT_ARCHIVE:
-                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemLeftArchiveHandle, ref strTemp, false);
+                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemLeftArchiveHandle, ref strItemValue, false);
                         if (intRes == GeneralCodes.OK)
                         {
 
-                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strTemp, 0);
+                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strItemValue, 0);
                             if (strCultureText != null && !strCultureText.Equals(_objControl.ObjectNameLeftArchive))
                             {
-                                _objControl.LeftArchiveValue = Convert.ToDouble(strTemp, ObjCurrentCultureInfo);
+                                _objControl.LeftArchiveValue = Convert.ToDouble(strItemValue, ObjCurrentCultureInfo);
                             }
                         }
                         break;
                     case USERHANDLE_RIGHT_ARCHIVE:
-                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemRightArchiveHandle, ref strTemp, false);
+                        intRes = ObjMyAppletRef.fncGetAsString(_intMyItemRightArchiveHandle, ref strItemValue, false);
                         if (intRes == GeneralCodes.OK)
                         {
 
-                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strTemp, 0);
+                            strCultureText = DTGHelper.ConvertToCultureSpecificNumericValue(ObjCurrentCultureInfo, strItemValue, 0);
                             if (strCultureText != null && !strCultureText.Equals(_objControl.ObjectNameRightArchive))
                             {
-                                _objControl.RightArchiveValue = Convert.ToDouble(strTemp, ObjCurrentCultureInfo);
+                                _objControl.RightArchiveValue = Convert.ToDouble(strItemValue, ObjCurrentCultureInfo);
                             }
                         }
                         break;
