@@ -83,7 +83,7 @@ namespace VELVADEX
         private PageSettings _psPageSettings;
         private string _strChartTitle = string.Empty;
         private string _strControlName = "DTGXYPlot";
-        private string _strTemp = string.Empty;
+        private string _strGroupName = string.Empty;
         /// <summary>
         /// These lists are static and shared by every instance of the control, so charts from
         /// several plots collect into one valve health report.
@@ -100,8 +100,8 @@ namespace VELVADEX
         /// <summary>
         /// Static and shared by all instances. Each XML parse rebuilds it.
         /// </summary>
-        private static DataManager[] _dataManger;
-        private static DataManager[] _dataMangerDeviceInfo;
+        private static DataManager[] _dataManagers;
+        private static DataManager[] _dataManagersDeviceInfo;
         private string _devTag;
         private string _devname;
         private string _docName;
@@ -370,9 +370,9 @@ namespace VELVADEX
         [Category("DTGXYPlot")]
         public string GroupName
         {
-            get { return _strTemp; }
+            get { return _strGroupName; }
 
-            set { _strTemp = value; }
+            set { _strGroupName = value; }
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace VELVADEX
         [Category("DTGXYPlot")]
         public static int CurveCount
         {
-            get { return 8; }
+            get { return XyPlotConstants.MAX_CURVE_COUNT; }
         }
 
         /// <summary>
@@ -739,7 +739,7 @@ namespace VELVADEX
             {
                 // Eight is both CurveCount and the size of CustomPalette. AddNewSeries picks the
                 // colour by this count, so it must stay below 8.
-                if (_intCurveCount >= 8)
+                if (_intCurveCount >= XyPlotConstants.MAX_CURVE_COUNT)
                 {
                     return -1;
                 }
@@ -819,7 +819,7 @@ namespace VELVADEX
             try
             {
                 // Same limit and legend rules as the overload above, always on the primary axes.
-                if (_intCurveCount >= 8)
+                if (_intCurveCount >= XyPlotConstants.MAX_CURVE_COUNT)
                 {
                     return -1;
                 }
@@ -894,7 +894,7 @@ namespace VELVADEX
         {
             // This overload caps on Series.Count rather than _intCurveCount and requires only that
             // both axis indices are non-negative.
-            if (axisXIndex >= 0 && axisYIndex >= 0 && chartControl1.Series.Count < 8)
+            if (axisXIndex >= 0 && axisYIndex >= 0 && chartControl1.Series.Count < XyPlotConstants.MAX_CURVE_COUNT)
             {
                 if (_intCurveCount == 0)
                 {
@@ -1063,11 +1063,11 @@ namespace VELVADEX
             }
 
             // The static array is shared by all instances and rebuilt on every parse.
-            _dataManger = new DataManager[noOfGroups];
+            _dataManagers = new DataManager[noOfGroups];
 
             for (int l = 0; l < noOfGroups; l++)
             {
-                _dataManger[l] = new DataManager(_headernames[l], parameters[l]);
+                _dataManagers[l] = new DataManager(_headernames[l], parameters[l]);
             }
         }
 
@@ -1176,11 +1176,11 @@ namespace VELVADEX
             if (deviceInfo)
             {
                 // Replaces the previous device info array; it is never appended to.
-                _dataMangerDeviceInfo = new DataManager[noOfGroups];
+                _dataManagersDeviceInfo = new DataManager[noOfGroups];
 
                 for (int l = 0; l < noOfGroups; l++)
                 {
-                    _dataMangerDeviceInfo[l] = new DataManager(_headernames[l], parameters[l]);
+                    _dataManagersDeviceInfo[l] = new DataManager(_headernames[l], parameters[l]);
                 }
             }
             else
@@ -1218,16 +1218,13 @@ namespace VELVADEX
                 // + 1 = 4.
                 if (_customGridPrint && _customDocPrint)
                 {
-                    var gridpmdoc = new PrintGridDocument(_gridView) { DocumentName = chartControl1.Titles[0].Text };
-                    var gridPrintDocument = gridpmdoc;
+                    var gridPrintDocument = new PrintGridDocument(_gridView) { DocumentName = chartControl1.Titles[0].Text };
 
                     // The XML is parsed again on every print, so item values are read fresh each
                     // time.
                     GetDataFromXml(_xDataDoc);
 
-                    var paraDocument = new PrintParameterDocument(_dataManger) { DocumentName = _docName };
-
-                    var parameterPrintDocument = paraDocument;
+                    var parameterPrintDocument = new PrintParameterDocument(_dataManagers) { DocumentName = _docName };
                     mpdMultiprintDoc = new MultiPrintDocument(new PrintDocument[] { parameterPrintDocument,
                                                               chartControl1.PrintDocument, gridPrintDocument })
                     {
@@ -1238,8 +1235,7 @@ namespace VELVADEX
                 else if (_customDocPrint)
                 {
                     GetDataFromXml(_xDataDoc);
-                    var paraDocument = new PrintParameterDocument(_dataManger) { DocumentName = _docName };
-                    var parameterPrintDocument = paraDocument;
+                    var parameterPrintDocument = new PrintParameterDocument(_dataManagers) { DocumentName = _docName };
                     mpdMultiprintDoc = new MultiPrintDocument(new PrintDocument[] { parameterPrintDocument, chartControl1.PrintDocument })
                     {
                         Count = (parameterPrintDocument.IntTotalPages + 1)
@@ -1247,12 +1243,11 @@ namespace VELVADEX
                 }
                 else if (_customGridPrint)
                 {
-                    var gridpmdoc = new PrintGridDocument(_gridView)
+                    var gridPrintDocument = new PrintGridDocument(_gridView)
                     {
                         DocumentName =
                             chartControl1.Titles[0].Text,
                     };
-                    var gridPrintDocument = gridpmdoc;
                     mpdMultiprintDoc = new MultiPrintDocument(new PrintDocument[] { chartControl1.PrintDocument, gridPrintDocument })
                     {
                         Count =
@@ -1344,8 +1339,7 @@ namespace VELVADEX
 
             if (_customGridPrint && _customDocPrint)
             {
-                var gridpmdoc = new PrintGridDocument(_gridView) { DocumentName = chartControl1.Titles[0].Text };
-                PrintGridDocument gridPrintDocument = gridpmdoc;
+                PrintGridDocument gridPrintDocument = new PrintGridDocument(_gridView) { DocumentName = chartControl1.Titles[0].Text };
                 // Appends the TEST_SETTINGS group to the static dataManager list. Every chart
                 // prepared this way adds one more test settings table.
                 GetValveHealthReportDataFromXml(_xDataDoc, false);
@@ -1503,22 +1497,19 @@ namespace VELVADEX
 
                 // Prints whatever list PrepareValveHealthReportTestSummary last stored. Before any
                 // call it is the empty list created at startup.
-                var paraDoc = new PrintParameterDocument(dataManagerTestSummary.ToArray()) { DocumentName = "" };
-                printableParameterDocument = paraDoc;
+                printableParameterDocument = new PrintParameterDocument(dataManagerTestSummary.ToArray()) { DocumentName = "" };
                 printablePages.Add(printableParameterDocument);
 
-                // _dataMangerDeviceInfo is only built by PrepareValveHealthReportDeviceInfo, so
+                // _dataManagersDeviceInfo is only built by PrepareValveHealthReportDeviceInfo, so
                 // that method has to run before this one.
-                var paraDocument = new PrintParameterDocument(_dataMangerDeviceInfo) { DocumentName = "" };
-                printableParameterDocument = paraDocument;
+                printableParameterDocument = new PrintParameterDocument(_dataManagersDeviceInfo) { DocumentName = "" };
                 printablePages.Add(printableParameterDocument);
 
-                var paraDoc1 = new PrintParameterDocument(dataManager.ToArray())
+                printableParameterDocument = new PrintParameterDocument(dataManager.ToArray())
                 {
                     DocumentName =
                         _objParent.GetTextFromResource("TEST_SETTINGS"),
                 };
-                printableParameterDocument = paraDoc1;
                 printablePages.Add(printableParameterDocument);
 
                 // Final order on paper is everything in printablePages, then the charts, then the
@@ -1617,7 +1608,7 @@ namespace VELVADEX
                 _ppdPrintPreviewDlg.Dispose();
                 _pdPrintDialog.Dispose();
                 // These lists are static and shared by every instance, so clearing here keeps one
-                // report's pages out of the next. dataManagerTestSummary and _dataMangerDeviceInfo
+                // report's pages out of the next. dataManagerTestSummary and _dataManagersDeviceInfo
                 // are not cleared and keep their last values.
                 dataManager.Clear();
                 printablePages.Clear();
@@ -1983,14 +1974,14 @@ namespace VELVADEX
         {
             // Enforces a minimum size of 575 × 390. Setting Width here raises Resize again, which
             // then finds the size large enough and stops.
-            if (Width < 575)
+            if (Width < XyPlotConstants.CONTROL_WIDTH)
             {
-                Width = 575;
+                Width = XyPlotConstants.CONTROL_WIDTH;
             }
 
-            if (Height < 390)
+            if (Height < XyPlotConstants.CONTROL_HEIGHT)
             {
-                Height = 390;
+                Height = XyPlotConstants.CONTROL_HEIGHT;
             }
         }
 
@@ -2187,7 +2178,7 @@ namespace VELVADEX
                     {
                         // 2 and 3 are the callback values passed in RegisterConnectState and
                         // RegisterUserLevels.
-                        case 2:
+                        case XyPlotConstants.HANDLE_CONNECT:
                             {
                                 enmReturn = _objAppletRef.GetUIntValue(_intConnectHdl, ref _intConnectStatus);
 
@@ -2200,7 +2191,7 @@ namespace VELVADEX
                             }
                             break;
 
-                        case 3:
+                        case XyPlotConstants.HANDLE_USERLEVELS:
                             {
                                 enmReturn = _objAppletRef.GetUIntValue(_intUserLevelHdl, ref _intUserLevelValue);
 
@@ -2335,14 +2326,12 @@ namespace VELVADEX
         private GeneralCodes RegisterConnectState()
         {
             // Callback value 2 marks connect state changes in NotifyChanged.
-            GeneralCodes enmReturn = _objAppletRef.fncRegisterViewAtAppletItem(
+            return _objAppletRef.fncRegisterViewAtAppletItem(
                 "&&private&&Connect",
                 false,
                 _intViewHandle,
                 ref _intConnectHdl,
-                2);
-
-            return (enmReturn);
+                XyPlotConstants.HANDLE_CONNECT);
         }
 
         /// <summary>
@@ -2352,14 +2341,12 @@ namespace VELVADEX
         private GeneralCodes RegisterUserLevels()
         {
             // Callback value 3 marks user level changes in NotifyChanged.
-            GeneralCodes enmReturn = _objAppletRef.fncRegisterViewAtAppletItem(
+            return _objAppletRef.fncRegisterViewAtAppletItem(
                 "&&private&&UserLevel",
                 false,
                 _intViewHandle,
                 ref _intUserLevelHdl,
-                3);
-
-            return (enmReturn);
+                XyPlotConstants.HANDLE_USERLEVELS);
         }
 
         /// <summary>
@@ -2393,13 +2380,13 @@ namespace VELVADEX
 
                          if (generalCodes == GeneralCodes.OK)
                          {
-                             int tempValue;
+                             int enumKey;
                              // A value that is not numeric parses as 0, so the text for key 0 is
                              // shown if the enumeration has one.
-                             int.TryParse(value, out tempValue);
-                             if (_arrEnumeration.ContainsKey(tempValue))
+                             int.TryParse(value, out enumKey);
+                             if (_arrEnumeration.ContainsKey(enumKey))
                              {
-                                 value = _objParent.GetTextFromResource(_arrEnumeration[tempValue]);
+                                 value = _objParent.GetTextFromResource(_arrEnumeration[enumKey]);
                              }
                          }
                      }

@@ -22,8 +22,8 @@ namespace VELVADEX
         private int _intDocIndex;
         private PrintEventArgs _peaArgs;
         private int _totalCount;
-        private readonly Font _fntDocName = new Font("Courier New", 12, FontStyle.Underline);
-        private readonly Font _fntPageNo = new Font("Courier New", 9, FontStyle.Regular);
+        private readonly Font _fntDocName = new Font("Courier New", XyPlotConstants.FNT_DOCNAME, FontStyle.Underline);
+        private readonly Font _fntPageNo = new Font("Courier New", XyPlotConstants.FNT_GENERAL, FontStyle.Regular);
 
         public MultiPrintDocument(PrintDocument[] documents)
         {

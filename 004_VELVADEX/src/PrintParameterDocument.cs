@@ -47,9 +47,9 @@ namespace VELVADEX
         private Point _pt1;
         private Point _pt2;
 
-        public PrintParameterDocument(DataManager[] dataMangers)
+        public PrintParameterDocument(DataManager[] dataManagers)
         {
-            _dataMangers = dataMangers;
+            _dataMangers = dataManagers;
             var count = 0;
             for (var ctr = 0; ctr < _dataMangers.Length; ctr++)
             {
@@ -100,10 +100,10 @@ namespace VELVADEX
             e.Graphics.DrawLine(_newPen, _pt1, _pt2);
         }
 
-        private void DrawHeader(PrintPageEventArgs e, DataManager dataManger)
+        private void DrawHeader(PrintPageEventArgs e, DataManager dataManager)
         {
             var point = new Point(e.MarginBounds.Left + 20, _nTextPosY);
-            e.Graphics.DrawString(dataManger.Header, _heading, Brushes.Blue, point);
+            e.Graphics.DrawString(dataManager.Header, _heading, Brushes.Blue, point);
             // The header moves the text down by only 14 regardless of font height.
             _nTextPosY += 14;
         }
@@ -127,18 +127,18 @@ namespace VELVADEX
 
         }
 
-        private PrintStatus DoDrawing(DataManager dataManger, PrintPageEventArgs e)
+        private PrintStatus DoDrawing(DataManager dataManager, PrintPageEventArgs e)
         {
             _aRect = new Rectangle();
             // Params must be non-null here; the constructor tolerates null, but this line then
             // throws NullReferenceException, which is only logged.
-            _totalDataRows = dataManger.Params.Length;
-            DrawHeader(e, dataManger);
+            _totalDataRows = dataManager.Params.Length;
+            DrawHeader(e, dataManager);
             _pt1 = new Point(e.MarginBounds.Left + e.MarginBounds.Width / 3, _nTextPosY);
             int rowctr;
             // Starts at _currDataRow so that a group continued from the previous page resumes
             // after its last printed row.
-            for (rowctr = _currDataRow; rowctr < dataManger.Params.Length; rowctr++)
+            for (rowctr = _currDataRow; rowctr < dataManager.Params.Length; rowctr++)
             {
 
 
@@ -146,16 +146,16 @@ namespace VELVADEX
 
                 // Set the starting point of the print
                 SetRectanglePos(e);
-                e.Graphics.DrawString(dataManger.Params[rowctr].Name, _fntDataGridPrint, Brushes.Black, _aRect);
+                e.Graphics.DrawString(dataManager.Params[rowctr].Name, _fntDataGridPrint, Brushes.Black, _aRect);
                 // Values start one third of the way across the margin, next to the names.
                 _nTextPosX = e.MarginBounds.Left + e.MarginBounds.Width / 3;
                 SetRectanglePos(e);
-                e.Graphics.DrawString(dataManger.Params[rowctr].Value, _fntDataGridValue, Brushes.Black, _aRect);
+                e.Graphics.DrawString(dataManager.Params[rowctr].Value, _fntDataGridValue, Brushes.Black, _aRect);
                 DrawLines(e);
                 if (IsContentNeedsNewPage(e, rowctr))
                 {
                     _currDataRow = rowctr + 1;
-                    dataManger.NewPage = true;
+                    dataManager.NewPage = true;
                     return PrintStatus.PrintInProgress;
                 }
             }
