@@ -158,9 +158,9 @@ namespace PrintComponent {
         /// <summary>
         /// Fetching xsl filename
         /// </summary>
-        /// <param name="p">xml-stylesheet</param>
+        /// <param name="stylesheetText">xml-stylesheet</param>
         /// <returns>XSL File name</returns>
-        private static String GetXslFileName(string p) {
+        private static String GetXslFileName(string stylesheetText) {
             try {
                 int index = 0;
                 String strKey = "href";
@@ -168,9 +168,9 @@ namespace PrintComponent {
 
                 // The +6 below skips the four letters of "href", then the '=' and the opening
                 // quote. For example, href="Print.xsl" yields Print.xsl, cut at the closing quote.
-                index = p.IndexOf(strKey);
+                index = stylesheetText.IndexOf(strKey);
                 //Moving the index.
-                strvalue = p.Substring(index + 6);
+                strvalue = stylesheetText.Substring(index + 6);
                 // The value ends at the first double quote after the start. If there is none,
                 // Substring throws, and the method returns null.
                 index = strvalue.IndexOf('\"');
@@ -306,8 +306,8 @@ namespace PrintComponent {
         DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) {
             try {
                 Trace.WriteLine("DTGPrintView  IView.NotifyChanged()");
-                // intDBSet is needed only for the ref parameter, and its result is discarded here.
-                int intDBSet = 0;
+                // intEnumIndex is needed only for the ref parameter, and its result is discarded here.
+                int intEnumIndex = 0;
                 DRAVEVIO.DTM500.Library.GeneralCodes enErrorNumber;
                 // Only changes of the current-source item registered in SetAppletItemManagRef
                 // matter here. Other handles are ignored, yet still answered with OK.
@@ -322,7 +322,7 @@ namespace PrintComponent {
                         } else if (intDataSet == 1) {
                             blnValue = false;
                             // Set value of Database name
-                            sDatabaseName = ReadObjValue("&&private_PM&&FileName", false, ref intDBSet);
+                            sDatabaseName = ReadObjValue("&&private_PM&&FileName", false, ref intEnumIndex);
                         }
                     }
                 }
@@ -385,7 +385,7 @@ namespace PrintComponent {
                 String objFileContent = String.Empty;
                 // -5 is the marker for "no enum index read yet". ReadObjValue only overwrites it
                 // through its ref argument when the object has an enum format.
-                int intDBSet = -5;
+                int intEnumIndex = -5;
                 string strvalue = String.Empty;
                 string strXMLfile = String.Empty;
                 //Opening the prefix xml
@@ -410,19 +410,19 @@ namespace PrintComponent {
                 // "a#DATE#b#TIME#c" splits into five pieces, which gives two pairs, and indices 1
                 // and 3 get replaced. An unmatched trailing separator leaves its last piece as
                 // literal text.
-                int intCount1 = objStr.Length / 2;
-                for (int intCount = 0; intCount < intCount1; intCount++) {
-                    String strTemp = String.Empty;
+                int intPairCount = objStr.Length / 2;
+                for (int intCount = 0; intCount < intPairCount; intCount++) {
+                    String strPlaceholder = String.Empty;
                     if (cDataSepr == PrintConstants.NULLCHAR)
-                        strTemp = objStr[(intCount * 2) + 1].Replace(PrintConstants.DATA_SEPERATOR, PrintConstants.EMPTYCHAR);
+                        strPlaceholder = objStr[(intCount * 2) + 1].Replace(PrintConstants.DATA_SEPERATOR, PrintConstants.EMPTYCHAR);
                     else
-                        strTemp = objStr[(intCount * 2) + 1].Replace(cDataSepr, PrintConstants.EMPTYCHAR);
+                        strPlaceholder = objStr[(intCount * 2) + 1].Replace(cDataSepr, PrintConstants.EMPTYCHAR);
                     if (bXML)
-                        strvalue = ReadObjValue(strTemp, true, ref intDBSet);
+                        strvalue = ReadObjValue(strPlaceholder, true, ref intEnumIndex);
                     else {
                         // In the XSL pass, placeholders are resource ids. They are looked up, and
                         // the result is passed through PrintHelper.GetCorrectValue.
-                        strvalue = PrintHelper.GetCorrectValue(LoadResString(strTemp));
+                        strvalue = PrintHelper.GetCorrectValue(LoadResString(strPlaceholder));
                     }
                     //The Null Chars have to be removed as we are getting the string from the xsl file or Device it contains Null char
                     if (strvalue != null)
@@ -432,15 +432,15 @@ namespace PrintComponent {
                     // When an enum index was read and the next placeholder names the same object,
                     // the first occurrence receives the numeric index and the second receives the
                     // display text. This needs intIndex to be below the number of pieces.
-                    if (intDBSet != -5) {
+                    if (intEnumIndex != -5) {
                         if (intIndex < objStr.Length) {
                             if (objStr[(intCount * 2) + 1] == objStr[(intCount * 2) + 3]) {
-                                objStr[(intCount * 2) + 1] = intDBSet.ToString(CultureInfo.CurrentCulture);
+                                objStr[(intCount * 2) + 1] = intEnumIndex.ToString(CultureInfo.CurrentCulture);
                                 objStr[(intCount * 2) + 3] = strvalue;
                                 // Skips the second occurrence, since it has just been filled, and
                                 // resets the marker for the next pair.
                                 intCount++;
-                                intDBSet = -5;
+                                intEnumIndex = -5;
                             } else
                                 objStr[(intCount * 2) + 1] = strvalue;
                         } else
@@ -480,7 +480,7 @@ namespace PrintComponent {
                 int intTypeSize = 0;
                 string strTypeName = String.Empty;
                 DRAVEVIO.DTM500.Library.FormatId enFormatID = DRAVEVIO.DTM500.Library.FormatId.Enum;
-                String strEnumArray = String.Empty;
+                String strEnumName = String.Empty;
                 String strSource = String.Empty;
 
                 //Copying the String
@@ -581,7 +581,7 @@ namespace PrintComponent {
                                 objRead = objRead.Substring(0, iIndex);
 
                             if (enErrorNumber == DRAVEVIO.DTM500.Library.GeneralCodes.OK)
-                                enErrorNumber = objManager.GetObjectDataTypeInfo(objName, out strTypeName, out enTypeID, out intTypeSize, out enFormatID, out strEnumArray);
+                                enErrorNumber = objManager.GetObjectDataTypeInfo(objName, out strTypeName, out enTypeID, out intTypeSize, out enFormatID, out strEnumName);
 
                             // enFormatID starts as Enum. If the type info lookup is skipped or
                             // fails, the value is still treated as an enum.
@@ -591,7 +591,7 @@ namespace PrintComponent {
                                 Int32.TryParse(objRead, NumberStyles.Any, CultureInfo.CurrentCulture, out index);
                                 // The enum text is wrapped in '$' so that the later XSL pass,
                                 // which splits on RES_SEPERATOR, can resolve it as a resource id.
-                                objRead ="$" + PrintHelper.sEnumValue(index, strEnumArray, objPrViewAppletItemManager)+"$";
+                                objRead ="$" + PrintHelper.sEnumValue(index, strEnumName, objPrViewAppletItemManager)+"$";
                             }
                            
                             // Each item is registered only for the duration of one read and is
@@ -601,8 +601,7 @@ namespace PrintComponent {
                             objRead = strSource;
                         break;
                 }
-                String strResult = PrintHelper.GetCorrectValue(objRead);
-                return strResult;
+                return PrintHelper.GetCorrectValue(objRead);
             } catch(NullReferenceException nullEx) {
                 Trace.WriteLine("Print " + nullEx.Message + nullEx.StackTrace);
                 // A null return here ends up as null in the joined output, where StringBuilder
@@ -706,7 +705,7 @@ namespace PrintComponent {
                     // The XML pass runs before XmlProcess is built, yet the document passed in is
                     // the earlier strXmlDocument. The new text is stored only afterwards, for
                     // later constructions.
-                    String strXml = SearchAndReplace((char)0, true, null);
+                    String strXml = SearchAndReplace(PrintConstants.NULLCHAR, true, null);
                     this.objXmlProcess = new XmlProcess(xmlFileName, xslFileName, this.arrList, this.strXmlDocument, this.intObjItemViewHandle, this.intDataSet, this.sDatabaseName, this.blnValue);
                     this.objXmlProcess.AppMangerInstance = this.objPrViewAppletItemManager;
                     this.objXmlProcess.SetDTGDlg = this.objDlg;
@@ -768,7 +767,7 @@ namespace PrintComponent {
                 }
                 // The returned XSL text still holds '$'-delimited resource ids, and these are
                 // localized here.
-                return SearchAndReplace((Char)PrintConstants.RES_SEPERATOR, false, strReturn);
+                return SearchAndReplace(PrintConstants.RES_SEPERATOR, false, strReturn);
             } catch(NullReferenceException nullEx) {
                 System.Diagnostics.Trace.WriteLine("DTM500: Print-Component Method is  'GetXSLforNode' and exception is: " + nullEx.Message + " : " + nullEx.StackTrace);
                 return String.Empty;
@@ -817,11 +816,11 @@ namespace PrintComponent {
                 // The +7 is the length of "Option>". For example, "<Option>A, B</Option>" gives
                 // "A" and " B"; entries are not trimmed individually.
                 int index = xslDoc.IndexOf("Option>");
-                int index1 = xslDoc.IndexOf("</Option");
+                int endIndex = xslDoc.IndexOf("</Option");
                 // An index of 0 counts as not found, and a file without both tags still validates
                 // as true, with an empty arrList.
-                if (index > 0 && index1 > 0) {
-                    xslDoc = xslDoc.Substring(index + 7, index1 - index - 7).Trim();
+                if (index > 0 && endIndex > 0) {
+                    xslDoc = xslDoc.Substring(index + 7, endIndex - index - 7).Trim();
                     this.objStr = xslDoc.Split(',');
                     foreach (String strValue in objStr) {
                         arrList.Add(strValue);

@@ -17,10 +17,10 @@ namespace PrintComponent
         /// Replaces every occurrence of the second argument with the third, in place. A null string
         /// is left as null, so callers may pass values that were never set.
         /// </summary>
-        internal static void ReplaceEntity(ref string Objname, string HTML_CHAR_AMP, string CHAR_AMP)
+        internal static void ReplaceEntity(ref string Objname, string oldValue, string newValue)
         {
             if (Objname != null)
-                Objname = Objname.Replace(HTML_CHAR_AMP, CHAR_AMP);
+                Objname = Objname.Replace(oldValue, newValue);
         }
 
         internal static string GetCorrectValue(string sValue)
@@ -42,14 +42,14 @@ namespace PrintComponent
         /// key 3. It returns an empty string when the name is empty, the lookup fails or the value
         /// has no entry.
         /// </summary>
-        internal static string sEnumValue(int iObjValue, string sEnumName, IAppletItemManager objAppManger)
+        internal static string sEnumValue(int iObjValue, string sEnumName, IAppletItemManager objAppManager)
         {
             if (string.IsNullOrEmpty(sEnumName))
                 return string.Empty;
 
             string sDLLName;
             Dictionary<int, string> dcEnum;
-            GeneralCodes iRetVal = objAppManger.DDManagInst.GetEnumerationData(sEnumName, out sDLLName, out dcEnum);
+            GeneralCodes iRetVal = objAppManager.DDManagInst.GetEnumerationData(sEnumName, out sDLLName, out dcEnum);
             if (iRetVal != GeneralCodes.OK)
                 return string.Empty;
 

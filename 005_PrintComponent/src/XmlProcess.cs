@@ -173,7 +173,7 @@ namespace PrintComponent
             String xmlFile,
             String xslFile,
             ArrayList nodes,
-            string XmlDocument,
+            string strXmlText,
             int iHandle,
             int iSource,
             string sDataBase,
@@ -193,16 +193,16 @@ namespace PrintComponent
                 arrNodList = nodes;
                 // With no XML text passed in, the report file is loaded and reserialised so that
                 // both paths feed the same string into the XPath document below.
-                if (XmlDocument == null)
+                if (strXmlText == null)
                 {
                     XmlDocument xmlDocTemp = new XmlDocument();
                     xmlDocTemp.XmlResolver = null;
                     xmlDocTemp.Load(strXmlFileName);
-                    XmlDocument = xmlDocTemp.OuterXml;
+                    strXmlText = xmlDocTemp.OuterXml;
                 }
                 // The XML text is read as ASCII bytes, so any character outside ASCII becomes '?'
                 // before it is parsed.
-                MemoryStream oRead = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(XmlDocument));
+                MemoryStream oRead = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(strXmlText));
                 TextReader tr = new StreamReader(oRead);
                 objXPathDocument = new XPathDocument(tr);
 
@@ -299,10 +299,10 @@ namespace PrintComponent
         /// <returns>String of the Xsl</returns>
         internal string GetXSLString(string str)
         {
-            XmlNode objNodeTemp = objXmlDoc.SelectSingleNode("//a:stylesheet", objXmlNamespaceManager);
+            XmlNode objStylesheetNode = objXmlDoc.SelectSingleNode("//a:stylesheet", objXmlNamespaceManager);
             XmlNode objNode = null;
             XmlNode objNodeOption = null;
-            foreach (XmlNode obj in objNodeTemp.ChildNodes)
+            foreach (XmlNode obj in objStylesheetNode.ChildNodes)
             {
                 if (obj.NodeType == XmlNodeType.Comment)
                 {
@@ -319,17 +319,17 @@ namespace PrintComponent
                     }
                 }
             }
-            string reader = null;
+            string xslString = null;
             if (objNode != null && objNodeOption != null)
             {
-                reader = "<xsl:stylesheet version = '2.0'\nxmlns:xsl='http://www.w3.org/1999/XSL/Transform'\n><xsl:output method =\"html\"\n/>" + objNodeOption.OuterXml + objNode.OuterXml;
+                xslString = "<xsl:stylesheet version = '2.0'\nxmlns:xsl='http://www.w3.org/1999/XSL/Transform'\n><xsl:output method =\"html\"\n/>" + objNodeOption.OuterXml + objNode.OuterXml;
                 // Templates called through apply-templates inside the section are appended after
                 // it, so the reduced stylesheet can still resolve them.
-                CheckForInternalNodes(ref reader, objNode);
-                reader += "\n</xsl:stylesheet>";
+                CheckForInternalNodes(ref xslString, objNode);
+                xslString += "\n</xsl:stylesheet>";
             }
 
-            return reader;
+            return xslString;
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace PrintComponent
                 }
                 IEnumerator enumerator = arrList.GetEnumerator();
                 int currentCount = 0;
-                StringBuilder retresult = new StringBuilder();
+                StringBuilder joinedPages = new StringBuilder();
                 int itemCount = arrList.Count - 1;
                 while (enumerator.MoveNext())
                 {
@@ -387,19 +387,19 @@ namespace PrintComponent
                         if (currentCount != itemCount)
                             strItem = strItem.Replace("</body></html>", string.Empty);
                     }
-                    retresult.Append(strItem);
+                    joinedPages.Append(strItem);
                     currentCount = currentCount + 1;
                 }
                 this.objPrintPrieviewBrowser.ResourceServer = objResourceServer;
                 this.ResourceServerNameSpace = this.strResNameSpace;
                 // Only the joined document is shown. The second call builds the page of the
                 // section at intIndex, but its result is not used.
-                string strInit = AddString(false, retresult.ToString());
+                string strInit = AddString(false, joinedPages.ToString());
                 string str = AddString(true, null);
                 this.objPrintPrieviewBrowser.docString = strInit;
                 this.objPrintPrieviewBrowser.ShowInTaskbar = false;
                 this.objPrintPrieviewBrowser.showBrowser();
-                retResult = retresult.ToString();
+                retResult = joinedPages.ToString();
             }
             catch (NullReferenceException e)
             {
@@ -500,11 +500,11 @@ namespace PrintComponent
         /// Function to Search and Replace the Special XML symbols
         /// </summary>
         /// <param name="Objname">Object String </param>
-        /// <param name="HTML_CHAR_AMP">Bad Character</param>
-        /// <param name="CHAR_AMP">Replaceing Charcter</param>
-        private static void sar(ref string Objname, string HTML_CHAR_AMP, string CHAR_AMP)
+        /// <param name="oldValue">Bad Character</param>
+        /// <param name="newValue">Replaceing Charcter</param>
+        private static void sar(ref string Objname, string oldValue, string newValue)
         {
-            Objname = Objname.Replace(HTML_CHAR_AMP, CHAR_AMP);
+            Objname = Objname.Replace(oldValue, newValue);
         }
 
 
@@ -534,21 +534,21 @@ namespace PrintComponent
         /// template whose match equals the first attribute with spaces and '/' trimmed off. A
         /// template that is not found is skipped.
         /// </summary>
-        private void CheckForInternalNodes(ref string reader, XmlNode absNode)
+        private void CheckForInternalNodes(ref string xslString, XmlNode absNode)
         {
             if (absNode != null)
             {
                 foreach (XmlNode obj in absNode.ChildNodes)
                 {
                     if (obj.ChildNodes.Count > 0)
-                        CheckForInternalNodes(ref reader, obj);
+                        CheckForInternalNodes(ref xslString, obj);
                     if (obj.LocalName == "apply-templates")
                     {
                         // Only the first attribute is read, so the select attribute must come
                         // first on apply-templates.
                         XmlNode objNode = objXmlDoc.SelectSingleNode("//a:template[@match ='" + obj.Attributes[0].Value.Trim(' ', '/') + "']", objXmlNamespaceManager);
                         if (objNode != null)
-                            reader = reader + objNode.OuterXml;
+                            xslString = xslString + objNode.OuterXml;
                     }
                 }
             }
