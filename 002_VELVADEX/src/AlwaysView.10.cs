@@ -915,7 +915,7 @@ namespace VELVADEX
 
         #region IAlwaysView Members
         /// <summary>
-        /// This method gets the AppletItemManger from the IAlwaysView.
+        /// This method gets the AppletItemManager from the IAlwaysView.
         /// </summary>
         DRAVEVIO.DTM500.Library.IAppletItemManager IAlwaysView.GetIAppletItemManager
         {

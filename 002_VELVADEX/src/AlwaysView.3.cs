@@ -38,7 +38,7 @@ namespace VELVADEX
                 _objAppItemManager = appletItemManager;
                 // The helper gets the manager before any item is registered, because code that
                 // goes through Helper expects it to be set by this point.
-                Helper.AppletItemManger = _objAppItemManager;
+                Helper.AppletItemManager = _objAppItemManager;
 
                 //Create an instance of DTGSVItems
                 _objSvItems = new DTGSVItems(appletItemManager, viewHandle);

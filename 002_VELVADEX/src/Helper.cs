@@ -7,7 +7,7 @@ namespace VELVADEX
 {
     #region Helper
     /// <summary>
-    /// Shared static state for one view at a time. Assigning AlwaysView or AppletItemManger changes
+    /// Shared static state for one view at a time. Assigning AlwaysView or AppletItemManager changes
     /// the target for every caller.
     /// </summary>
     internal static class Helper
@@ -21,7 +21,7 @@ namespace VELVADEX
         private static IAlwaysView objAlwaysView;
         private static string strCurrentSequenceName;
         private static string strCurrentRecordName;
-        private static IAppletItemManager objAppletItemManger;
+        private static IAppletItemManager objAppletItemManager;
         #endregion
 
         #region Public Properties
@@ -71,13 +71,13 @@ namespace VELVADEX
         /// <summary>
         /// Sets the IAppletItemManager object
         /// </summary>
-        internal static IAppletItemManager AppletItemManger
+        internal static IAppletItemManager AppletItemManager
         {
             // This is write-only. PutItemValue and GetItemBooleanValue overwrite it from the view,
             // so a value set here lasts only until one of them runs.
             set
             {
-                objAppletItemManger = value;
+                objAppletItemManager = value;
             }
         }
         #endregion
@@ -98,10 +98,10 @@ namespace VELVADEX
             {
                 hItemHandle = -1;
                 //get ItemHandle from DDSLSupport using ItemName
-                objAppletItemManger = objAlwaysView.GetIAppletItemManager;
+                objAppletItemManager = objAlwaysView.GetIAppletItemManager;
                 retVal = GeneralCodes.ERROR;
 
-                retVal = objAppletItemManger.GetItemHandle(strObjectName, out hItemHandle);
+                retVal = objAppletItemManager.GetItemHandle(strObjectName, out hItemHandle);
                 if (GeneralCodes.OK == retVal)
                 {
                     // A data type with no case here leaves retVal as the success code from the
@@ -111,22 +111,22 @@ namespace VELVADEX
                         case DataType.Boolean:
                             // Values are converted with the current frame culture. A string "1,5"
                             // reads as 1.5 under a culture whose decimal separator is a comma.
-                            retVal = objAppletItemManger.fncPutBooleanValue(hItemHandle, Convert.ToBoolean(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
+                            retVal = objAppletItemManager.fncPutBooleanValue(hItemHandle, Convert.ToBoolean(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
                             break;
 
                         case DataType.Float:
-                            retVal = objAppletItemManger.fncPutFloatValue(hItemHandle, Convert.ToSingle(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
+                            retVal = objAppletItemManager.fncPutFloatValue(hItemHandle, Convert.ToSingle(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
                             break;
 
                         case DataType.UInt:
                             // A negative or oversized value throws OverflowException here, for
                             // example -1. Only NullReferenceException is caught below, so
                             // conversion errors reach the caller.
-                            retVal = objAppletItemManger.fncPutUIntValueEx(hItemHandle, Convert.ToUInt32(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
+                            retVal = objAppletItemManager.fncPutUIntValueEx(hItemHandle, Convert.ToUInt32(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
                             break;
 
                         case DataType.String:
-                            retVal = objAppletItemManger.fncPutStringValue(hItemHandle, Convert.ToString(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
+                            retVal = objAppletItemManager.fncPutStringValue(hItemHandle, Convert.ToString(value, objAlwaysView.CurrentFrameCulture.NumberFormat));
                             break;
                     }
                 }
@@ -152,18 +152,18 @@ namespace VELVADEX
             int hItemHandle = -1;
             // The manager is fetched from the view, which must be set, or this throws
             // NullReferenceException. Unlike PutItemValue, nothing is caught here.
-            objAppletItemManger = objAlwaysView.GetIAppletItemManager;
+            objAppletItemManager = objAlwaysView.GetIAppletItemManager;
             
             // The out value must be set on every path, so false is the result whenever any step
             // fails.
             blnResult = false;
             GeneralCodes retVal = GeneralCodes.ERROR;            
 
-            retVal = objAppletItemManger.GetItemHandle(strObjectName, out hItemHandle);
+            retVal = objAppletItemManager.GetItemHandle(strObjectName, out hItemHandle);
             if (GeneralCodes.OK == retVal)
             {
                 bool actualResult = false;
-                retVal = objAppletItemManger.fncGetBoolean(hItemHandle, ref actualResult, shadow);
+                retVal = objAppletItemManager.fncGetBoolean(hItemHandle, ref actualResult, shadow);
                 // blnResult is copied only on success, so a failed read never returns a partly
                 // read value.
                 if (GeneralCodes.OK == retVal)
@@ -188,12 +188,12 @@ namespace VELVADEX
             float result = -1;
 
             // This uses the stored item manager without refreshing it from the view, so it needs
-            // AppletItemManger to have been set, or an earlier PutItemValue or GetItemBooleanValue
+            // AppletItemManager to have been set, or an earlier PutItemValue or GetItemBooleanValue
             // call to have stored it.
-            GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
+            GeneralCodes gCode = objAppletItemManager.GetItemHandle(objectName, out objHandle);
             if (gCode == GeneralCodes.OK)
             {
-                gCode = objAppletItemManger.GetFloat(objHandle, ref result, shadow);                
+                gCode = objAppletItemManager.GetFloat(objHandle, ref result, shadow);                
             }
 
             return result;
@@ -212,10 +212,10 @@ namespace VELVADEX
             // real zero.
             UInt32 result = 0;
 
-            GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
+            GeneralCodes gCode = objAppletItemManager.GetItemHandle(objectName, out objHandle);
             if (gCode == GeneralCodes.OK)
             {
-                gCode = objAppletItemManger.GetUIntEx(objHandle, ref result, shadow);               
+                gCode = objAppletItemManager.GetUIntEx(objHandle, ref result, shadow);               
             }
 
             return result;
@@ -234,10 +234,10 @@ namespace VELVADEX
             // the same as an empty value.
             string result = string.Empty;
 
-            GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
+            GeneralCodes gCode = objAppletItemManager.GetItemHandle(objectName, out objHandle);
             if (gCode == GeneralCodes.OK)
             {
-                gCode = objAppletItemManger.fncGetString(objHandle, ref result, shadow);                
+                gCode = objAppletItemManager.fncGetString(objHandle, ref result, shadow);                
             }
 
             return result;
@@ -257,10 +257,10 @@ namespace VELVADEX
 
             // This uses the stored item manager without refreshing it, the same as the other value
             // getters.
-            GeneralCodes gCode = objAppletItemManger.GetItemHandle(objectName, out objHandle);
+            GeneralCodes gCode = objAppletItemManager.GetItemHandle(objectName, out objHandle);
             if (gCode == GeneralCodes.OK)
             {
-                gCode = objAppletItemManger.fncGetPCA(objHandle, ref result, shadow);
+                gCode = objAppletItemManager.fncGetPCA(objHandle, ref result, shadow);
             }
             return new string(Array.ConvertAll(result, c => (char)c)).TrimEnd('\0');
         }

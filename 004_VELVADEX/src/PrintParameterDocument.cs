@@ -33,7 +33,7 @@ namespace VELVADEX
             PrintDone,
             PrintInProgress
         }
-        private readonly DataManager[] _dataMangers;
+        private readonly DataManager[] _dataManagers;
         internal int IntTotalPages;
         private Font _fntDataGridPrint;
         private Font _fntDataGridValue;
@@ -49,17 +49,17 @@ namespace VELVADEX
 
         public PrintParameterDocument(DataManager[] dataManagers)
         {
-            _dataMangers = dataManagers;
+            _dataManagers = dataManagers;
             var count = 0;
-            for (var ctr = 0; ctr < _dataMangers.Length; ctr++)
+            for (var ctr = 0; ctr < _dataManagers.Length; ctr++)
             {
-                _dataMangers[ctr].NewPage = true;
-                if (_dataMangers[ctr].Params != null)
-                    count += _dataMangers[ctr].Params.Length;
+                _dataManagers[ctr].NewPage = true;
+                if (_dataManagers[ctr].Params != null)
+                    count += _dataManagers[ctr].Params.Length;
             }
             // Estimate at 24 lines per page, each group adding 2 lines minus one overall, e.g. 2
             // groups with 30 params give ceil(33/24) = 2.
-            IntTotalPages = (int)Math.Ceiling((count + (_dataMangers.Length * 2) - 1) / 24.0);
+            IntTotalPages = (int)Math.Ceiling((count + (_dataManagers.Length * 2) - 1) / 24.0);
         }
 
         protected override void OnBeginPrint(PrintEventArgs e)
@@ -80,9 +80,9 @@ namespace VELVADEX
             }
             _newPen = new Pen(Color.LightGray, 1) { DashStyle = DashStyle.Dash };
             // Resets all groups so that printing the document again starts from the first group.
-            for (var ctr = 0; ctr < _dataMangers.Length; ctr++)
+            for (var ctr = 0; ctr < _dataManagers.Length; ctr++)
             {
-                _dataMangers[ctr].NewPage = true;
+                _dataManagers[ctr].NewPage = true;
             }
 
         }
@@ -178,21 +178,21 @@ namespace VELVADEX
                 _nTextPosY = e.MarginBounds.Top;
                 // Groups already done have NewPage false and are skipped, so a new page carries on
                 // from the group left unfinished.
-                for (var ctr = 0; ctr < _dataMangers.Length; ctr++)
+                for (var ctr = 0; ctr < _dataManagers.Length; ctr++)
                 {
-                    if (_dataMangers[ctr].NewPage)
+                    if (_dataManagers[ctr].NewPage)
                     {
-                        var returnStat = DoDrawing(_dataMangers[ctr], e);
+                        var returnStat = DoDrawing(_dataManagers[ctr], e);
                         if (returnStat == PrintStatus.PrintInProgress)
                         {
                             e.HasMorePages = true;
                             return;
                         }
-                        _dataMangers[ctr].NewPage = false;
+                        _dataManagers[ctr].NewPage = false;
                         // Must be reset before the next group, or it would start partway through.
                         _currDataRow = 0;
                         _nTextPosY = _nTextPosY + (int)_fntDataGridPrint.GetHeight(e.Graphics) + 8;
-                        if ((_nTextPosY - 110) > e.MarginBounds.Height && ctr < _dataMangers.Length - 1)
+                        if ((_nTextPosY - 110) > e.MarginBounds.Height && ctr < _dataManagers.Length - 1)
                         {
                             e.HasMorePages = true;
                             return;

@@ -707,7 +707,7 @@ namespace PrintComponent {
                     // later constructions.
                     String strXml = SearchAndReplace(PrintConstants.NULLCHAR, true, null);
                     this.objXmlProcess = new XmlProcess(xmlFileName, xslFileName, this.arrList, this.strXmlDocument, this.intObjItemViewHandle, this.intDataSet, this.sDatabaseName, this.blnValue);
-                    this.objXmlProcess.AppMangerInstance = this.objPrViewAppletItemManager;
+                    this.objXmlProcess.AppManagerInstance = this.objPrViewAppletItemManager;
                     this.objXmlProcess.SetDTGDlg = this.objDlg;
                     this.SXmlDocument = strXml;
                     if (this.arrList.Count > 0) {
@@ -735,7 +735,7 @@ namespace PrintComponent {
                 if (this.objXmlProcess == null)
                     this.objXmlProcess = new XmlProcess(this.xmlFileName, this.xslFileName, this.arrList, this.strXmlDocument, this.intObjItemViewHandle, this.intDataSet, this.sDatabaseName, this.blnValue);
 
-                this.objXmlProcess.AppMangerInstance = this.objPrViewAppletItemManager;
+                this.objXmlProcess.AppManagerInstance = this.objPrViewAppletItemManager;
                 this.objXmlProcess.SetDTGDlg = this.objDlg;
                 XmlDocument xmlDocument = new XmlDocument();
                 xmlDocument.XmlResolver = null;
@@ -784,9 +784,9 @@ namespace PrintComponent {
                 if (this.objXmlProcess == null) {
                     // objMainParent must be set via SetViewRef before the first call. The manager
                     // is taken from it.
-                    this.objPrViewAppletItemManager = objMainParent.objManger;
+                    this.objPrViewAppletItemManager = objMainParent.objManager;
                     this.objXmlProcess = new XmlProcess(this.xmlFileName, this.xslFileName, this.arrList, this.strXmlDocument, this.intObjItemViewHandle, this.intDataSet, this.sDatabaseName, this.blnValue);
-                    this.objXmlProcess.AppMangerInstance = this.objPrViewAppletItemManager;
+                    this.objXmlProcess.AppManagerInstance = this.objPrViewAppletItemManager;
                     this.objXmlProcess.SetDTGDlg = this.objDlg;
                     this.objXmlProcess.ResourceServer = this.objResSvr;
                     this.objXmlProcess.ResourceServerNameSpace = this.strResourceNamespace;
@@ -861,7 +861,7 @@ namespace PrintComponent {
                     // Show always rebuilds XmlProcess with shadow values (true), and only if a
                     // process was created earlier by one of the other methods.
                     this.objXmlProcess = new XmlProcess(this.xmlFileName, this.xslFileName, this.arrList, this.strXmlDocument, this.intObjItemViewHandle, this.intDataSet, this.sDatabaseName, true);
-                    this.objXmlProcess.AppMangerInstance = this.objPrViewAppletItemManager;
+                    this.objXmlProcess.AppManagerInstance = this.objPrViewAppletItemManager;
                     this.objXmlProcess.SetDTGDlg = this.objDlg;
                     if (this.objXmlProcess.clean()) {
                         // The resource server is attached after clean() and before Transform,
@@ -981,9 +981,9 @@ namespace PrintComponent {
             }
             // The dialog singleton is pointed at the browser's manager before this view registers
             // with it.
-            this.objDlg.AppletItemMngRef = objRef.objManger;
-            // Register MainParent as View object with AppletManger to get notifications.
-            objMainParent.objManger.fncRegisterView(this);       
+            this.objDlg.AppletItemMngRef = objRef.objManager;
+            // Register MainParent as View object with AppletManager to get notifications.
+            objMainParent.objManager.fncRegisterView(this);       
         }
         #endregion Print-Component adapt-METHOD_Interface
 

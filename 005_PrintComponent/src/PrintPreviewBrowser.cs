@@ -7,7 +7,7 @@ namespace PrintComponent
     public class PrintPreviewBrowser : System.Windows.Forms.Form, IView, IDisposable
     {
         private IDlg objDLg;
-        internal IAppletItemManager objManger;
+        internal IAppletItemManager objManager;
         private GenericPrint objPrintView;
 
         private string strDTMDocfile = string.Empty;
@@ -52,7 +52,7 @@ namespace PrintComponent
         ViewResult IView.Destroy()
         {
             if (objPrintView != null) objPrintView.CloseAll();
-            objManger = null;
+            objManager = null;
             return ViewResult.OK;
         }
 
@@ -69,25 +69,25 @@ namespace PrintComponent
                 {
                     // Refreshes the country code, but an open print view keeps the code it was
                     // built with, because the view is built only once in Show.
-                    objManger.fncGetUIntValue(intCountryCodeHdl, ref dblCountryCode);
+                    objManager.fncGetUIntValue(intCountryCodeHdl, ref dblCountryCode);
                 }
                 else if (lAppletItemHandle == intPrepareToReleaseHdl)
                 {
                     System.Diagnostics.Trace.WriteLine("DTMPrintView  IView.NotifyChanged() -> intPrepareToReleaseHdl");
                     bool blnValue = false;
-                    objManger.fncGetBooleanValue(this.intPrepareToReleaseHdl, ref blnValue);
+                    objManager.fncGetBooleanValue(this.intPrepareToReleaseHdl, ref blnValue);
                     // Only a true value closes the print view and unregisters this view;
-                    // afterwards objManger is null, so a later notification ends up in the
+                    // afterwards objManager is null, so a later notification ends up in the
                     // NullReferenceException handler and still reports Success.
                     if(blnValue)
                     {
                         System.Diagnostics.Trace.WriteLine("DTMPrintView  IView.NotifyChanged() -> Going to close Print.");
                         if (objPrintView != null) objPrintView.CloseAll();
-                        if (this.objManger != null)
+                        if (this.objManager != null)
                         {
                             System.Diagnostics.Trace.WriteLine("DTGPrintView:::   Unregistering");
-                            this.objManger.fncUnRegisterView((IView)this);
-                            this.objManger = null;
+                            this.objManager.fncUnRegisterView((IView)this);
+                            this.objManager = null;
                         }
                         System.Diagnostics.Trace.WriteLine("DTMPrintView:::   Unregistering");
                     }
@@ -116,12 +116,12 @@ namespace PrintComponent
                 objDLg.AppletItemMngRef = clsAppletItemManager;
 
                 this.intHandle = lViewHandle;
-                objManger = clsAppletItemManager;
+                objManager = clsAppletItemManager;
 
                 IDDManager objDDMng = null;
-                objDDMng = objManger.DDManagInst;
+                objDDMng = objManager.DDManagInst;
 
-                enmCode = objManger.fncRegisterViewAtAppletItem("&&private&&Connect", false, this.intHandle, ref this.intConnectHdl);
+                enmCode = objManager.fncRegisterViewAtAppletItem("&&private&&Connect", false, this.intHandle, ref this.intConnectHdl);
 
                 if (enmCode == GeneralCodes.OK)
                 {
@@ -130,7 +130,7 @@ namespace PrintComponent
                     this.enmConnectState = ConnectState.Unknown;
                     double dblValue = 0;
 
-                    enmCode = objManger.fncGetUIntValue(this.intConnectHdl, ref dblValue);
+                    enmCode = objManager.fncGetUIntValue(this.intConnectHdl, ref dblValue);
 
                     if (enmCode == GeneralCodes.OK)
                     {
@@ -140,12 +140,12 @@ namespace PrintComponent
                     }
                 }
 
-                enmCode = objManger.fncRegisterViewAtAppletItem("&&Menu_State&&Connect", false, this.intHandle, ref this.intMenuStateConnectHdl);
+                enmCode = objManager.fncRegisterViewAtAppletItem("&&Menu_State&&Connect", false, this.intHandle, ref this.intMenuStateConnectHdl);
 
                 if (enmCode == GeneralCodes.OK)
                 {
                     double dblValue = 0;
-                    enmCode = objManger.fncGetUIntValue(this.intMenuStateConnectHdl, ref dblValue);
+                    enmCode = objManager.fncGetUIntValue(this.intMenuStateConnectHdl, ref dblValue);
 
                     if (enmCode == GeneralCodes.OK)
                     {
@@ -213,16 +213,16 @@ namespace PrintComponent
                 }
 
                 //Get the countrycode.
-                enmCode = objManger.fncRegisterViewAtAppletItem("&&private&&CountryCode", false, this.intHandle, ref intCountryCodeHdl);
+                enmCode = objManager.fncRegisterViewAtAppletItem("&&private&&CountryCode", false, this.intHandle, ref intCountryCodeHdl);
                 if (enmCode == GeneralCodes.OK)
                 {
                     dblCountryCode = 0;
-                    enmCode = objManger.fncGetUIntValue(this.intCountryCodeHdl, ref dblCountryCode);
+                    enmCode = objManager.fncGetUIntValue(this.intCountryCodeHdl, ref dblCountryCode);
                 }
 
                 // The PreparetoRelease handle is registered last, so any NullReferenceException
                 // earlier in this method leaves the handle at 0 while Success is still returned.
-                enmCode = objManger.fncRegisterViewAtAppletItem("&&private&&PreparetoRelease", false, this.intHandle, ref this.intPrepareToReleaseHdl);
+                enmCode = objManager.fncRegisterViewAtAppletItem("&&private&&PreparetoRelease", false, this.intHandle, ref this.intPrepareToReleaseHdl);
                 
                 return ViewResult.OK;
             }
@@ -307,8 +307,8 @@ namespace PrintComponent
             // print view.
             if (blnIsDisposed) return;
             blnIsDisposed = true;
-            if (objManger != null) objManger.fncUnRegisterView((IView)this);
-            objManger = null;
+            if (objManager != null) objManager.fncUnRegisterView((IView)this);
+            objManager = null;
             if (objPrintView != null) objPrintView.Dispose();
             System.GC.SuppressFinalize(this);
         }

@@ -144,7 +144,7 @@ namespace PrintComponent
             }
         }
 
-        internal IAppletItemManager AppMangerInstance
+        internal IAppletItemManager AppManagerInstance
         {
             set
             {

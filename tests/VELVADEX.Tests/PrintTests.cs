@@ -136,7 +136,7 @@ namespace VELVADEX.Tests
 
             dtm.Manager.Put("&&private&&PreparetoRelease", true);
 
-            Assert.Null(Field(view, "objManger"));
+            Assert.Null(Field(view, "objManager"));
             Assert.Null(Field(Field(view, "objPrintView"), "objPrViewAppletItemManager"));
         }
 

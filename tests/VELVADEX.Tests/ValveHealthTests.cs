@@ -406,7 +406,7 @@ namespace VELVADEX.Tests
                 // The user's entries, the tests' results and settings, then the charts, then the diagnosis and event histories.
                 PrintDocument[] documents = Field<PrintDocument[]>(Assert.IsType<MultiPrintDocument>(shown), "_arrpdDocuments");
                 Parameters[] entries = documents.OfType<PrintParameterDocument>()
-                    .SelectMany(document => Field<DataManager[]>(document, "_dataMangers")).SelectMany(group => Field<Parameters[]>(group, "Params")).ToArray();
+                    .SelectMany(document => Field<DataManager[]>(document, "_dataManagers")).SelectMany(group => Field<Parameters[]>(group, "Params")).ToArray();
                 Assert.Contains(entries, entry => entry.Name == "VALVE_HEALTH_NAME" && entry.Value == "A. Fitter");
                 Assert.Contains(entries, entry => entry.Name == "DTM_SUPPLYPRESS" && entry.Value.StartsWith("6"));
                 Assert.Contains(entries, entry => entry.Name == "DTM_VALVESEATTEST" && entry.Value == "Failed");
