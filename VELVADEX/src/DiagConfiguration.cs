@@ -39,8 +39,8 @@ namespace VELVADEX
         /// </summary>
         private bool _blnAlarmValueUpdated;
         /// <summary>
-        /// While true, a parent node is being checked because one of its leaves is checked, so the
-        /// state is not pushed down to the other children.
+        /// While true, CheckParent is checking a parent node, so the check is not pushed down to the
+        /// parent's other children.
         /// </summary>
         private bool _blnCheckingParent;
         private const string STR_CONFIG_FILE_NAME = "DRAVEVIO EDP300-HART DiagnosisConfig.xml";
@@ -165,18 +165,24 @@ namespace VELVADEX
                     }
                     if (childNode.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
                     {
-                        _blnCheckingParent = true;
-                        childNode.GetParentByDepth(childNode.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
-                        _blnCheckingParent = false;
+                        CheckParent(childNode);
                     }
                 }
                 if (node.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
                 {
-                    _blnCheckingParent = true;
-                    node.GetParentByDepth(node.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
-                    _blnCheckingParent = false;
+                    CheckParent(node);
                 }
             }
+        }
+
+        /// <summary>
+        /// Checks the node's parent without pushing the state down to the parent's other children.
+        /// </summary>
+        private void CheckParent(RadTreeNode node)
+        {
+            _blnCheckingParent = true;
+            node.GetParentByDepth(node.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+            _blnCheckingParent = false;
         }
 
         /// <summary>
@@ -660,9 +666,7 @@ namespace VELVADEX
             }
             if (e.Node.Level == 2 && e.Node.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
             {
-                _blnCheckingParent = true;
-                e.Node.GetParentByDepth(e.Node.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
-                _blnCheckingParent = false;
+                CheckParent(e.Node);
             }
             radTreeViewConfig.Refresh();
         }
