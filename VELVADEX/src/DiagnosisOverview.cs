@@ -827,6 +827,9 @@ namespace VELVADEX
 
                 string strCondition = string.Empty;
                 string strPossibleCause = string.Empty;
+                // The possible cause of the entry being shown (the field of that name holds the
+                // entry parsed last).
+                string strPossCause = string.Empty;
                 string strSuggAction = string.Empty;
                 List<object> batchResult;
                 RadTreeNode resultNode;
@@ -848,7 +851,8 @@ namespace VELVADEX
                             // tree, so entries without one are skipped.
                             if (htNodeData.ContainsKey("SimulationValue"))
                             {
-                                strPossibleCause = objAlwaysView.LoadResString(Convert.ToString(htNodeData["PossibleCause"]));
+                                strPossCause = Convert.ToString(htNodeData["PossibleCause"]);
+                                strPossibleCause = objAlwaysView.LoadResString(strPossCause);
                                 strSuggAction = objAlwaysView.LoadResString(Convert.ToString(htNodeData["SuggestedAction"]));
                                 strCondition = objAlwaysView.LoadResString(Convert.ToString(htNodeData["Name"]));
 
@@ -875,7 +879,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                                    if (!string.IsNullOrEmpty(strPossCause))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -926,7 +930,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                                    if (!string.IsNullOrEmpty(strPossCause))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -975,7 +979,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                                    if (!string.IsNullOrEmpty(strPossCause))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1026,7 +1030,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                                    if (!string.IsNullOrEmpty(strPossCause))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1076,7 +1080,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                                    if (!string.IsNullOrEmpty(strPossCause))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1126,7 +1130,7 @@ namespace VELVADEX
                                                 blnRecursion = true;
                                                 if (resultNode.Nodes.Count == 0)
                                                 {
-                                                    if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                                    if (!string.IsNullOrEmpty(strPossCause))
                                                     {
                                                         RadTreeNode subNode = resultNode.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                                         subNode.ShowCheckBox = false;
@@ -1263,6 +1267,9 @@ namespace VELVADEX
                 Hashtable htNodeData = new Hashtable();
                 string strCondition = string.Empty;
                 string strPossibleCause = string.Empty;
+                // The possible cause of the entry being shown (the field of that name holds the
+                // entry parsed last).
+                string strPossCause = string.Empty;
                 string strSuggAction = string.Empty;
                 
                 for (int i = 0; i <= 47; i++)
@@ -1281,7 +1288,8 @@ namespace VELVADEX
                         {
                             if (htNodeData.Count > 0)
                             {
-                                strPossibleCause = objAlwaysView.LoadResString(Convert.ToString(htNodeData["PossibleCause"]));
+                                strPossCause = Convert.ToString(htNodeData["PossibleCause"]);
+                                strPossibleCause = objAlwaysView.LoadResString(strPossCause);
                                 strSuggAction = objAlwaysView.LoadResString(Convert.ToString(htNodeData["SuggestedAction"]));
                                 strCondition = objAlwaysView.LoadResString(Convert.ToString(htNodeData["Name"]));
                                 // The bell rings once per active condition that has config data,
@@ -1291,7 +1299,7 @@ namespace VELVADEX
                                 {                                   
                                     case "DIAG_SENSOR":
                                         radDiagCondition = radCategory1.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                        if (!string.IsNullOrEmpty(strPossCause))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1316,7 +1324,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_ACTUATOR":
                                         radDiagCondition = radCategory2.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                        if (!string.IsNullOrEmpty(strPossCause))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1338,7 +1346,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_ELECTRONICS":
                                         radDiagCondition = radCategory3.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                        if (!string.IsNullOrEmpty(strPossCause))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1359,7 +1367,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_CONFIGURATION":
                                         radDiagCondition = radCategory4.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                        if (!string.IsNullOrEmpty(strPossCause))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1381,7 +1389,7 @@ namespace VELVADEX
 
                                     case "DIAG_PROCESS":
                                         radDiagCondition = radCategory5.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                        if (!string.IsNullOrEmpty(strPossCause))
                                         {                                            
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
@@ -1401,7 +1409,7 @@ namespace VELVADEX
                                         break;
                                     case "DIAG_OPERATION":
                                         radDiagCondition = radCategory6.Nodes.Add(objAlwaysView.LoadResString(strCondition));
-                                        if (!string.IsNullOrEmpty(Convert.ToString(htNodeData["PossibleCause"])))
+                                        if (!string.IsNullOrEmpty(strPossCause))
                                         {
                                             radDiagCondition.Nodes.Add(objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + strPossibleCause);
                                         }
