@@ -152,7 +152,7 @@ namespace VELVADEX
                 SetRectanglePos(e);
                 e.Graphics.DrawString(dataManager.Params[rowctr].Value, _fntDataGridValue, Brushes.Black, _aRect);
                 DrawLines(e);
-                if (IsContentNeedsNewPage(e, rowctr))
+                if (IsContentNeedsNewPage(e, rowctr, _totalDataRows))
                 {
                     _currDataRow = rowctr + 1;
                     dataManager.NewPage = true;
@@ -162,11 +162,11 @@ namespace VELVADEX
             return PrintStatus.PrintDone;
         }
 
-        private bool IsContentNeedsNewPage(PrintPageEventArgs e, int nRow)
+        private bool IsContentNeedsNewPage(PrintPageEventArgs e, int nRow, int nRows)
         {
-            // Breaks only when the position is 110 past the margin height and rows are left, so
-            // the last row never leaves a page with nothing but the header on it.
-            return ((_nTextPosY - 110) > e.MarginBounds.Height && nRow < (_totalDataRows - 1));
+            // Breaks only when the position is 110 past the margin height and rows (or groups) are
+            // left, so the last row never leaves a page with nothing but the header on it.
+            return ((_nTextPosY - 110) > e.MarginBounds.Height && nRow < (nRows - 1));
         }
 
         protected override void OnPrintPage(PrintPageEventArgs e)
@@ -192,7 +192,7 @@ namespace VELVADEX
                         // Must be reset before the next group, or it would start partway through.
                         _currDataRow = 0;
                         _nTextPosY = _nTextPosY + (int)_fntDataGridPrint.GetHeight(e.Graphics) + 8;
-                        if ((_nTextPosY - 110) > e.MarginBounds.Height && ctr < _dataManagers.Length - 1)
+                        if (IsContentNeedsNewPage(e, ctr, _dataManagers.Length))
                         {
                             e.HasMorePages = true;
                             return;
