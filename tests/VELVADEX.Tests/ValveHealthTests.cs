@@ -132,8 +132,10 @@ namespace VELVADEX.Tests
             {
                 Type(Field<DTGLabelTextUnit>(page, "dtgValveSignatureSteps"), "20");
                 Type(Field<DTGLabelTextUnit>(page, "txtToleranceMax"), "2.5");
+                Field<DTGCheckBox>(page, "dtgChkUniversalInput").Checked = true;
                 Click(page, "btnSaveSettings");
                 Assert.Contains("ValveHealthConfig_Download", dtm.Manager.Sequences.Started);
+                Assert.True(Convert.ToBoolean(dtm.Device.Read("ValveDiag_zeroPontCheckAI", false)));
                 Assert.Equal(20, Convert.ToDouble(dtm.Device.Read("ValveDiag_valveSignatureSteps", 0u)));
                 Assert.Equal(2.5, Convert.ToDouble(dtm.Device.Read("ValveDiag_zeroPointPositionTolerance_1", 0f)));
 

@@ -125,12 +125,13 @@ namespace VELVADEX.Src.Diagnosis
         {
             try
             {
-                // The commits cover every editable test field except the universal input check box
-                // and the mode fields, which this panel writes through other paths.
+                // The commits cover every editable test field except the mode fields, which this
+                // panel writes through other paths.
                 txtToleranceMin.CommitParameterChange();
                 txtToleranceMax.CommitParameterChange();
                 txtUAIMin.CommitParameterChange();
                 txtUAIMax.CommitParameterChange();
+                dtgChkUniversalInput.CommitParameterChange();
                 txtStartPosition.CommitParameterChange();
                 txtTimeInterval.CommitParameterChange();
                 txtEndPosition.CommitParameterChange();
