@@ -514,24 +514,20 @@ namespace VELVADEX
                 else
                     returnvalue = false;
 
-                // Several entries below share the same Parameter name,
-                // controllerParameterArchive_. Their only distinguishing feature is their order in
-                // the dataset, so a lookup by Parameter name alone matches the first one unless
-                // the position is also used.
-                valueInString = Helper.GetFloatObjectValue("controllerParameterArchive_", false).ToString(_objCurrentCultureInfo.NumberFormat);
+                valueInString = Helper.GetFloatObjectValue("pidParTVup", false).ToString(_objCurrentCultureInfo.NumberFormat);
                 if (!string.IsNullOrEmpty(valueInString))
                 {
-                    dataset[i].Parameter = "controllerParameterArchive_";
+                    dataset[i].Parameter = "pidParTVup";
                     dataset[i].Value = valueInString;
                     i++;
                 }
                 else
                     returnvalue = false;
 
-                valueInString = Helper.GetFloatObjectValue("controllerParameterArchive_", false).ToString(_objCurrentCultureInfo.NumberFormat);
+                valueInString = Helper.GetFloatObjectValue("pidParTVdown", false).ToString(_objCurrentCultureInfo.NumberFormat);
                 if (!string.IsNullOrEmpty(valueInString))
                 {
-                    dataset[i].Parameter = "controllerParameterArchive_";
+                    dataset[i].Parameter = "pidParTVdown";
                     dataset[i].Value = valueInString;
                     i++;
                 }
@@ -549,42 +545,42 @@ namespace VELVADEX
                     returnvalue = false;
 
 
-                valueInString = Helper.GetFloatObjectValue("controllerParameterArchive_", false).ToString(_objCurrentCultureInfo.NumberFormat);
+                valueInString = Helper.GetFloatObjectValue("ipOffsetVenting", false).ToString(_objCurrentCultureInfo.NumberFormat);
                 if (!string.IsNullOrEmpty(valueInString))
                 {
-                    dataset[i].Parameter = "controllerParameterArchive_";
+                    dataset[i].Parameter = "ipOffsetVenting";
                     dataset[i].Value = valueInString;
                     i++;
                 }
                 else
                     returnvalue = false;
 
-                valueInString = Helper.GetFloatObjectValue("controllerParameterArchive_", false).ToString(_objCurrentCultureInfo.NumberFormat);
+                valueInString = Helper.GetFloatObjectValue("ipOffsetExhaust", false).ToString(_objCurrentCultureInfo.NumberFormat);
                 if (!string.IsNullOrEmpty(valueInString))
                 {
-                    dataset[i].Parameter = "controllerParameterArchive_";
+                    dataset[i].Parameter = "ipOffsetExhaust";
                     dataset[i].Value = valueInString;
                     i++;
                 }
                 else
                     returnvalue = false;
 
-                 valueInString = Helper.GetFloatObjectValue("controllerParameterArchive_", false).ToString(_objCurrentCultureInfo.NumberFormat);
+                 valueInString = Helper.GetFloatObjectValue("parS0", false).ToString(_objCurrentCultureInfo.NumberFormat);
                 if (!string.IsNullOrEmpty(valueInString))
                 {
-                    dataset[i].Parameter = "controllerParameterArchive_";
+                    dataset[i].Parameter = "parS0";
                     dataset[i].Value = valueInString;
                     i++;
                 }
                 else
                     returnvalue = false;
 
-                // This controllerParameterArchive_ read uses GetUIntObjectValue, unlike the float
-                // reads of the same name above, so its value string has no decimal part.
-                valueInString = Helper.GetUIntObjectValue("controllerParameterArchive_", false).ToString(_objCurrentCultureInfo.NumberFormat);
+                // This parN read uses GetUIntObjectValue, unlike the float reads above, so its value
+                // string has no decimal part.
+                valueInString = Helper.GetUIntObjectValue("parN", false).ToString(_objCurrentCultureInfo.NumberFormat);
                 if (!string.IsNullOrEmpty(valueInString))
                 {
-                    dataset[i].Parameter = "controllerParameterArchive_";
+                    dataset[i].Parameter = "parN";
                     dataset[i].Value = valueInString;
                     i++;
                 }

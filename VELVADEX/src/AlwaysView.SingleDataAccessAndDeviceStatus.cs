@@ -110,11 +110,11 @@ namespace VELVADEX
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParKPdown", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVup", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("pidParTVdown", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("ipOffsetVenting", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("ipOffsetExhaust", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("deadband", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
-                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("controllerParameterArchive_", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("parS0", DataTypeId.FLOAT, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
+                                blnResult = blnResult && (UpdateDataSetforSingleDataAccess("parN", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("adaptionSwitch", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("out1ExhaustPosition", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));
                                 blnResult = blnResult && (UpdateDataSetforSingleDataAccess("actuatorType", DataTypeId.DS_UNSIGNED, Constants.SVDGROUP_SINGLEDATAACCESS, index++, ref dataset, blnShadow));

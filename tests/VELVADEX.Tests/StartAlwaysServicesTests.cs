@@ -41,11 +41,13 @@ namespace VELVADEX.Tests
             Dtm dtm = Frame.Program.CreateDtm();
             dtm.Device.Write("mfrId", 26u);
             dtm.Device.Write("tag", "TV-101");
+            dtm.Device.Write("parS0", 2.5f);
             dtm.Connect();
             dtm.Upload();
 
             DatasetItem[] dataset = null;
             Assert.True(dtm.StartAlways.FetchDatasetforSingleDataAccess(ref dataset, SingleDataAccessType.ReadValueOffline));
+            Assert.Equal("2.5", dataset.Single(d => d.Parameter == "parS0").Value);
 
             Assert.Equal(new[] { "mfrId", "mfrDeviceType", "deviceIdNumber" }, dataset.Take(3).Select(d => d.Parameter));
             Assert.Equal("26", dataset[0].Value);
@@ -62,11 +64,13 @@ namespace VELVADEX.Tests
             }
             dtm.Device.Write("tag", "TV-101");
             dtm.Device.Write("deadband", 0.5f);
+            dtm.Device.Write("ipOffsetVenting", 1.5f);
             dtm.Upload();
 
             DatasetItem[] dataset = null;
             Assert.True(dtm.StartAlways.FetchDatasetforDiagnosisComparison(ref dataset));
             Assert.Equal("TV-101", dataset.Single(d => d.Parameter == "tag").Value);
+            Assert.Equal("1.5", dataset.Single(d => d.Parameter == "ipOffsetVenting").Value);
 
             DatasetComparisonStatusFlag flag = DatasetComparisonStatusFlag.MismatchExisting;
             StatusInformation[] info = null;
