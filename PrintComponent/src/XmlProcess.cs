@@ -542,10 +542,10 @@ namespace PrintComponent
                 {
                     if (obj.ChildNodes.Count > 0)
                         CheckForInternalNodes(ref xslString, obj);
-                    if (obj.LocalName == "apply-templates")
+                    if (obj.LocalName == "apply-templates" && obj.Attributes.Count > 0)
                     {
                         // Only the first attribute is read, so the select attribute must come
-                        // first on apply-templates.
+                        // first on apply-templates; one without attributes has no template to add.
                         XmlNode objNode = objXmlDoc.SelectSingleNode("//a:template[@match ='" + obj.Attributes[0].Value.Trim(' ', '/') + "']", objXmlNamespaceManager);
                         if (objNode != null)
                             xslString = xslString + objNode.OuterXml;
@@ -758,11 +758,9 @@ namespace PrintComponent
                                 error = IDD.GetObjectDataTypeInfo(Objname, out description,
                                                                   out Type, out unit,
                                                                   out Format, out sEnumName);
-                            // If GetObjectDataTypeInfo is skipped or fails, Format keeps its
-                            // starting value ENUM and the buffer is still parsed as a number. Text
-                            // that is not numeric throws a FormatException, which is not caught
-                            // here.
-                            if (Format == FormatId.Enum)
+                            // Only a value read with its type info is parsed: if the read or the
+                            // lookup fails, Format may still hold its starting value ENUM.
+                            if (error == GeneralCodes.OK && Format == FormatId.Enum)
                             {
                                 Index = int.Parse(sBuf, CultureInfo.CurrentCulture);
                                 // The '$' marks make SearchAndReplace look the enumeration text up

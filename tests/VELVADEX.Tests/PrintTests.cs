@@ -159,5 +159,19 @@ namespace VELVADEX.Tests
             Assert.Equal(ViewResult.ERROR, ((IView)view).Show());
             Assert.Equal("Input file is not in correct format.", _shown[_shown.Count - 1]);
         }
+
+        [Fact]
+        public void ASectionThatAppliesTemplatesWithoutASelect_IsPrinted()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "Apply_Print.xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Apply_Print.xsl\"?><Print><Test>#tag#</Test></Print>");
+            File.WriteAllText(Path.ChangeExtension(path, ".xsl"), "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">"
+                + "<!-- option: <Option>Test</Option> --><xsl:template match=\"/\"><html><body><xsl:apply-templates select=\"*/*\"/></body></html></xsl:template>"
+                + "<!--Test--><xsl:template match=\"Test\"><p><xsl:apply-templates/></p></xsl:template></xsl:stylesheet>");
+            Dtm dtm = Connected("tag", "TV-101");
+            dtm.Manager.Put("&&private&&PRINT_FILE", path);
+
+            Assert.Contains("<p>TV-101</p>", Html(Print(dtm, null)));
+        }
     }
 }
