@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Collections;
 using System.Text;
-
+using System.Runtime.CompilerServices;
 
 using DRAVEVIO.DTM500.Library;
 
@@ -34,10 +34,11 @@ namespace VELVADEX
         private System.Windows.Forms.GroupBox grpDiagHistory;
         private System.Windows.Forms.Button btnLoadDiagHistory;
         /// <summary>
-        /// Static so the static report and clear methods can reach the list without an instance;
-        /// every instance therefore shares one list, and each InitializeComponent call replaces it.
+        /// Each view's own list. The static report and clear methods reach it through ReportLists,
+        /// by the view's always view (one per device).
         /// </summary>
-        private static PrintableListView printableListView1;
+        private PrintableListView printableListView1;
+        private static readonly ConditionalWeakTable<IAlwaysView, PrintableListView> ReportLists = new ConditionalWeakTable<IAlwaysView, PrintableListView>();
         private System.Windows.Forms.ColumnHeader clmTime;
         private System.Windows.Forms.ColumnHeader clmCondition;
         private System.Windows.Forms.ColumnHeader clnPossibleCause;
@@ -80,6 +81,8 @@ namespace VELVADEX
         internal void SetAlwaysViewObject(IAlwaysView iAlwaysView)
         {
             _objAlwaysView = iAlwaysView;
+            ReportLists.Remove(iAlwaysView);
+            ReportLists.Add(iAlwaysView, printableListView1);
             // Subscribe once per call; CleanUP removes the handler, and a second call without
             // CleanUP would run UpdateDiagHistory twice per read.
             _objAlwaysView.DiagnosticHistoryReadCompleted += new EventHandler<CustomEventArgs>(objAlwaysView_DiagHistoryReadCompleted);
@@ -361,11 +364,13 @@ namespace VELVADEX
         }
 
         /// <summary>
-        /// Clears the shared list for the valve health report; button states are not refreshed
+        /// Clears the device's list for the valve health report; button states are not refreshed
         /// here.
         /// </summary>
-        internal static void ValveHealthReportClearEventHistory()
+        internal static void ValveHealthReportClearEventHistory(IAlwaysView objAlwaysView)
         {
+            PrintableListView printableListView1;
+            ReportLists.TryGetValue(objAlwaysView, out printableListView1);
             if (printableListView1.Items.Count > 0)
             {
                 printableListView1.Items.Clear();
@@ -374,13 +379,15 @@ namespace VELVADEX
         }
 
         /// <summary>
-        /// Copies the shared list into a new six-column grid using the same resource headers as the
+        /// Copies the device's list into a new six-column grid using the same resource headers as the
         /// list. Returns null if a null reference or short item breaks the copy.
         /// </summary>
         internal static DataGridView GetValveHealthReportData(IAlwaysView objAlwaysView)
         { 
             try
             {
+                PrintableListView printableListView1;
+                ReportLists.TryGetValue(objAlwaysView, out printableListView1);
                 DataGridView dataGridView = new DataGridView();
                 dataGridView.ColumnCount = 6;
                 dataGridView.Columns[0].HeaderText= objAlwaysView.LoadResString("DTM_DIAG_TIMESTAMP");
@@ -484,6 +491,11 @@ namespace VELVADEX
                 Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Stack Trace :" + ex.StackTrace);
             }
             catch (IndexOutOfRangeException ex)
+            {
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Exception Occured in DiagOverview:" + ex.Message);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Stack Trace :" + ex.StackTrace);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Exception Occured in DiagOverview:" + ex.Message);
                 Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Stack Trace :" + ex.StackTrace);

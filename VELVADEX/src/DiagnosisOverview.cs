@@ -2290,6 +2290,11 @@ namespace VELVADEX
                 Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.Error, "Exception Occured in DiagOverview:" + ex1.Message);
                 Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.Error, "Stack Trace :" + ex1.StackTrace);
             }
+            catch (Exception ex1) when (ex1 is IOException || ex1 is UnauthorizedAccessException)
+            {
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.Error, "Exception Occured in DiagOverview:" + ex1.Message);
+                Diagnosis.ObjDebugger.DTGTraceMessage(this.Name, DTM500.Library.Severity.Error, "Stack Trace :" + ex1.StackTrace);
+            }
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace VELVADEX
         private System.ComponentModel.IContainer components;
         private GroupBox grpEventHistory;
         private Button btnLoadEventHistory;
-        private static PrintableListView printableListView1;
+        private PrintableListView printableListView1;
         private ColumnHeader clmTime;
         private ColumnHeader clmEvent;
         private ColumnHeader clmCondition;

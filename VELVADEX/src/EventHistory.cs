@@ -9,6 +9,7 @@ namespace VELVADEX
     using System.Text;
     using System.Windows.Forms;
     using System.Reflection;    
+    using System.Runtime.CompilerServices;
     using static VELVADEX.Diagnosis;
 
     /// <summary>
@@ -17,6 +18,8 @@ namespace VELVADEX
     public sealed partial class EventHistory : UserControl
     {
         private IAlwaysView _alwaysView;
+        /// <summary>The list of each device's view, by its always view, for the static report and clear methods.</summary>
+        private static readonly ConditionalWeakTable<IAlwaysView, PrintableListView> ReportLists = new ConditionalWeakTable<IAlwaysView, PrintableListView>();
         DTGSVItems _svItems;
         IDlg _dlg;
 
@@ -43,6 +46,8 @@ namespace VELVADEX
             // A later call replaces _alwaysView, but the handler on the earlier object stays
             // subscribed.
             _alwaysView = iAlwaysView;
+            ReportLists.Remove(iAlwaysView);
+            ReportLists.Add(iAlwaysView, printableListView1);
             _alwaysView.EventHistoryReadCompleted += new EventHandler<CustomEventArgs>(ObjAlwaysViewHistoryReadCompleted);
         }
 
@@ -225,10 +230,11 @@ namespace VELVADEX
         /// Clear Event History Contents
         /// </summary>
         /// <remarks>This method is called only from Valve Health Report</remarks>
-        internal static void ValveHealthReportClearEventHistory()
+        internal static void ValveHealthReportClearEventHistory(IAlwaysView alwaysView)
         {
-            // printableListView1 is static, so this clears the list shared by all EventHistory
-            // instances, and no instance is needed.
+            // This clears the list of the device's view, and no instance is needed.
+            PrintableListView printableListView1;
+            ReportLists.TryGetValue(alwaysView, out printableListView1);
             if (printableListView1.Items.Count > 0)
                 printableListView1.Items.Clear();                        
         }
@@ -248,8 +254,10 @@ namespace VELVADEX
                 dgvEventHistory.Columns[1].HeaderText = alwaysView.LoadResString("DTM_EVENT_BUFFER");
                 dgvEventHistory.Columns[2].HeaderText = alwaysView.LoadResString("FEX_AlarmDesc");
                 string[] strRow = new string[3];
-                // This reads the static list, so it returns whatever the last loaded or cleared
-                // view holds. With no rows it returns a grid with headers only.
+                // This reads the list of the device's view. With no rows it returns a grid with
+                // headers only.
+                PrintableListView printableListView1;
+                ReportLists.TryGetValue(alwaysView, out printableListView1);
                 for (int intItemIndex = 0; intItemIndex < printableListView1.Items.Count; intItemIndex++)
                 {
                     ListViewItem itemObj = printableListView1.Items[intItemIndex];
@@ -340,6 +348,11 @@ namespace VELVADEX
             {
                 ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Exception Occured in DiagOverview:" + outOfRangeException.Message);
                 ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Stack Trace :" + outOfRangeException.StackTrace);
+            }
+            catch (Exception fileException) when (fileException is IOException || fileException is UnauthorizedAccessException)
+            {
+                ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Exception Occured in DiagOverview:" + fileException.Message);
+                ObjDebugger.DTGTraceMessage(this.Name, Severity.Error, "Stack Trace :" + fileException.StackTrace);
             }
         }
 

@@ -107,6 +107,10 @@ namespace VELVADEX.Tests
                 Dlg.Answer = (text, buttons) => DialogResult.Yes;
                 try
                 {
+                    using (new FileStream(csv, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    {
+                        Field<Button>(overview, "btnSave").PerformClick();
+                    }
                     Field<Button>(overview, "btnSave").PerformClick();
                     Field<Button>(overview, "btnDelete").PerformClick();
                 }
@@ -352,6 +356,11 @@ namespace VELVADEX.Tests
             Dlg.Answer = (text, buttons) => DialogResult.Yes;
             try
             {
+                // A file that another program holds open is not written, and the view goes on.
+                using (new FileStream(csv, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Field<Button>(page, save).PerformClick();
+                }
                 Field<Button>(page, save).PerformClick();
                 Assert.NotNull(XyPlotTests.PreviewDocument(Field<Button>(page, print).PerformClick));
                 Field<Button>(page, delete).PerformClick();
@@ -371,14 +380,17 @@ namespace VELVADEX.Tests
         {
             Dtm dtm = Frame.Program.CreateDtm();
             dtm.Device.Write("totalOperationTimeSinceProduction", 3600u);
-            using (Open(dtm, out Diagnosis view))
+            using (Frame.MainForm form = Open(dtm, out Diagnosis view))
             {
+                // A second Diagnosis window has lists of its own.
+                form.OpenFunction("Diagnosis");
                 dtm.Device.Write("deviceStatus7", Bits(3));
                 OperateTests.ShowPage(view, "DTM_EVENTHISTORY");
                 EventHistory page = Field<EventHistory>(view, "eventHistory1");
                 Field<Button>(page, "btnLoadEventHistory").PerformClick();
                 Assert.Contains("ReadEventBuffer", dtm.Manager.Sequences.Started);
-                ListView list = Field<PrintableListView>(page, "printableListView1");
+                // The list the page shows, not the other window's.
+                ListView list = Field<GroupBox>(page, "grpEventHistory").Controls.OfType<PrintableListView>().Single();
                 Assert.Equal(new[] { "SET_ALARM|Supply pressure low" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "|" + i.SubItems[2].Text));
 
                 string[] lines = SavePrintDelete(page, list, "btnSave", "btnPrint", "btnDelete");
@@ -393,8 +405,10 @@ namespace VELVADEX.Tests
             Dtm dtm = Frame.Program.CreateDtm();
             // An alarm raised before the host time stamp was set has none.
             dtm.Device.Write("deviceStatus7", Bits(8));
-            using (Open(dtm, out Diagnosis view))
+            using (Frame.MainForm form = Open(dtm, out Diagnosis view))
             {
+                // A second Diagnosis window has lists of its own.
+                form.OpenFunction("Diagnosis");
                 OperateTests.ShowPage(view, "DTM_DIAGHISTORY");
                 DiagnosisHistory page = Field<DiagnosisHistory>(view, "diagnosisHistory1");
                 DateTime now = DateTime.Now;
@@ -406,7 +420,7 @@ namespace VELVADEX.Tests
                 dtm.Device.Write("deviceStatus7", Bits(9));
                 Field<Button>(page, "btnLoadDiagHistory").PerformClick();
                 Assert.Contains("READ_HISTORY", dtm.Manager.Sequences.Started);
-                ListView list = Field<PrintableListView>(page, "printableListView1");
+                ListView list = Field<GroupBox>(page, "grpDiagHistory").Controls.OfType<PrintableListView>().Single();
                 Assert.Equal(2, list.Items.Count);
                 ListViewItem alarm = list.Items[0];
                 Assert.StartsWith(now.ToString("dd/MM/yyyy"), alarm.SubItems[0].Text);
